@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DorderixUtility;
-using DorderixHttpManager;
 using System.Threading;
 using System.Net;
 using System.IO;

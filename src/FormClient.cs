@@ -116,7 +116,8 @@ namespace DalleVex
 	public enum ReqType
 	{
 		POST,
-		GET
+		GET,
+		REQ_BUTT
 	}
 
 	/// <summary>

@@ -5,20 +5,6 @@ using System.Collections.Generic;
 namespace DalleVex
 {
     /// <summary>
-    /// NO_KNOWN is -1 so ONLINE can be 0; the rest count up from 1 in declared order.
-    /// </summary>
-    public enum RAID_STATUS
-    {
-        NO_KNOWN = -1,
-        ONLINE = 0,
-        RMAING,
-        RESYNC,
-        RECOVER,
-        SPARE,
-        FAOUL,
-    }
-
-    /// <summary>
     /// Holder for one RAID group; sizes are in bytes and the lists are created empty, never null.
     /// </summary>
     public class RAID_info
@@ -32,11 +18,11 @@ namespace DalleVex
         public int m_nIO = 0;
 
         /// <summary>
-        /// Not initialised, so it reads as ONLINE (0) until SetStatus is called, not NO_KNOWN.
+        /// Not initialised, so it reads as 0, which names no status, until SetStatus is called.
         /// </summary>
         public RAID_STATUS   m_nStatus;  //raid状态
         /// <summary>
-        /// Defaults to GROUP_NULL until set.
+        /// Defaults to 0, which names no group, until set.
         /// </summary>
         public DISK_GROUP    m_nGroup; //raid是属于哪个group
         /// <summary>

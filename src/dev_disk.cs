@@ -3,32 +3,6 @@ using System;
 namespace DalleVex
 {
     /// <summary>
-    /// Values start at zero and rise by one in declared order, so inserting a member renumbers
-    /// every later one.
-    /// </summary>
-    public enum DISK_STATUS
-    {
-        DISK_STANDBY = 0,
-        DISK_ONLINE,
-        DISK_FAOUL,
-        DISK_NOREADY
-    }
-    /// <summary>
-    /// GROUP_NULL is zero and is the default for a disk or RAID not yet placed in a group.
-    /// </summary>
-    public enum DISK_GROUP
-    {
-        GROUP_NULL = 0,
-        GROUP_A,
-        GROUP_B,
-        GROUP_C,
-        GROUP_D,
-        GROUP_E,
-        GROUP_F,
-        GROUP_ALL
-    }
-
-    /// <summary>
     /// Plain holder for one physical disk; every field starts empty or zero, so a getter never
     /// returns null unless a setter was given null.
     /// </summary>
@@ -39,8 +13,8 @@ namespace DalleVex
         private string m_strVendor = string.Empty;
         private string m_strSN = string.Empty;
         private Int64  m_nSpaceSize = 0;
-        private DISK_STATUS m_nStatus = DISK_STATUS.DISK_STANDBY;
-        private DISK_GROUP m_nGroup  = DISK_GROUP.GROUP_NULL;
+        private DISK_STATUS m_nStatus = 0;
+        private DISK_GROUP m_nGroup  = 0;
         private string m_strSpGroup = string.Empty; //磁盘属于哪个spgroup
         private int m_nRotationRate = 0;
         private int m_nTemperature = 0;
