@@ -529,6 +529,26 @@ namespace DalleVex
             userCtlPerformMonitors.AddMemoryUseRatio(m_deviceState.GetMemPercent());
         }
 
+        // 显示或隐藏性能监控曲线（主窗口的性能监控导航），显示时覆盖状态栏和三个标签页
+        public void ShowPerformMonitors(bool bShow)
+        {
+            if (bShow)
+            {
+                userCtlPerformMonitors.Location = panel1.Location;
+                userCtlPerformMonitors.Size = new System.Drawing.Size(701, 473);
+                panel1.Hide();
+                pageCtrlSysInfo.Hide();
+                userCtlPerformMonitors.Show();
+                userCtlPerformMonitors.BringToFront();
+            }
+            else
+            {
+                userCtlPerformMonitors.Hide();
+                panel1.Show();
+                pageCtrlSysInfo.Show();
+            }
+        }
+
         void OnTimerPerformMonitor(object sender, EventArgs e)
         {
             // Device data is requested only on even ticks, and only for the page that is visible.
