@@ -286,7 +286,7 @@ namespace DalleVex
             catch (System.Exception ex)
             {
                 RuntimeLog.WriteLine(RuntimeLog.LogType.Normal, "dc11" + ex.Message);
-                return ex.Message;
+                return null;
             }
             return HttpRequest(request, onComplete);
         }
