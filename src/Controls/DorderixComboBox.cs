@@ -160,12 +160,12 @@ namespace DalleVex.Controls
 
             if (m.Msg == WM_PAINT || m.Msg == WM_CTLCOLOREDIT) {
                 IntPtr hDC = GetWindowDC(m.HWnd);
-                Graphics g = Graphics.FromHdc(hDC);
 
                 // A zero handle means no device context was obtained, so nothing is painted.
                 if (hDC.ToInt32() == 0) {
                     return;
                 }
+                Graphics g = Graphics.FromHdc(hDC);
 
                 PaintComboBox(g);
 
