@@ -77,7 +77,8 @@ namespace DalleVex
             {
                 int[] selectIndexs = EthInfoList.GetSelectFileIndex();
                 selectIndex = selectIndexs[0];
-                string nic = EthInfoList.GetCellValue(selectIndex, 0);
+                // Column 1 holds the port name; column 0 is the check box column.
+                string nic = EthInfoList.GetCellValue(selectIndex, 1);
                 List<Eth_Info> ethInfoList = DataInfo.GetEthInfoList();
                 // The selected row is checked against the current data list, because the on-screen
                 // rows can lag behind it. An index out of range does nothing and shows no message.

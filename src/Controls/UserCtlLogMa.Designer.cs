@@ -63,6 +63,7 @@ namespace DalleVex.Controls
             this.dorderixButton3.Radius = 3;
             this.dorderixButton3.Size = new System.Drawing.Size(152, 48);
             this.dorderixButton3.TabIndex = 14;
+            this.dorderixButton3.Click += new System.EventHandler(this.OnBtnUpgradeLogClick);
             // 
             // dorderixButton2
             // 
@@ -107,6 +108,7 @@ namespace DalleVex.Controls
             this.dorderixButton2.Radius = 3;
             this.dorderixButton2.Size = new System.Drawing.Size(152, 48);
             this.dorderixButton2.TabIndex = 13;
+            this.dorderixButton2.Click += new System.EventHandler(this.OnBtnPerformanceLogClick);
             // 
             // dorderixButton1
             // 
@@ -151,6 +153,7 @@ namespace DalleVex.Controls
             this.dorderixButton1.Radius = 3;
             this.dorderixButton1.Size = new System.Drawing.Size(152, 48);
             this.dorderixButton1.TabIndex = 12;
+            this.dorderixButton1.Click += new System.EventHandler(this.OnBtnOperationLogClick);
             // 
             // UserCtlLogMa
             // 
