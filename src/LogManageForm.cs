@@ -8,13 +8,17 @@ namespace DalleVex
     /// 设备日志页：操作日志、性能日志、升级日志（UserCtlLogMa 的三个按钮）。
     /// MainForm hosts it like the other pages (TopLevel = false in its panel). Its surface:
     ///   public LogManageForm()
-    ///   public void ShowLog(int nType)  - 0 操作日志, 1 性能日志, 2 升级日志 (the order of UserCtlLogMa's
-    ///                                     buttons): shows that log; it requests it (report_log) and
-    ///                                     lists the reply.
+    ///   public void ShowLog(int nType)  - LOG_OPERATION (0) 操作日志, LOG_PERFORMANCE (1) 性能日志,
+    ///                                     LOG_UPGRADE (2) 升级日志 (the order of UserCtlLogMa's buttons):
+    ///                                     shows that log; it requests it (report_log) and lists the reply.
     ///   public void AddMsg(MSG msg)     - the host hands it the REPORT_LOG and CLEAN_LOG replies.
     /// </summary>
     public partial class LogManageForm : Form
     {
+        public const int LOG_OPERATION = 0;
+        public const int LOG_PERFORMANCE = 1;
+        public const int LOG_UPGRADE = 2;
+
         private MessageManager m_msgManager = new MessageManager();
 
         /// <summary>
