@@ -441,7 +441,7 @@ namespace DalleVex
                                 cmd.errType = (ERR_CODE)ParseSysTime(cmd);
                             }
                         }
-                        else if (ACTION_TYPE.SET_SYSTIME == cmd.actionType)
+                        else if (ACTION_TYPE.SET_SYSTIME == cmd.actionType || ACTION_TYPE.SET_LIGHT == cmd.actionType)
                         {
                             if (!string.IsNullOrEmpty(cmd.strRet))
                             {

@@ -1,0 +1,352 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using DeviceStub;
+using Xunit;
+
+namespace DalleVex.Tests
+{
+	/// <summary>
+	/// The device stand-in on 127.0.0.1:20443, started in-process, with the client pointed at it and every
+	/// command DeviceControl reports collected. Test classes that need the device join the "Device" collection.
+	/// </summary>
+	public class DeviceFixture : IDisposable
+	{
+		public const string Password = "abc12345";
+		public DeviceServer Server { get; private set; }
+		readonly List<WorkCmd> m_listDone = new List<WorkCmd>();
+
+		/// <summary>Starts a fresh device (settings changed by <paramref name="set"/>) and points the client at it, logged out.</summary>
+		public DeviceServer Start(Action<DeviceSettings> set = null)
+		{
+			if (Server != null)
+				Server.Stop();
+			DeviceSettings s = new DeviceSettings { Password = Password };
+			if (set != null)
+				set(s);
+			Server = DeviceServer.Start(s);
+			DeviceControl.Instance().SetUpdateFlag(false);
+			DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
+			DataInfo.ClearDeviceInfo();
+			DataInfo.SetLoginDevice(new DeviceInfo { m_strIPv4Address = s.Address, m_strDeviceSoftVersion = s.Version });
+			RequestManager.RequestInit(false);
+			lock (m_listDone)
+				m_listDone.Clear();
+			DeviceControl.Instance().EventHandles = (o, e) => { lock (m_listDone) m_listDone.Add((WorkCmd)o); };
+			return Server;
+		}
+
+		/// <summary>Starts an activated device and logs in as admin.</summary>
+		public DeviceServer StartLoggedIn(Action<DeviceSettings> set = null)
+		{
+			DeviceServer server = Start(s => { s.Activated = true; if (set != null) set(s); });
+			Assert.Equal(ERR_CODE.OPERATION_SUCCESS, Run(d => d.Login("admin", Password), ACTION_TYPE.LOGIN));
+			return server;
+		}
+
+		/// <summary>Waits until DeviceControl reports a command of this type and returns it.</summary>
+		public WorkCmd Wait(ACTION_TYPE type, int nSeconds = 30)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (sw.Elapsed.TotalSeconds < nSeconds)
+			{
+				lock (m_listDone)
+				{
+					WorkCmd cmd = m_listDone.FirstOrDefault(c => c.actionType == type);
+					if (cmd != null)
+					{
+						m_listDone.Remove(cmd);
+						return cmd;
+					}
+				}
+				Thread.Sleep(20);
+			}
+			throw new TimeoutException("no " + type + " reported");
+		}
+
+		/// <summary>Calls DeviceControl as a screen does and returns the code it reports.</summary>
+		internal ERR_CODE Run(Action<DeviceControl> call, ACTION_TYPE type)
+		{
+			call(DeviceControl.Instance());
+			return Wait(type).errType;
+		}
+
+		public void Dispose()
+		{
+			if (Server != null)
+				Server.Stop();
+			RequestManager.RequestClose();
+		}
+	}
+
+	[CollectionDefinition("Device")]
+	public class DeviceCollection : ICollectionFixture<DeviceFixture>
+	{
+	}
+
+	[Collection("Device")]
+	public class DeviceRequestTests
+	{
+		readonly DeviceFixture m_dev;
+
+		public DeviceRequestTests(DeviceFixture dev)
+		{
+			m_dev = dev;
+		}
+
+		static void Ok(ERR_CODE code)
+		{
+			Assert.Equal(ERR_CODE.OPERATION_SUCCESS, code);
+		}
+
+		[Fact]
+		public void ActivateThenLogInSendsTheTokenOnTheNextRequest()
+		{
+			m_dev.Start();
+			Assert.Equal(ERR_CODE.OPERATION_NOT_ACTIVE, m_dev.Run(d => d.Login("admin", DeviceFixture.Password), ACTION_TYPE.LOGIN));
+			Ok(m_dev.Run(d => d.CreateAdmin("admin", DeviceFixture.Password), ACTION_TYPE.SET_ACCOUNT));
+			Assert.Equal(ERR_CODE.OPERATION_ACCOUNTEXISTS, m_dev.Run(d => d.CreateAdmin("admin", DeviceFixture.Password), ACTION_TYPE.SET_ACCOUNT));
+
+			Ok(m_dev.Run(d => d.Login("admin", DeviceFixture.Password), ACTION_TYPE.LOGIN));
+			Assert.Equal(ACCOUNT_STATUS.LOGIN, DataInfo.GetAccountStatus());
+			Assert.Matches("^[0-9a-f]{32}%3A[0-9]+%3A1$", DataInfo.GetMD5Code());
+
+			// The device answers -1004 to a request without a valid token.
+			Ok(m_dev.Run(d => d.RefreshDiskInfo("ALL"), ACTION_TYPE.REPORT_DISK_INFO));
+			Assert.Equal(4, DataInfo.GetDiskList().Count);
+		}
+
+		[Fact]
+		public void WrongPasswordReportsTheAttemptsLeftThenLocks()
+		{
+			m_dev.Start(s => s.Activated = true);
+			Assert.Equal(ERR_CODE.OPERATION_PASSWDERR, m_dev.Run(d => d.Login("admin", "wrong1234"), ACTION_TYPE.LOGIN));
+			Assert.Equal(5, DataInfo.GetAccountRemainingTime());
+			Assert.Equal(ACCOUNT_STATUS.LOGINOUT, DataInfo.GetAccountStatus());
+			Assert.Equal(ERR_CODE.USER_NOTEXISTS, m_dev.Run(d => d.Login("root", DeviceFixture.Password), ACTION_TYPE.LOGIN));
+			for (int i = 0; i < 5; i++)
+				m_dev.Run(d => d.Login("admin", "wrong1234"), ACTION_TYPE.LOGIN);
+			Assert.Equal(ERR_CODE.OPERATION_UPPERLIMIT, m_dev.Run(d => d.Login("admin", DeviceFixture.Password), ACTION_TYPE.LOGIN));
+		}
+
+		[Fact]
+		public void CreateArrayFromFreeDisksThenReadDisksAndArraysBack()
+		{
+			m_dev.StartLoggedIn(s => s.Disks = "FREE,FREE,UNINIT,FREE");
+			Ok(m_dev.Run(d => d.RefreshDiskInfo("ALL"), ACTION_TYPE.REPORT_DISK_INFO));
+			Assert.Equal(DISK_GROUP.UNINIT, DataInfo.GetDiskByDevname("sdc").DiskGroup());
+			Ok(m_dev.Run(d => d.InitDisk("sdc"), ACTION_TYPE.INITDISK));
+			Ok(m_dev.Run(d => d.CreateArray("SMART_RAID", 5, 4096, 3, 3, "sda,sdb,sdc"), ACTION_TYPE.CREATE_ARRAY));
+
+			Ok(m_dev.Run(d => d.RefreshDiskInfo("ALL"), ACTION_TYPE.REPORT_DISK_INFO));
+			Assert.Equal(DISK_GROUP.RAID, DataInfo.GetDiskByDevname("sdc").DiskGroup());
+			Assert.Equal("SMART_RAID", DataInfo.GetDiskByDevname("sda").GetSpGroup());
+			Assert.Equal(DISK_GROUP.FREE, DataInfo.GetDiskByDevname("sdd").DiskGroup());
+			Ok(m_dev.Run(d => d.GetRAIDInfo("ALL"), ACTION_TYPE.REPORT_RAID_INFO));
+			RAID_info raid = DataInfo.GetRAIDByName("SMART_RAID");
+			Assert.Equal(5, raid.GetRAIDLevel());
+			Assert.Equal(new[] { "sda", "sdb", "sdc" }, raid.GetDiskList());
+			Assert.Equal(2 * 3815447L, raid.GetFreeSize());
+
+			Ok(m_dev.Run(d => d.AddSpareDrives(raid.GetDevName(), "sdd"), ACTION_TYPE.ADD_SPARE));
+			Ok(m_dev.Run(d => d.GetRAIDInfo("ALL"), ACTION_TYPE.REPORT_RAID_INFO));
+			Assert.Equal(new[] { "sdd" }, DataInfo.GetRAIDByName("SMART_RAID").GetShareList());
+		}
+
+		[Fact]
+		public void ArrayRulesAreAnsweredWithTheirCodes()
+		{
+			m_dev.StartLoggedIn();
+			Ok(m_dev.Run(d => d.CreateArray("R1", 1, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
+			Assert.Equal(ERR_CODE.OPERATION_REPEATNAME, m_dev.Run(d => d.CreateArray("R1", 0, 4096, 3, 2, "sdc,sdd"), ACTION_TYPE.CREATE_ARRAY));
+			// RAID1 takes exactly two disks, and a disk in an array is not free.
+			Assert.Equal(ERR_CODE.OPERATION_FAILED, m_dev.Run(d => d.CreateArray("R2", 1, 4096, 3, 3, "sdb,sdc,sdd"), ACTION_TYPE.CREATE_ARRAY));
+			Assert.Equal(ERR_CODE.DISK_UESD, m_dev.Run(d => d.AddSpareDrives("md0", "sda"), ACTION_TYPE.ADD_SPARE));
+		}
+
+		[Fact]
+		public void CreateExtendDescribeAndDeleteASpace()
+		{
+			m_dev.StartLoggedIn();
+			Ok(m_dev.Run(d => d.CreateArray("R1", 1, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
+			Ok(m_dev.Run(d => d.CreateSpace("vol1", 1000000, 4096, "R1", TYPE.NAS), ACTION_TYPE.CREATE_SPACE));
+			Ok(m_dev.Run(d => d.GetSpaceList("ALL"), ACTION_TYPE.REPORT_SPACE_INFO));
+			Space space = DataInfo.GetSpaceBySpaceName("vol1");
+			Assert.Equal("R1", space.GetSpaceSubArray());
+			Assert.Equal(TYPE.NAS, space.GetSpaceType());
+
+			Ok(m_dev.Run(d => d.ExtendSpace("vol1", space.GetSpaceId(), 1500000), ACTION_TYPE.EXTEND_LUN));
+			Ok(m_dev.Run(d => d.ModifySpaceDescription("vol1", "backup area"), ACTION_TYPE.SET_LUN_TAG));
+			Ok(m_dev.Run(d => d.GetSpaceList("ALL"), ACTION_TYPE.REPORT_SPACE_INFO));
+			space = DataInfo.GetSpaceBySpaceName("vol1");
+			Assert.Equal(1500000, space.GetSpaceTotalSize());
+			Assert.Equal("backup area", space.GetSpaceDesc());
+			Ok(m_dev.Run(d => d.GetRAIDInfo("ALL"), ACTION_TYPE.REPORT_RAID_INFO));
+			Assert.Equal(3815447L - 1500000, DataInfo.GetRAIDByName("R1").GetFreeSize());
+			Assert.Equal(ERR_CODE.OPERATION_REPEATNAME, m_dev.Run(d => d.CreateSpace("vol1", 1000, 4096, "R1", TYPE.NAS), ACTION_TYPE.CREATE_SPACE));
+
+			Ok(m_dev.Run(d => d.DeleteSpace("vol1", TYPE.NAS, space.GetSpaceId()), ACTION_TYPE.DELETE_SPACE));
+			Ok(m_dev.Run(d => d.GetSpaceList("ALL"), ACTION_TYPE.REPORT_SPACE_INFO));
+			Assert.Empty(DataInfo.GetSpaceList());
+		}
+
+		[Fact]
+		public void SetAPortAddAndDeleteABondRouteAndDns()
+		{
+			m_dev.StartLoggedIn();
+			Ok(m_dev.Run(d => d.SetEthInfo("eth1", "192.0.2.21", "255.255.255.0", "192.0.2.1", 9000, "", ""), ACTION_TYPE.SET_ETH_INFO));
+			Ok(m_dev.Run(d => d.GetEthInfo(), ACTION_TYPE.GET_ETH_INFO));
+			Eth_Info eth1 = DataInfo.GetEthInfoList().Single(e => e.GetNic() == "eth1");
+			Assert.Equal("192.0.2.21", eth1.GetIp());
+			Assert.Equal(9000, eth1.GetMtu());
+
+			Ok(m_dev.Run(d => d.AddNicBond("eth2 eth3"), ACTION_TYPE.ADD_NIC_BOND));
+			Ok(m_dev.Run(d => d.GetNicBond(), ACTION_TYPE.GET_NIC_BOND));
+			Assert.Equal(new[] { "eth2", "eth3" }, DataInfo.GetNicBondList().Single().GetBondEth().Select(b => b.GetNic()));
+			Ok(m_dev.Run(d => d.DeleNicBond("bond0"), ACTION_TYPE.DELETE_NIC_BOND));
+			Ok(m_dev.Run(d => d.GetNicBond(), ACTION_TYPE.GET_NIC_BOND));
+			Assert.Empty(DataInfo.GetNicBondList());
+
+			Ok(m_dev.Run(d => d.AddRoute("eth0", "198.51.100.0", "255.255.255.0", "127.0.0.254"), ACTION_TYPE.ADD_ROUTE));
+			Ok(m_dev.Run(d => d.GetRouteInfo(), ACTION_TYPE.GET_ROUTE));
+			Assert.Equal("198.51.100.0", DataInfo.GetRouteInfoList().Single().GetIp());
+			Ok(m_dev.Run(d => d.DeleRoute("eth0", "198.51.100.0", "255.255.255.0", "127.0.0.254"), ACTION_TYPE.DELETE_ROUTE));
+			Ok(m_dev.Run(d => d.GetRouteInfo(), ACTION_TYPE.GET_ROUTE));
+			Assert.Empty(DataInfo.GetRouteInfoList());
+
+			Ok(m_dev.Run(d => d.AddDns("192.0.2.53", "192.0.2.54"), ACTION_TYPE.ADD_DNS));
+			Ok(m_dev.Run(d => d.GetDnsInfo(), ACTION_TYPE.GET_DNS));
+			Assert.Equal("192.0.2.54", DataInfo.GetDnsInfo().GetDns2());
+			Ok(m_dev.Run(d => d.DeleDns(), ACTION_TYPE.DELETE_DNS));
+			Ok(m_dev.Run(d => d.GetDnsInfo(), ACTION_TYPE.GET_DNS));
+			Assert.Equal("", DataInfo.GetDnsInfo().GetDns1());
+		}
+
+		[Fact]
+		public void PeriodicRefreshFillsDisksStateSpacesArraysAndDeviceInfo()
+		{
+			m_dev.StartLoggedIn(s => s.Version = "V1.4.2");
+			DeviceControl.Instance().SetUpdateFlag(true);
+			try
+			{
+				DeviceControl.Instance().UpdateDeviceData();
+				foreach (ACTION_TYPE type in new[] { ACTION_TYPE.REPORT_DISK_INFO, ACTION_TYPE.GET_DEV_STATE, ACTION_TYPE.REPORT_SPACE_INFO, ACTION_TYPE.REPORT_RAID_INFO })
+					Ok(m_dev.Wait(type).errType);
+				Ok(m_dev.Wait(ACTION_TYPE.GET_DEV_INFO).errType);
+			}
+			finally
+			{
+				DeviceControl.Instance().SetUpdateFlag(false);
+			}
+			Assert.Equal(4, DataInfo.GetDiskList().Count);
+			Assert.True(DataInfo.GetDevState().GetNetRx() > 0);
+			Assert.True(DataInfo.HasDeviceInfo());
+			Assert.Equal("V1.4.2", DataInfo.GetDevInfo().GetVersion());
+			Assert.Equal(m_dev.Server.Settings.Serial, DataInfo.GetDevInfo().GetSerialNum());
+		}
+
+		[Fact]
+		public void FirmwareUploadRunsToUpdateSuccess()
+		{
+			m_dev.StartLoggedIn(s => s.UpdatePolls = 1);
+			string strFile = Path.Combine(Path.GetTempPath(), "fw_" + Guid.NewGuid().ToString("N") + ".bin");
+			byte[] image = new byte[3 * 1024 * 1024 + 17];
+			new Random(1).NextBytes(image);
+			File.WriteAllBytes(strFile, Encoding.ASCII.GetBytes("FWPKG H304 V2.0.0\n").Concat(image).ToArray());
+			try
+			{
+				DeviceControl.Instance().UpdateDevicePackage(strFile);
+				Stopwatch sw = Stopwatch.StartNew();
+				while (DeviceControl.Instance().GetUpdateStatus() != FW_UPDATE_STA.UPDATE_SUCCESS && sw.Elapsed.TotalSeconds < 60)
+					Thread.Sleep(100);
+				Assert.Equal(FW_UPDATE_STA.UPDATE_SUCCESS, DeviceControl.Instance().GetUpdateStatus());
+				Assert.False(DeviceControl.Instance().IsUpdating());
+				Ok(m_dev.Run(d => d.GetDevInfo(), ACTION_TYPE.GET_DEV_INFO));
+				Assert.Equal("V2.0.0", DataInfo.GetDevInfo().GetVersion());
+			}
+			finally
+			{
+				File.Delete(strFile);
+			}
+		}
+
+		[Fact]
+		public void LogExportWritesAFileOfTheAnnouncedSize()
+		{
+			m_dev.StartLoggedIn();
+			Ok(m_dev.Run(d => d.CreateArray("R1", 0, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
+			DeviceControl control = DeviceControl.Instance();
+			control.Setloggetstatus(FW_GETLOG_STA.DEFAULT);
+			Assert.Equal(ERR_CODE.OPERATION_SUCCESS, control.GetLogget());
+			control.GetLoggetRate();
+			Assert.Equal(FW_GETLOG_STA.SUCCESS, control.Getloggetstatus());
+			string strFile = Path.Combine(Path.GetTempPath(), "log_" + Guid.NewGuid().ToString("N") + ".tar");
+			try
+			{
+				control.downloadlog(strFile);
+				byte[] tar = File.ReadAllBytes(strFile);
+				Assert.Equal(control.GetTotalsize(), tar.LongLength);
+				Assert.Contains("array R1", Encoding.ASCII.GetString(tar));
+			}
+			finally
+			{
+				File.Delete(strFile);
+			}
+		}
+
+		/// <summary>DataInfo keeps these replies without a getter (no screen reads them), so the test reads its field.</summary>
+		static T Stored<T>(string strField)
+		{
+			return (T)typeof(DataInfo).GetField(strField, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+		}
+
+		[Fact]
+		public void CallsNoScreenMakesAreAnsweredAndParsed()
+		{
+			m_dev.StartLoggedIn();
+			Ok(m_dev.Run(d => d.SetSysTime("2024-01-02", "03:04:05"), ACTION_TYPE.SET_SYSTIME));
+			Ok(m_dev.Run(d => d.GetSysTime(), ACTION_TYPE.GET_SYSTIME));
+			Assert.StartsWith("2024-01-02 03:0", Stored<SyS_Time>("m_sysTime").GetSysTime());
+			Ok(m_dev.Run(d => d.RsyncNtpser("127.0.0.1"), ACTION_TYPE.RSYNC_NTPSER));
+			Ok(m_dev.Run(d => d.SetNtpState(1), ACTION_TYPE.SET_NTP_STATE));
+			Ok(m_dev.Run(d => d.GetNtpState(), ACTION_TYPE.GET_NTP_STATE));
+			Assert.Equal(1, Stored<int>("m_nNtpState"));
+			Ok(m_dev.Run(d => d.ReportLog("operation", 1, 0, ""), ACTION_TYPE.REPORT_LOG));
+			Assert.Contains(Stored<Report_Log>("m_reportLog").GetLogList(), l => l.GetContent() == "time synchronised with 127.0.0.1");
+			Ok(m_dev.Run(d => d.CleanLog("operation"), ACTION_TYPE.CLEAN_LOG));
+			Ok(m_dev.Run(d => d.ReportLog("operation", 1, 0, ""), ACTION_TYPE.REPORT_LOG));
+			Assert.Equal(0, Stored<Report_Log>("m_reportLog").GetTotal());
+
+			Ok(m_dev.Run(d => d.GetUsbdeviceInfo("ALL"), ACTION_TYPE.REPORT_USB_DISK));
+			Assert.Single(Stored<List<dev_disk_ex>>("m_listDiskEx"));
+			Ok(m_dev.Run(d => d.FormatUsbDevice("sdu1", "ext4"), ACTION_TYPE.FORMAT_USB_DISK));
+			Ok(m_dev.Run(d => d.PopupUsbDevice("sdu1"), ACTION_TYPE.DELETE_USB_DISK));
+			Ok(m_dev.Run(d => d.DiskScan(60, 1, "sdd"), ACTION_TYPE.SET_LIGHT));
+			Ok(m_dev.Run(d => d.StopDiskTest("sdd"), ACTION_TYPE.DISK_TEST_STOP));
+			Ok(m_dev.Run(d => d.LocateDisk("sda"), ACTION_TYPE.LOCATE_DISK));
+
+			Ok(m_dev.Run(d => d.SetAccessMethod("203.0.113.5", 8081, 20444, 1, 1, 8080), ACTION_TYPE.SET_ACCESS_METHOD));
+			Ok(m_dev.Run(d => d.GetAccessMethod(), ACTION_TYPE.GET_ACCESS_METHOD));
+			Assert.Equal(8081, Stored<AccessMethod>("m_accessMethod").GetHttp());
+			Ok(m_dev.Run(d => d.ResetKodAdmin(), ACTION_TYPE.RESET_KOD_ADMIN));
+			Ok(m_dev.Run(d => d.GetRAIDConfig(), ACTION_TYPE.RAID_SMART_CONFIG));
+			Assert.Equal(5, Stored<List<RAID_Smart_Config>>("m_listRAIDConfig").Single().GetRAIDLevel());
+			Ok(m_dev.Run(d => d.CreateArray("R1", 1, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
+			Ok(m_dev.Run(d => d.GetSpaceConfig("R1"), ACTION_TYPE.SPACE_SMART_CONFIG));
+			Assert.Equal("SPACE1", Stored<List<Space_Smart_Config>>("m_listSpaceConfig").Single().GetSpacename());
+			Ok(m_dev.Run(d => d.AddSpareDrives("md0", "sdc"), ACTION_TYPE.ADD_SPARE));
+			Ok(m_dev.Run(d => d.DelSpareDrives("sdc"), ACTION_TYPE.DELETE_SPARE));
+			Ok(m_dev.Run(d => d.DeleteArry("md0", "R1"), ACTION_TYPE.DELETE_ARRAY));
+
+			Ok(m_dev.Run(d => d.LoginChange("admin", DeviceFixture.Password, "admin", "xyz12345"), ACTION_TYPE.CHANGE_ACCOUNT));
+			Assert.Equal(ERR_CODE.OPERATION_PASSWDERR, m_dev.Run(d => d.Login("admin", DeviceFixture.Password), ACTION_TYPE.LOGIN));
+			Ok(m_dev.Run(d => d.Login("admin", "xyz12345"), ACTION_TYPE.LOGIN));
+			Ok(m_dev.Run(d => d.DevicePowerOff(true), ACTION_TYPE.SET_DEV_POWER));
+		}
+	}
+}
