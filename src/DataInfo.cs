@@ -517,6 +517,12 @@ namespace DalleVex
             lock (m_lock) { m_listRAIDConfig = list ?? new List<RAID_Smart_Config>(); }
         }
 
+        // Local addition on branch mainform until core adds it (used by StorageArrayForm).
+        public static List<RAID_info> GetRAIDList()
+        {
+            lock (m_lock) { return m_listRAID; }
+        }
+
         public static int GetRAIDCount()
         {
             lock (m_lock) { return m_listRAID.Count; }
@@ -694,6 +700,12 @@ namespace DalleVex
         public static void UpdateReportLog(Report_Log log)
         {
             lock (m_lock) { m_reportLog = log; }
+        }
+
+        // Local addition on branch mainform until core adds it (used by LogManageForm).
+        public static Report_Log GetReportLog()
+        {
+            lock (m_lock) { return m_reportLog; }
         }
 
         public static void UpdateAccessMethod(AccessMethod method)
