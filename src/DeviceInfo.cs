@@ -11,6 +11,7 @@ namespace DalleVex
         public string m_strSerialNo = string.Empty;         // 序列号
         public string m_strUID = string.Empty;              // 远程访问UID
         public string m_strDeviceSoftVersion = string.Empty;// 设备软件版本
+        public bool m_bActivated = false;                   // 是否已激活
 
         /// <summary>
         /// 获取设备UUID

@@ -46,6 +46,7 @@ namespace DalleVex
             info.m_strSerialNo = device.szSerialNO;
             info.m_strUID = device.szOEMinfo;
             info.m_strDeviceSoftVersion = device.szDeviceSoftwareVersion;
+            info.m_bActivated = device.byActivated != 0;
 
             lock (m_lockDevice)
             {
