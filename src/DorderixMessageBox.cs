@@ -27,7 +27,7 @@ namespace DalleVex
                 msgBox.m_bWarning = true;
                 msgBox.SetMessage(strText, strCaption, Properties.Resources.pop_err);
                 msgBox.btnCancel.Visible = (buttons == DorderixMessageBoxButtons.OKCancel);
-                if (!msgBox.btnCancel.Visible)
+                if (buttons != DorderixMessageBoxButtons.OKCancel)
                 {
                     msgBox.btnOK.Left = (msgBox.ClientSize.Width - msgBox.btnOK.Width) / 2;
                 }
