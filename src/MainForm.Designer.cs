@@ -732,7 +732,6 @@ namespace DalleVex
             this.Controls.Add(this.panelNav);
             this.Controls.Add(this.panelTitle);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Icon = global::DalleVex.Properties.Resources.h304_logo_256;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = DalleVex.Properties.Resources.strProgName;
