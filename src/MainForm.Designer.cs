@@ -31,12 +31,10 @@ namespace DalleVex
             this.panelNav = new System.Windows.Forms.Panel();
             this.btnSysOverview = new DalleVex.Controls.DorderixButton();
             this.btnStorageManage = new DalleVex.Controls.DorderixButton();
-            this.pictureStorArrow = new System.Windows.Forms.PictureBox();
             this.userCtlStorageMa = new DalleVex.Controls.UserCtlStorageMa();
             this.btnNetworkManage = new DalleVex.Controls.DorderixButton();
             this.btnPerformMonitor = new DalleVex.Controls.DorderixButton();
             this.btnLogManage = new DalleVex.Controls.DorderixButton();
-            this.pictureLogArrow = new System.Windows.Forms.PictureBox();
             this.userCtlLogMa = new DalleVex.Controls.UserCtlLogMa();
             this.btnTecSupport = new DalleVex.Controls.DorderixButton();
             this.panelContent = new System.Windows.Forms.Panel();
@@ -50,8 +48,6 @@ namespace DalleVex
             ((System.ComponentModel.ISupportInitialize)(this.pictureLogo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureUser)).BeginInit();
             this.panelNav.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureStorArrow)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureLogArrow)).BeginInit();
             this.menuMain.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -330,8 +326,6 @@ namespace DalleVex
             // panelNav
             // 
             this.panelNav.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(245)))), ((int)(((byte)(246)))), ((int)(((byte)(250)))));
-            this.panelNav.Controls.Add(this.pictureLogArrow);
-            this.panelNav.Controls.Add(this.pictureStorArrow);
             this.panelNav.Controls.Add(this.btnTecSupport);
             this.panelNav.Controls.Add(this.userCtlLogMa);
             this.panelNav.Controls.Add(this.btnLogManage);
@@ -628,18 +622,6 @@ namespace DalleVex
             this.btnTecSupport.TabIndex = 7;
             this.btnTecSupport.Click += new System.EventHandler(this.OnBtnTecSupportClick);
             // 
-            // pictureStorArrow
-            // 
-            this.pictureStorArrow.BackColor = System.Drawing.Color.Transparent;
-            this.pictureStorArrow.Image = global::DalleVex.Properties.Resources.m_arr_ri_nor;
-            this.pictureStorArrow.Location = new System.Drawing.Point(124, 66);
-            this.pictureStorArrow.Name = "pictureStorArrow";
-            this.pictureStorArrow.Size = new System.Drawing.Size(12, 12);
-            this.pictureStorArrow.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureStorArrow.TabIndex = 8;
-            this.pictureStorArrow.TabStop = false;
-            this.pictureStorArrow.Click += new System.EventHandler(this.OnBtnStorageManageClick);
-            // 
             // userCtlStorageMa
             // 
             this.userCtlStorageMa.Location = new System.Drawing.Point(0, 96);
@@ -647,18 +629,6 @@ namespace DalleVex
             this.userCtlStorageMa.Size = new System.Drawing.Size(152, 146);
             this.userCtlStorageMa.TabIndex = 2;
             this.userCtlStorageMa.Visible = false;
-            // 
-            // pictureLogArrow
-            // 
-            this.pictureLogArrow.BackColor = System.Drawing.Color.Transparent;
-            this.pictureLogArrow.Image = global::DalleVex.Properties.Resources.m_arr_ri_nor;
-            this.pictureLogArrow.Location = new System.Drawing.Point(124, 210);
-            this.pictureLogArrow.Name = "pictureLogArrow";
-            this.pictureLogArrow.Size = new System.Drawing.Size(12, 12);
-            this.pictureLogArrow.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureLogArrow.TabIndex = 9;
-            this.pictureLogArrow.TabStop = false;
-            this.pictureLogArrow.Click += new System.EventHandler(this.OnBtnLogManageClick);
             // 
             // userCtlLogMa
             // 
@@ -742,8 +712,6 @@ namespace DalleVex
             ((System.ComponentModel.ISupportInitialize)(this.pictureLogo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureUser)).EndInit();
             this.panelNav.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureStorArrow)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureLogArrow)).EndInit();
             this.menuMain.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -764,12 +732,10 @@ namespace DalleVex
         private System.Windows.Forms.Panel panelNav;
         private DalleVex.Controls.DorderixButton btnSysOverview;
         private DalleVex.Controls.DorderixButton btnStorageManage;
-        private System.Windows.Forms.PictureBox pictureStorArrow;
         private DalleVex.Controls.UserCtlStorageMa userCtlStorageMa;
         private DalleVex.Controls.DorderixButton btnNetworkManage;
         private DalleVex.Controls.DorderixButton btnPerformMonitor;
         private DalleVex.Controls.DorderixButton btnLogManage;
-        private System.Windows.Forms.PictureBox pictureLogArrow;
         private DalleVex.Controls.UserCtlLogMa userCtlLogMa;
         private DalleVex.Controls.DorderixButton btnTecSupport;
         private System.Windows.Forms.Panel panelContent;

@@ -123,6 +123,17 @@ namespace DalleVex
         /// </summary>
         private void LayoutNav()
         {
+            // A submenu's buttons may be scaled with the font while the control keeps its designer
+            // size, so each submenu is sized to its buttons and the navigation width.
+            foreach (UserControl menu in new UserControl[] { userCtlStorageMa, userCtlLogMa })
+            {
+                int nBottom = 0;
+                foreach (Control c in menu.Controls)
+                {
+                    nBottom = Math.Max(nBottom, c.Bottom);
+                }
+                menu.Size = new Size(panelNav.Width, nBottom);
+            }
             int y = 0;
             Control[] navItems = { btnSysOverview, btnStorageManage, userCtlStorageMa, btnNetworkManage,
                                    btnPerformMonitor, btnLogManage, userCtlLogMa, btnTecSupport };
@@ -134,10 +145,6 @@ namespace DalleVex
                     y += c.Height;
                 }
             }
-            pictureStorArrow.Location = new Point(124, btnStorageManage.Top + 18);
-            pictureLogArrow.Location = new Point(124, btnLogManage.Top + 18);
-            pictureStorArrow.BringToFront();
-            pictureLogArrow.BringToFront();
         }
 
         /// <summary>
@@ -172,7 +179,6 @@ namespace DalleVex
         {
             // 展开或收起存储管理子菜单
             userCtlStorageMa.Visible = !userCtlStorageMa.Visible;
-            pictureStorArrow.Image = userCtlStorageMa.Visible ? Properties.Resources.m_arr_bel_nor : Properties.Resources.m_arr_ri_nor;
             btnStorageManage.ForText = userCtlStorageMa.Visible ? "存储管理  ▾" : "存储管理  ▸";
             LayoutNav();
         }
@@ -215,7 +221,6 @@ namespace DalleVex
         {
             // 展开或收起日志管理子菜单
             userCtlLogMa.Visible = !userCtlLogMa.Visible;
-            pictureLogArrow.Image = userCtlLogMa.Visible ? Properties.Resources.m_arr_bel_nor : Properties.Resources.m_arr_ri_nor;
             btnLogManage.ForText = userCtlLogMa.Visible ? "日志管理  ▾" : "日志管理  ▸";
             LayoutNav();
         }
