@@ -162,6 +162,7 @@ namespace DalleVex
             btnLogManage.Highlight = (btn == btnLogManage);
             btnLogManage.ButtonbackImage = btn == btnLogManage ? Properties.Resources.m_log_sel : Properties.Resources.m_log_nor;
             btnTecSupport.Highlight = (btn == btnTecSupport);
+            panelNav.Invalidate(true);
             if (m_bShowPerform != (btn == btnPerformMonitor))
             {
                 m_bShowPerform = (btn == btnPerformMonitor);

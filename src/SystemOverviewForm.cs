@@ -535,7 +535,7 @@ namespace DalleVex
             if (bShow)
             {
                 userCtlPerformMonitors.Location = panel1.Location;
-                userCtlPerformMonitors.Size = new System.Drawing.Size(701, 473);
+                userCtlPerformMonitors.Size = new System.Drawing.Size(ClientSize.Width - panel1.Left, ClientSize.Height - panel1.Top);
                 panel1.Hide();
                 pageCtrlSysInfo.Hide();
                 userCtlPerformMonitors.Show();
