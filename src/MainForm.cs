@@ -452,7 +452,7 @@ namespace DalleVex
             }
             else if (status == FW_UPDATE_STA.RESTART)
             {
-                m_progressForm.TextTile("设备正在重启，请稍候...");
+                m_progressForm.TextTile("设备正在升级重启，请稍候...");
             }
             else if (status != FW_UPDATE_STA.DEFAULT)
             {
