@@ -691,6 +691,14 @@ namespace DalleVex
             lock (m_lock) { m_nNtpState = nState; }
         }
 
+        /// <summary>
+        /// The last log report parsed (LogManageForm lists it), or null before any.
+        /// </summary>
+        public static Report_Log GetReportLog()
+        {
+            lock (m_lock) { return m_reportLog; }
+        }
+
         public static void UpdateReportLog(Report_Log log)
         {
             lock (m_lock) { m_reportLog = log; }
