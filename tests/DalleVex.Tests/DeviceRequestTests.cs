@@ -12,12 +12,13 @@ using Xunit;
 namespace DalleVex.Tests
 {
 	/// <summary>
-	/// The device stand-in on 127.0.0.1:20443, started in-process, with the client pointed at it and every
+	/// The device stand-in on a loopback address of its own per test run and port 20443, started in-process, with the client pointed at it and every
 	/// command DeviceControl reports collected. Test classes that need the device join the "Device" collection.
 	/// </summary>
 	public class DeviceFixture : IDisposable
 	{
 		public const string Password = "abc12345";
+		public static readonly string Address = "127.0.1." + (Process.GetCurrentProcess().Id % 250 + 2);
 		public DeviceServer Server { get; private set; }
 		readonly List<WorkCmd> m_listDone = new List<WorkCmd>();
 
@@ -26,7 +27,7 @@ namespace DalleVex.Tests
 		{
 			if (Server != null)
 				Server.Stop();
-			DeviceSettings s = new DeviceSettings { Password = Password };
+			DeviceSettings s = new DeviceSettings { Password = Password, Address = Address };
 			if (set != null)
 				set(s);
 			Server = DeviceServer.Start(s);
