@@ -107,6 +107,8 @@ namespace DeviceStub
 		}
 		static long Epoch() { return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds; }
 
+		DateTime m_lastPerfLog = DateTime.MinValue;
+
 		void AddLog(string type, int level, string content)
 		{
 			m_logs.Add(new LogEntry { Type = type, Level = level, Date = Clock.ToString("yyyy-MM-dd HH:mm:ss"), Content = content });
@@ -481,7 +483,13 @@ namespace DeviceStub
 				case "get_dev_state":
 					{
 						int cpu = Math.Min(99, 3 + m_recent.Count * 2), temp = 33 + m_arrays.Sum(a => a.Disks.Count) + m_tests.Count * 4;
-						return J("code", OK, "cpu_percent", cpu, "mem_percent", Math.Min(95, 18 + m_arrays.Count * 5 + m_spaces.Count * 2 + m_sessions.Count),
+						int mem = Math.Min(95, 18 + m_arrays.Count * 5 + m_spaces.Count * 2 + m_sessions.Count);
+						if ((DateTime.Now - m_lastPerfLog).TotalSeconds >= 60)
+						{
+							m_lastPerfLog = DateTime.Now;
+							AddLog("performance", 1, "cpu " + cpu + "%, memory " + mem + "%, device " + temp + " C");
+						}
+						return J("code", OK, "cpu_percent", cpu, "mem_percent", mem,
 							"cpu_temp", 40 + cpu / 4, "device_temp", temp, "fan_state", temp >= 45 ? 3 : temp >= 38 ? 2 : 1,
 							"net_Rx", (int)Math.Min(int.MaxValue, Interlocked.Read(ref m_rx)), "net_Tx", (int)Math.Min(int.MaxValue, Interlocked.Read(ref m_tx)));
 					}
@@ -640,7 +648,7 @@ namespace DeviceStub
 						{
 							m_uploads.Remove(P("temp_suffix"));
 							CheckPackage(buf.ToArray(), size);
-							AddLog("operation", 1, "firmware package " + P("file_name") + " uploaded (" + buf.Length + " bytes)");
+							AddLog("upgrade", 1, "firmware package " + P("file_name") + " uploaded (" + buf.Length + " bytes)");
 						}
 						else m_fwStage = 1;
 						return HttpReply.Json(J("code", OK, "path", "/data/" + P("file_name")));
@@ -652,7 +660,7 @@ namespace DeviceStub
 						else if (m_fwStage == 2 && ++m_fwPolls > S.UpdatePolls)
 						{
 							m_fwStage = 3; c = "3";
-							AddLog("system", 1, "firmware updated from " + m_version + " to " + m_fwVersion);
+							AddLog("upgrade", 1, "firmware updated from " + m_version + " to " + m_fwVersion);
 							m_version = m_fwVersion;
 						}
 						return HttpReply.Json(J("code", c));
@@ -686,14 +694,14 @@ namespace DeviceStub
 			if (head.Length != 3 || head[0] != "FWPKG" || head[1] != S.Model) m_fwResult = FW_VERSION_ERR;
 			else if (pkg.Length != size || pkg.Length <= nl + 1) m_fwResult = FW_FAILED;
 			else m_fwVersion = head[2];
-			if (m_fwResult != OK) AddLog("system", 3, "firmware package rejected (" + m_fwResult + ")");
+			if (m_fwResult != OK) AddLog("upgrade", 3, "firmware package rejected (" + m_fwResult + ")");
 		}
 
 		/// <summary>A ustar archive of the logs and the device description.</summary>
 		byte[] LogPackage()
 		{
 			var ms = new MemoryStream();
-			foreach (string type in new[] { "system", "operation" })
+			foreach (string type in new[] { "system", "operation", "performance", "upgrade" })
 				TarAdd(ms, "log/" + type + ".log", string.Concat(m_logs.Where(l => l.Type == type).Select(l => l.Date + " [" + l.Level + "] " + l.Content + "\n")));
 			TarAdd(ms, "device.txt", "model=" + S.Model + "\nserial=" + S.Serial + "\nversion=" + m_version + "\nuuid=" + S.Uuid + "\n");
 			ms.Write(new byte[1024], 0, 1024);
