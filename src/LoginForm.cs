@@ -866,6 +866,11 @@ namespace DalleVex
 
         private void LoginMsgSet(string msg)
         {
+            if (InvokeRequired)
+            {//登录线程中调用时转到界面线程（Mono下跨线程隐藏窗口会卡死）
+                Invoke(new Action<string>(LoginMsgSet), msg);
+                return;
+            }
             if (!LoggingInForm.cancellogin)
             {
                 this.OnBtnCancelLogin(this, new EventArgs());

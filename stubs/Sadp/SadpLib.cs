@@ -5,6 +5,8 @@
 // Addresses: environment variable DALLEVEX_SADP_ADDRS, else Config.INI [Sadp] Address (next to the exe), else
 // 127.0.0.1; several are separated by ',' or ';', each "ip" or "ip:port". Two stand-ins on two addresses are two devices.
 // The record has no UUID field: the stand-in carries the device UUID in szOEMinfo.
+// Start returns once the first round is answered (at most about RequestTimeout): under Mono the first HTTPS
+// contact of a process takes over a second, and LoginForm looks at the list one second after starting the search.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,12 +34,13 @@ namespace Sadp
 		private static readonly object s_lock = new object();
 		private static Thread s_thread = null;
 		private static AutoResetEvent s_wake = new AutoResetEvent(false);
+		private static ManualResetEvent s_firstRound = new ManualResetEvent(false);
 		private static volatile bool s_running = false;
 		private static DeviceFindCallBack s_callback = null;
 		private static IntPtr s_userData = IntPtr.Zero;
 
 		/// <summary>
-		/// 开始搜索：立即询问一次，之后定时询问
+		/// 开始搜索：立即询问一次（等到第一轮应答），之后定时询问
 		/// </summary>
 		public static bool Start(DeviceFindCallBack callback, IntPtr userData)
 		{
@@ -59,6 +62,7 @@ namespace Sadp
 				s_thread.Name = "SadpSearch";
 				s_thread.Start();
 			}
+			s_firstRound.WaitOne(RequestTimeout + 500);
 			return true;
 		}
 
@@ -93,6 +97,7 @@ namespace Sadp
 				{
 					t.Join();
 				}
+				s_firstRound.Set();
 				s_wake.WaitOne(InquiryInterval);
 			}
 		}
@@ -117,6 +122,7 @@ namespace Sadp
 				HttpWebRequest request = WebRequest.Create("https://" + host + ":" + port + "/sadp") as HttpWebRequest;
 				request.Method = "GET";
 				request.KeepAlive = false;
+				request.Proxy = null;
 				request.Timeout = RequestTimeout;
 				request.ReadWriteTimeout = RequestTimeout;
 				request.ServerCertificateValidationCallback = (sender, cert, chain, errors) => true;
