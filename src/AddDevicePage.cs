@@ -19,17 +19,35 @@ namespace DalleVex
 
         private void OnLinkLANScanClick(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            LANScanClick?.Invoke(this, e);
+            RaiseAfterClose(LANScanClick, e);
         }
 
         private void OnLinkManualInputClick(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ManualInputClick?.Invoke(this, e);
+            RaiseAfterClose(ManualInputClick, e);
         }
 
         private void OnLinkQRCodeClick(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            QRCondeLoginClick?.Invoke(this, e);
+            RaiseAfterClose(QRCondeLoginClick, e);
+        }
+
+        /// <summary>
+        /// 先关闭本对话框，再由计时器通知：登录窗体的处理先释放本对话框，再打开其他模态对话框，
+        /// Mono下在本对话框的模态循环中这样做会使新对话框立即返回
+        /// </summary>
+        private void RaiseAfterClose(LinkLabelLinkClickedEventHandler handler, LinkLabelLinkClickedEventArgs e)
+        {
+            Close();
+            Timer timer = new Timer();
+            timer.Interval = 1;
+            timer.Tick += (s, a) =>
+            {
+                timer.Stop();
+                timer.Dispose();
+                handler?.Invoke(this, e);
+            };
+            timer.Start();
         }
 
         private void OnBtnLANScanClick(object sender, EventArgs e)

@@ -682,7 +682,8 @@ namespace DalleVex
 
                 this.Refresh();
 
-                if (btnLogin.Enabled == false)
+                // Mono禁用模态对话框之外的窗体，按钮随之显示为禁用，此时不是在登录
+                if (btnLogin.Enabled == false && this.Enabled)
                 {
                     if (loginMsg.ForText != "")
                     {
