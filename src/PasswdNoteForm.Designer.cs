@@ -102,6 +102,7 @@ namespace DalleVex
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "PasswdNoteForm";
             this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "忘记密码";
             this.ResumeLayout(false);
             this.PerformLayout();
