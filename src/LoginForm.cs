@@ -682,7 +682,8 @@ namespace DalleVex
 
                 this.Refresh();
 
-                if (btnLogin.Enabled == false)
+                // Mono禁用模态对话框之外的窗体，按钮随之显示为禁用，此时不是在登录
+                if (btnLogin.Enabled == false && this.Enabled)
                 {
                     if (loginMsg.ForText != "")
                     {
@@ -866,6 +867,11 @@ namespace DalleVex
 
         private void LoginMsgSet(string msg)
         {
+            if (InvokeRequired)
+            {//登录线程中调用时转到界面线程（Mono下跨线程隐藏窗口会卡死）
+                Invoke(new Action<string>(LoginMsgSet), msg);
+                return;
+            }
             if (!LoggingInForm.cancellogin)
             {
                 this.OnBtnCancelLogin(this, new EventArgs());
