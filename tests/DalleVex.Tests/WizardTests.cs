@@ -21,7 +21,7 @@ namespace DalleVex.Tests
 
         static object Call(object o, string name, params object[] args)
         {
-            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(o, args);
         }
 
         static List<dev_disk> Disks(params DISK_GROUP[] groups)
