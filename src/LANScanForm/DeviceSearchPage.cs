@@ -95,7 +95,7 @@ namespace DalleVex.LANScanForm
         }
 
         /// <summary>
-        /// 按激活状态筛选搜索结果；设备有增减时重建设备列表，并保留原来的选中项
+        /// 按激活状态筛选搜索结果；设备有增减时重建设备列表
         /// </summary>
         private void UpdateDeviceList()
         {
@@ -116,20 +116,10 @@ namespace DalleVex.LANScanForm
 
             if (bChanged)
             {
-                string strChecked = "";
-                if (m_nCheckedIndex >= 0 && m_nCheckedIndex < m_listDevice.Count)
-                {
-                    strChecked = GetDeviceKey(m_listDevice[m_nCheckedIndex]);
-                }
-
                 ClearDeviceItem();
                 foreach (DeviceInfo info in listNew)
                 {
                     AddDeviceItem(info);
-                    if (GetDeviceKey(info) == strChecked)
-                    {
-                        SetCheckedIndex(m_listDevice.Count - 1);
-                    }
                 }
             }
             else
@@ -167,42 +157,52 @@ namespace DalleVex.LANScanForm
 
         private void AddDeviceItem(DeviceInfo info)
         {
-            Image[] arrayImage = GetItemImages(info);
+            int nIndex = m_listDevice.Count;
+            Panel panelItem = new Panel();
+            panelItem.Margin = new Padding(0, 0, 6, 6);
+            panelItem.BackColor = Color.White;
+
+            PictureBox pictureBoxItem = new PictureBox();
+            pictureBoxItem.Location = new Point(0, 0);
+            pictureBoxItem.SizeMode = PictureBoxSizeMode.CenterImage;
+            pictureBoxItem.BackColor = Color.White;
+            panelItem.Controls.Add(pictureBoxItem);
+            flowPanelDevice.Controls.Add(panelItem);
+
+            m_listDevice.Add(info);
+            m_listDeviceItem.Add(null);
+            m_listItemPanel.Add(panelItem);
+            SetDeviceItem(nIndex);
+        }
+
+        /// <summary>
+        /// 为设备新建一张未勾选的卡片，替换原来的卡片
+        /// </summary>
+        private void SetDeviceItem(int nIndex)
+        {
+            DeviceInfo info = m_listDevice[nIndex];
+            Panel panelItem = m_listItemPanel[nIndex];
+            PictureBox pictureBoxItem = (PictureBox)panelItem.Controls[0];
 
             // 名称格式：序列号/类型/网络地址/激活状态
             string strName = info.m_strSerialNo + "/" + info.m_strDeviceDesc + "/" + info.m_strIPv4Address + "/" +
                              (info.m_bActivated ? "已激活" : "未激活");
-            DeviceItem item = new DeviceItem(arrayImage[1], strName, info.m_bActivated);
+            DeviceItem item = new DeviceItem(GetItemImages(info)[1], strName, info.m_bActivated);
+            if (m_listDeviceItem[nIndex] != null)
+            {
+                m_listDeviceItem[nIndex].m_deviceCheckBox.Dispose();
+            }
+            m_listDeviceItem[nIndex] = item;
 
-            int nIndex = m_listDevice.Count;
-            Panel panelItem = new Panel();
-            panelItem.Size = new Size(item.m_deviceCheckBox.Width + 6, item.m_deviceCheckBox.Height + 111);
-            panelItem.Margin = new Padding(0, 0, 6, 6);
-            panelItem.BackColor = Color.White;
-            panelItem.Tag = nIndex;
-
-            PictureBox pictureBoxItem = new PictureBox();
+            panelItem.Size = new Size(item.m_deviceCheckBox.Width, item.m_deviceCheckBox.Height + 105);
             pictureBoxItem.Size = new Size(item.m_deviceCheckBox.Width, 105);
-            pictureBoxItem.Location = new Point(3, 3);
-            pictureBoxItem.SizeMode = PictureBoxSizeMode.CenterImage;
-            pictureBoxItem.BackColor = Color.White;
             pictureBoxItem.Image = item.m_deviceImage;
-            pictureBoxItem.Tag = nIndex;
             item.m_rectDeciveItem = new Rectangle(pictureBoxItem.Location, pictureBoxItem.Size);
 
-            item.m_deviceCheckBox.Location = new Point(3, 108);
+            item.m_deviceCheckBox.Location = new Point(0, 105);
             item.m_deviceCheckBox.Tag = nIndex;
-
-            panelItem.Controls.Add(pictureBoxItem);
-            panelItem.Controls.Add(item.m_deviceCheckBox);
-            panelItem.Click += OnDeviceItemClick;
-            pictureBoxItem.Click += OnDeviceItemClick;
             item.m_deviceCheckBox.Click += OnDeviceItemClick;
-            flowPanelDevice.Controls.Add(panelItem);
-
-            m_listDevice.Add(info);
-            m_listDeviceItem.Add(item);
-            m_listItemPanel.Add(panelItem);
+            panelItem.Controls.Add(item.m_deviceCheckBox);
         }
 
         private void ClearDeviceItem()
@@ -219,16 +219,23 @@ namespace DalleVex.LANScanForm
         }
 
         /// <summary>
-        /// 点击设备：选中该设备，同一时间只选中一台
+        /// 点击卡片会切换它的勾选：再次点击取消勾选；勾选另一台时换掉原来勾选的卡片，同一时间只勾选一台
         /// </summary>
         private void OnDeviceItemClick(object sender, EventArgs e)
         {
-            Control control = sender as Control;
-            if (control == null || !(control.Tag is int))
+            int nIndex = (int)((Control)sender).Tag;
+            int nOldIndex = m_nCheckedIndex;
+            if (nIndex == nOldIndex)
             {
+                SetCheckedIndex(-1);
                 return;
             }
-            SetCheckedIndex((int)control.Tag);
+
+            SetCheckedIndex(nIndex);
+            if (nOldIndex >= 0 && nOldIndex < m_listDeviceItem.Count)
+            {
+                SetDeviceItem(nOldIndex);
+            }
         }
 
         private void SetCheckedIndex(int nIndex)
@@ -236,19 +243,9 @@ namespace DalleVex.LANScanForm
             m_nCheckedIndex = nIndex;
             for (int i = 0; i < m_listItemPanel.Count; i++)
             {
-                Image[] arrayImage = GetItemImages(m_listDevice[i]);
-
+                // 选中的设备显示按下状态的图片
                 PictureBox pictureBoxItem = (PictureBox)m_listItemPanel[i].Controls[0];
-                if (i == m_nCheckedIndex)
-                {
-                    m_listItemPanel[i].BackColor = Color.FromArgb(101, 146, 255);
-                    pictureBoxItem.Image = arrayImage[2];
-                }
-                else
-                {
-                    m_listItemPanel[i].BackColor = Color.White;
-                    pictureBoxItem.Image = arrayImage[1];
-                }
+                pictureBoxItem.Image = GetItemImages(m_listDevice[i])[i == m_nCheckedIndex ? 2 : 1];
             }
         }
     }
