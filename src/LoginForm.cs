@@ -304,6 +304,7 @@ namespace DalleVex
             lanscanForm.ExperientClick += OnBtnExperientClick;
             lanscanForm.TransInfoClick += OnBtnTransInfoClick;
             lanscanForm.ShowDialog();
+            if (DialogResult.OK == GetDialogResult()) Close();   // Mono下向导打开期间本窗体的Close()无效，向导关闭后再关
         }
 
         private void OnBtnLANScanClick(object sender, LinkLabelLinkClickedEventArgs e)
@@ -314,6 +315,7 @@ namespace DalleVex
             lanscanForm.ExperientClick += OnBtnExperientClick;
             lanscanForm.TransInfoClick += OnBtnTransInfoClick;
             lanscanForm.ShowDialog();
+            if (DialogResult.OK == GetDialogResult()) Close();   // Mono下向导打开期间本窗体的Close()无效，向导关闭后再关
         }
 
         private void OnBtnGuidanceClick(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1166,6 +1168,7 @@ namespace DalleVex
                 lanscanForm.ExperientClick += OnBtnExperientClick;
                 lanscanForm.TransInfoClick += OnBtnTransInfoClick;
                 lanscanForm.ShowDialog();
+                if (DialogResult.OK == GetDialogResult()) Close();   // Mono下向导打开期间本窗体的Close()无效，向导关闭后再关
             }
             else {
                 LoginMsgSet("请输入IP地址！");
