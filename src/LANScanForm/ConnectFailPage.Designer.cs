@@ -59,18 +59,18 @@ namespace DalleVex.LANScanForm
             // 
             // linkReScan
             // 
+            this.linkReScan.AutoSize = true;
             this.linkReScan.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
             this.linkReScan.BackColor = System.Drawing.Color.White;
             this.linkReScan.Font = new System.Drawing.Font("Microsoft YaHei", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
             this.linkReScan.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.linkReScan.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
-            this.linkReScan.Location = new System.Drawing.Point(400, 315);
+            this.linkReScan.Location = new System.Drawing.Point(421, 315);
             this.linkReScan.Name = "linkReScan";
-            this.linkReScan.Size = new System.Drawing.Size(100, 24);
+            this.linkReScan.Size = new System.Drawing.Size(57, 19);
             this.linkReScan.TabIndex = 3;
             this.linkReScan.TabStop = true;
             this.linkReScan.Text = "重新扫描";
-            this.linkReScan.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.linkReScan.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.OnReScanLinkClicked);
             // 
             // ConnectFailPage
