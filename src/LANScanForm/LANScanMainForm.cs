@@ -502,6 +502,7 @@ namespace DalleVex.LANScanForm
                                     // to OnBackSpaceClick. The version created in OnLoad has no
                                     // back button.
                                     m_addStoragePage = new CreateStorArrayPage();
+                                    m_listForms[m_nPageIndex] = m_addStoragePage;
 
                                     m_addStoragePage.SetDefaultRAIDType(m_nRAIDType);
 
@@ -599,6 +600,7 @@ namespace DalleVex.LANScanForm
             DataInfo.SetLoadCicle(false);
 
             m_addSpacePage.LoadUpdate();
+            UpdateView();
         }
 
         #endregion

@@ -4,6 +4,7 @@ using System.Reflection;
 using DalleVex;
 using DalleVex.Controls;
 using DalleVex.LANScanForm;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DalleVex.Tests
@@ -41,17 +42,17 @@ namespace DalleVex.Tests
         static LANScanMainForm NewWizard()
         {
             LANScanMainForm form = new LANScanMainForm();
-            Call(form, "OnLoad", form, EventArgs.Empty);
+            form.Show();
             return form;
         }
 
         /// <summary>Hands one reply to the wizard as DeviceControl does, then runs its timer twice.</summary>
-        static void Reply(LANScanMainForm form, ACTION_TYPE type, ERR_CODE code)
+        static void Reply(LANScanMainForm form, ACTION_TYPE type, ERR_CODE code, ACTION_FROM from = ACTION_FROM.FROM_DEFAULT)
         {
             WorkCmd cmd = new WorkCmd();
             cmd.actionType = type;
             cmd.errType = code;
-            cmd.actionFrom = ACTION_FROM.FROM_DEFAULT;
+            cmd.actionFrom = from;
             Call(form, "OnEventHandles", cmd, EventArgs.Empty);
             Call(form, "OnTimerRefresh", form, EventArgs.Empty);
             Call(form, "OnTimerRefresh", form, EventArgs.Empty);
@@ -101,11 +102,21 @@ namespace DalleVex.Tests
             Assert.Equal(1, Field(form, "m_nRAIDType"));
 
             // A normal array and no space: the space page, on that array.
+            form.Close();
             DataInfo.UpdateRAIDList(new List<RAID_info> { raid });
             form = NewWizard();
             Reply(form, ACTION_TYPE.REPORT_SPACE_INFO, ERR_CODE.OPERATION_SUCCESS);
             Assert.Equal(3, Field(form, "m_nPageIndex"));
             Assert.Equal("SMART_RAID", ((DorderixComboBox)Field(Field(form, "m_addSpacePage"), "comBoxArray")).Text);
+
+            // "Create an array" from the space page rebuilds the array page; its back button returns to the space page.
+            Reply(form, ACTION_TYPE.REPORT_DISK_INFO, ERR_CODE.OPERATION_SUCCESS, ACTION_FROM.FROM_NONE);
+            Form arrayPage = (Form)Field(form, "m_addStoragePage");
+            Assert.True(arrayPage.Visible);
+            Call(form, "OnBackSpaceClick", arrayPage, EventArgs.Empty);
+            Assert.False(arrayPage.Visible);
+            Assert.True(((Form)Field(form, "m_addSpacePage")).Visible);
+            form.Close();
 
             // Array and space: the wizard hands over at once.
             DataInfo.UpdateSpaceList(new List<Space> { space });
