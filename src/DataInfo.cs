@@ -517,6 +517,12 @@ namespace DalleVex
             lock (m_lock) { m_listRAIDConfig = list ?? new List<RAID_Smart_Config>(); }
         }
 
+        // Local addition on branch mainform until core adds it (used by StorageArrayForm).
+        public static List<RAID_info> GetRAIDList()
+        {
+            lock (m_lock) { return m_listRAID; }
+        }
+
         public static int GetRAIDCount()
         {
             lock (m_lock) { return m_listRAID.Count; }
@@ -689,6 +695,14 @@ namespace DalleVex
         public static void UpdateNtpState(int nState)
         {
             lock (m_lock) { m_nNtpState = nState; }
+        }
+
+        /// <summary>
+        /// The last log report parsed (LogManageForm lists it), or null before any.
+        /// </summary>
+        public static Report_Log GetReportLog()
+        {
+            lock (m_lock) { return m_reportLog; }
         }
 
         public static void UpdateReportLog(Report_Log log)
