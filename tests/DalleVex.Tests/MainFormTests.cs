@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -59,6 +60,7 @@ namespace DalleVex.Tests
 		public void DeviceRepliesReachThePageThatAsksAndRefreshRepliesMakeNoPopUp()
 		{
 			m_dev.StartLoggedIn();
+			List<DorderixMessageBox> boxesBefore = Application.OpenForms.OfType<DorderixMessageBox>().ToList();
 			using (MainForm mf = new MainForm())
 			{
 				mf.Show();
@@ -81,7 +83,7 @@ namespace DalleVex.Tests
 				Assert.Equal(2, Queued(net));
 				Pump(1500);
 				Assert.Equal(0, Queued(net));
-				Assert.Empty(Application.OpenForms.OfType<DorderixMessageBox>());
+				Assert.Empty(Application.OpenForms.OfType<DorderixMessageBox>().Except(boxesBefore));
 				mf.Close();
 			}
 		}

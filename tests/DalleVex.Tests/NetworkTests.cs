@@ -99,7 +99,7 @@ namespace DalleVex.Tests
 				Timer timer = new Timer { Interval = 100 };
 				timer.Tick += (o, e) =>
 				{
-					DorderixMessageBox box = Application.OpenForms.OfType<DorderixMessageBox>().FirstOrDefault();
+					DorderixMessageBox box = Application.OpenForms.OfType<DorderixMessageBox>().FirstOrDefault(b => b.Modal);
 					if (box != null)
 					{
 						text = string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text));
