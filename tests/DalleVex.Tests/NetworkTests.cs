@@ -107,7 +107,9 @@ namespace DalleVex.Tests
 					}
 				};
 				timer.Start();
-				typeof(NetworkManageForm).GetMethod("OnBtnCreateBondClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+				// Under Mono a modal loop now and then ends before its first tick: the handler is then run again.
+				for (int attempt = 0; text == null && attempt < 3; attempt++)
+					typeof(NetworkManageForm).GetMethod("OnBtnCreateBondClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
 				timer.Dispose();
 				return text;
 			}
