@@ -21,7 +21,7 @@ namespace DeviceStub
 			SPACE_CANTEXP = -3003, FW_VERSION_ERR = -4001, FW_FAILED = -4002, LOG_VERSION_ERR = -4020;
 		public const int MaxPasswordErrors = 6;
 		// DISK_GROUP / DISK_STATUS / space TYPE values of the client.
-		const int G_FREE = 1, G_SPARE = 4, G_RAID = 5, G_UNINIT = 10, ST_NORMAL = 1, ST_BAD = 3, TYPE_CVR = 1;
+		const int G_FREE = 1, G_SPARE = 4, G_RAID = 5, G_FAULTY = 8, G_UNINIT = 10, ST_NORMAL = 1, ST_BAD = 3, TYPE_CVR = 1;
 
 		class Disk { public string Dev, Location, Sn, SpGroup = ""; public long Size; public int Bay, Status = ST_NORMAL, Group = G_FREE; public bool Locate; }
 		class Array { public string Dev, Name; public int Level, Block, Io; public List<Disk> Disks = new List<Disk>(), Spares = new List<Disk>(); }
@@ -73,7 +73,7 @@ namespace DeviceStub
 				var d = new Disk { Bay = i + 1, Dev = "sd" + (char)('a' + i), Location = "0/0-" + (i + 1), Sn = s.Serial + "D" + (i + 1), Size = st.Length > 1 ? long.Parse(st[1]) : s.DiskSize };
 				string k = st[0].ToUpperInvariant();
 				if (k == "UNINIT") d.Group = G_UNINIT;
-				else if (k == "BAD") d.Status = ST_BAD;
+				else if (k == "BAD") { d.Status = ST_BAD; d.Group = G_FAULTY; }
 				else if (k != "FREE") throw new ArgumentException("disk state must be FREE, UNINIT or BAD: " + k);
 				m_disks.Add(d);
 			}
@@ -390,8 +390,8 @@ namespace DeviceStub
 						Array a = ArrayBy(P("dev"));
 						Disk d = DiskByDev(P("disk"));
 						if (a == null || d == null || a.Level == 0 || a.Level == 11) return Code(FAILED, "no such array or disk");
-						if (d.Group != G_FREE) return Code(DISK_USED, "disk in use");
 						if (d.Status != ST_NORMAL) return Code(DISK_DAMAGE, "disk damaged");
+						if (d.Group != G_FREE) return Code(DISK_USED, "disk in use");
 						if (d.Size < a.Disks.Min(x => x.Size)) return Code(DISK_UNDERCAPACITY, "disk too small");
 						d.Group = G_SPARE; d.SpGroup = a.Name;
 						a.Spares.Add(d);
