@@ -522,6 +522,14 @@ namespace DalleVex
             lock (m_lock) { return m_listRAID.Count; }
         }
 
+        /// <summary>
+        /// 阵列列表（存储阵列页面显示）
+        /// </summary>
+        public static List<RAID_info> GetRAIDList()
+        {
+            lock (m_lock) { return m_listRAID; }
+        }
+
         public static RAID_info GetRAIDByName(string strName)
         {
             lock (m_lock)
