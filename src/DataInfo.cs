@@ -517,17 +517,15 @@ namespace DalleVex
             lock (m_lock) { m_listRAIDConfig = list ?? new List<RAID_Smart_Config>(); }
         }
 
-        public static int GetRAIDCount()
-        {
-            lock (m_lock) { return m_listRAID.Count; }
-        }
-
-        /// <summary>
-        /// 阵列列表（存储阵列页面显示）
-        /// </summary>
+        // Local addition on branch mainform until core adds it (used by StorageArrayForm).
         public static List<RAID_info> GetRAIDList()
         {
             lock (m_lock) { return m_listRAID; }
+        }
+
+        public static int GetRAIDCount()
+        {
+            lock (m_lock) { return m_listRAID.Count; }
         }
 
         public static RAID_info GetRAIDByName(string strName)
