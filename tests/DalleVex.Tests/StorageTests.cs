@@ -17,6 +17,12 @@ namespace DalleVex.Tests
     {
         static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+        /// <summary>Logged out, so the refreshes a page sends after a reply never reach a device of another test.</summary>
+        public StorageTests()
+        {
+            DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
+        }
+
         static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
         static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
