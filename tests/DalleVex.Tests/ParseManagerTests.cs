@@ -31,6 +31,8 @@ namespace DalleVex.Tests
             Assert.Equal(ACCOUNT_STATUS.LOGIN, DataInfo.GetAccountStatus());
             Assert.Equal("55cb5ad7297d594cee5ee4e50a46c12b%3A1700000000%3A1", DataInfo.GetMD5Code());
             Assert.Equal("1700000000", DataInfo.GetLoginTime());
+            // Logged in with so old a time, the keep-alive would log in again in the middle of later tests.
+            DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
         }
 
         [Fact]

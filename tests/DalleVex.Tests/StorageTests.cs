@@ -26,13 +26,14 @@ namespace DalleVex.Tests
         static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
         static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
-        /// <summary>Runs the action, closing (cancelling) every DorderixMessageBox it opens; returns their texts.</summary>
+        /// <summary>Runs the action, closing (cancelling) every DorderixMessageBox it opens (not those other tests left); returns their texts.</summary>
         static List<string> Messages(Action action)
         {
             var texts = new List<string>();
+            var before = Application.OpenForms.OfType<DorderixMessageBox>().ToList();
             Action sweep = () =>
             {
-                foreach (var box in Application.OpenForms.OfType<DorderixMessageBox>().ToList())
+                foreach (var box in Application.OpenForms.OfType<DorderixMessageBox>().Except(before).ToList())
                 {
                     texts.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text).Where(t => t != "")));
                     box.Close();
