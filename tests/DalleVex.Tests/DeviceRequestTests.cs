@@ -27,11 +27,16 @@ namespace DalleVex.Tests
 		{
 			if (Server != null)
 				Server.Stop();
+			DeviceControl.Instance().SetUpdateFlag(false);
+			// Requests another test left behind (a page's refresh, a login) end first (against no device), so none is taken for this test's.
+			Stopwatch sw = Stopwatch.StartNew();
+			while (sw.Elapsed.TotalSeconds < 10 && Enum.GetValues(typeof(ACTION_TYPE)).Cast<ACTION_TYPE>().Any(ThreadManager.HasRequest))
+				Thread.Sleep(20);
+			Thread.Sleep(100);
 			DeviceSettings s = new DeviceSettings { Password = Password, Address = Address };
 			if (set != null)
 				set(s);
 			Server = DeviceServer.Start(s);
-			DeviceControl.Instance().SetUpdateFlag(false);
 			DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
 			DataInfo.ClearDeviceInfo();
 			DataInfo.SetLoginDevice(new DeviceInfo { m_strIPv4Address = s.Address, m_strDeviceSoftVersion = s.Version });
@@ -81,6 +86,12 @@ namespace DalleVex.Tests
 		{
 			if (Server != null)
 				Server.Stop();
+			DeviceControl.Instance().SetUpdateFlag(false);
+			// Requests another test left behind (a page's refresh, a login) end first (against no device), so none is taken for this test's.
+			Stopwatch sw = Stopwatch.StartNew();
+			while (sw.Elapsed.TotalSeconds < 10 && Enum.GetValues(typeof(ACTION_TYPE)).Cast<ACTION_TYPE>().Any(ThreadManager.HasRequest))
+				Thread.Sleep(20);
+			Thread.Sleep(100);
 			RequestManager.RequestClose();
 		}
 	}
