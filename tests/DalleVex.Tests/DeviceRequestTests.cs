@@ -86,12 +86,6 @@ namespace DalleVex.Tests
 		{
 			if (Server != null)
 				Server.Stop();
-			DeviceControl.Instance().SetUpdateFlag(false);
-			// Requests another test left behind (a page's refresh, a login) end first (against no device), so none is taken for this test's.
-			Stopwatch sw = Stopwatch.StartNew();
-			while (sw.Elapsed.TotalSeconds < 10 && Enum.GetValues(typeof(ACTION_TYPE)).Cast<ACTION_TYPE>().Any(ThreadManager.HasRequest))
-				Thread.Sleep(20);
-			Thread.Sleep(100);
 			RequestManager.RequestClose();
 		}
 	}
