@@ -33,6 +33,9 @@ namespace DalleVex
             this.labelTitle = new System.Windows.Forms.Label();
             this.LogList = new DalleVex.Controls.DorderixInfoList();
             this.btnCleanLog = new DalleVex.Controls.DorderixButton();
+            this.btnPrevPage = new DalleVex.Controls.DorderixButton();
+            this.labelPage = new System.Windows.Forms.Label();
+            this.btnNextPage = new DalleVex.Controls.DorderixButton();
             this.SuspendLayout();
             // 
             // TimerLog
@@ -112,6 +115,111 @@ namespace DalleVex
             this.btnCleanLog.TabIndex = 1;
             this.btnCleanLog.Click += new System.EventHandler(this.OnBtnCleanLogClick);
             // 
+            // btnPrevPage
+            // 
+            this.btnPrevPage.BackColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.btnPrevPage.BorderBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnPrevPage.BorderBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnPrevPage.BorderMouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(108)))), ((int)(((byte)(216)))));
+            this.btnPrevPage.BorderMouseDownBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnPrevPage.BorderMouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(146)))), ((int)(((byte)(243)))));
+            this.btnPrevPage.BorderMouseOverBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnPrevPage.ButtonBackColor = System.Drawing.Color.White;
+            this.btnPrevPage.ButtonBackColorLeft = System.Drawing.Color.White;
+            this.btnPrevPage.ButtonbackImage = null;
+            this.btnPrevPage.ButtonImagePosition = new System.Drawing.Point(0, 0);
+            this.btnPrevPage.ButtonImageSize = new System.Drawing.Size(25, 25);
+            this.btnPrevPage.ButtonMouseDownBackColor = System.Drawing.Color.White;
+            this.btnPrevPage.ButtonMouseDownBackColorLeft = System.Drawing.Color.White;
+            this.btnPrevPage.ButtonMouseDownImage = null;
+            this.btnPrevPage.ButtonMouseOverBackColor = System.Drawing.Color.White;
+            this.btnPrevPage.ButtonMouseOverBackColorLeft = System.Drawing.Color.White;
+            this.btnPrevPage.ButtonMouseOverImage = null;
+            this.btnPrevPage.ColorThick = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.btnPrevPage.EnableBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnPrevPage.EnableBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(53)))), ((int)(((byte)(53)))), ((int)(((byte)(53)))));
+            this.btnPrevPage.EnableBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(155)))), ((int)(((byte)(155)))));
+            this.btnPrevPage.EnableBorderColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(53)))), ((int)(((byte)(53)))), ((int)(((byte)(53)))));
+            this.btnPrevPage.EnableForColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(155)))), ((int)(((byte)(155)))));
+            this.btnPrevPage.EnableImage = null;
+            this.btnPrevPage.Font = new System.Drawing.Font("Microsoft YaHei", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.btnPrevPage.ForBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnPrevPage.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnPrevPage.ForMouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnPrevPage.ForMouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnPrevPage.ForText = "上一页";
+            this.btnPrevPage.ForTextPosition = new System.Drawing.Point(19, 4);
+            this.btnPrevPage.HasBorder = true;
+            this.btnPrevPage.HasThick = false;
+            this.btnPrevPage.Highlight = false;
+            this.btnPrevPage.IsChangingColor = false;
+            this.btnPrevPage.IsRoundRect = true;
+            this.btnPrevPage.Location = new System.Drawing.Point(380, 24);
+            this.btnPrevPage.Margin = new System.Windows.Forms.Padding(2, 6, 2, 6);
+            this.btnPrevPage.Name = "btnPrevPage";
+            this.btnPrevPage.Radius = 3;
+            this.btnPrevPage.Size = new System.Drawing.Size(80, 28);
+            this.btnPrevPage.TabIndex = 3;
+            this.btnPrevPage.Click += new System.EventHandler(this.OnBtnPrevPageClick);
+            // 
+            // labelPage
+            // 
+            this.labelPage.Font = new System.Drawing.Font("Microsoft YaHei", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.labelPage.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
+            this.labelPage.Location = new System.Drawing.Point(460, 28);
+            this.labelPage.Name = "labelPage";
+            this.labelPage.Size = new System.Drawing.Size(88, 20);
+            this.labelPage.TabIndex = 4;
+            this.labelPage.Text = "第 1/1 页";
+            this.labelPage.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // btnNextPage
+            // 
+            this.btnNextPage.BackColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.btnNextPage.BorderBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnNextPage.BorderBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnNextPage.BorderMouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(66)))), ((int)(((byte)(108)))), ((int)(((byte)(216)))));
+            this.btnNextPage.BorderMouseDownBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnNextPage.BorderMouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(146)))), ((int)(((byte)(243)))));
+            this.btnNextPage.BorderMouseOverBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnNextPage.ButtonBackColor = System.Drawing.Color.White;
+            this.btnNextPage.ButtonBackColorLeft = System.Drawing.Color.White;
+            this.btnNextPage.ButtonbackImage = null;
+            this.btnNextPage.ButtonImagePosition = new System.Drawing.Point(0, 0);
+            this.btnNextPage.ButtonImageSize = new System.Drawing.Size(25, 25);
+            this.btnNextPage.ButtonMouseDownBackColor = System.Drawing.Color.White;
+            this.btnNextPage.ButtonMouseDownBackColorLeft = System.Drawing.Color.White;
+            this.btnNextPage.ButtonMouseDownImage = null;
+            this.btnNextPage.ButtonMouseOverBackColor = System.Drawing.Color.White;
+            this.btnNextPage.ButtonMouseOverBackColorLeft = System.Drawing.Color.White;
+            this.btnNextPage.ButtonMouseOverImage = null;
+            this.btnNextPage.ColorThick = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.btnNextPage.EnableBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnNextPage.EnableBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(53)))), ((int)(((byte)(53)))), ((int)(((byte)(53)))));
+            this.btnNextPage.EnableBorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(155)))), ((int)(((byte)(155)))));
+            this.btnNextPage.EnableBorderColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(53)))), ((int)(((byte)(53)))), ((int)(((byte)(53)))));
+            this.btnNextPage.EnableForColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(155)))), ((int)(((byte)(155)))));
+            this.btnNextPage.EnableImage = null;
+            this.btnNextPage.Font = new System.Drawing.Font("Microsoft YaHei", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
+            this.btnNextPage.ForBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnNextPage.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnNextPage.ForMouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnNextPage.ForMouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnNextPage.ForText = "下一页";
+            this.btnNextPage.ForTextPosition = new System.Drawing.Point(19, 4);
+            this.btnNextPage.HasBorder = true;
+            this.btnNextPage.HasThick = false;
+            this.btnNextPage.Highlight = false;
+            this.btnNextPage.IsChangingColor = false;
+            this.btnNextPage.IsRoundRect = true;
+            this.btnNextPage.Location = new System.Drawing.Point(548, 24);
+            this.btnNextPage.Margin = new System.Windows.Forms.Padding(2, 6, 2, 6);
+            this.btnNextPage.Name = "btnNextPage";
+            this.btnNextPage.Radius = 3;
+            this.btnNextPage.Size = new System.Drawing.Size(80, 28);
+            this.btnNextPage.TabIndex = 5;
+            this.btnNextPage.Click += new System.EventHandler(this.OnBtnNextPageClick);
+            // 
             // LogManageForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
@@ -120,6 +228,9 @@ namespace DalleVex
             this.ClientSize = new System.Drawing.Size(748, 555);
             this.Controls.Add(this.labelTitle);
             this.Controls.Add(this.btnCleanLog);
+            this.Controls.Add(this.btnPrevPage);
+            this.Controls.Add(this.labelPage);
+            this.Controls.Add(this.btnNextPage);
             this.Controls.Add(this.LogList);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "LogManageForm";
@@ -135,5 +246,8 @@ namespace DalleVex
         private System.Windows.Forms.Label labelTitle;
         private Controls.DorderixInfoList LogList;
         private Controls.DorderixButton btnCleanLog;
+        private Controls.DorderixButton btnPrevPage;
+        private System.Windows.Forms.Label labelPage;
+        private Controls.DorderixButton btnNextPage;
     }
 }

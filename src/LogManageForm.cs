@@ -36,6 +36,13 @@ namespace DalleVex
         /// </summary>
         int m_nPending = 0;
         bool m_bLogReady = false;
+        /// <summary>
+        /// The page asked for (from 1) and the log's page count: its total over the number of
+        /// entries the first page brought.
+        /// </summary>
+        int m_nPage = 1;
+        int m_nPageCount = 1;
+        int m_nPageSize = 0;
 
         public LogManageForm()
         {
@@ -49,6 +56,7 @@ namespace DalleVex
         {
             m_nLogType = nType;
             labelTitle.Text = m_szLogName[nType];
+            m_nPage = 1;
             RequestLog();
         }
 
@@ -64,8 +72,8 @@ namespace DalleVex
         {
             m_nPending++;
             m_bLogReady = false;
-            // The first page of every level and every date.
-            DeviceControl.Instance().ReportLog(m_szLogType[m_nLogType], 1, 0, "");
+            // Page m_nPage of every level and every date.
+            DeviceControl.Instance().ReportLog(m_szLogType[m_nLogType], m_nPage, 0, "");
             DataInfo.SetLoadCicle(true);
         }
 
@@ -135,6 +143,24 @@ namespace DalleVex
             }
         }
 
+        private void OnBtnPrevPageClick(object sender, EventArgs e)
+        {
+            if (m_nPage > 1)
+            {
+                m_nPage--;
+                RequestLog();
+            }
+        }
+
+        private void OnBtnNextPageClick(object sender, EventArgs e)
+        {
+            if (m_nPage < m_nPageCount)
+            {
+                m_nPage++;
+                RequestLog();
+            }
+        }
+
         /// <summary>
         /// Runs on the 500 ms timer: sizes the list from the stored report, then handles at most one
         /// queued reply.
@@ -172,6 +198,13 @@ namespace DalleVex
                         if (msg.errCode == ERR_CODE.OPERATION_SUCCESS)
                         {
                             m_bLogReady = true;
+                            Report_Log reportLog = DataInfo.GetReportLog();
+                            if (m_nPage == 1)
+                            {
+                                m_nPageSize = reportLog.GetLogList().Count;
+                            }
+                            m_nPageCount = m_nPageSize > 0 ? (reportLog.GetTotal() + m_nPageSize - 1) / m_nPageSize : 1;
+                            labelPage.Text = "第 " + m_nPage + "/" + m_nPageCount + " 页";
                         }
                         else
                         {
@@ -183,7 +216,8 @@ namespace DalleVex
                         if (msg.errCode == ERR_CODE.OPERATION_SUCCESS)
                         {
                             DorderixMessageBox.ShowWarningMessageBox("清空日志成功", "提示", DorderixMessageBoxButtons.OK);
-                            //重新请求获取日志
+                            //重新请求获取日志（第一页）
+                            m_nPage = 1;
                             RequestLog();
                         }
                         else

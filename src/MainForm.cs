@@ -35,6 +35,7 @@ namespace DalleVex
         /// </summary>
         private ProgressForm m_progressForm = null;
         private int m_nUploadProgress = 0;
+        private bool m_bUpgrading = false;
         private bool m_bShowPerform = false;
         private int m_nTickCount = 0;
 
@@ -252,6 +253,11 @@ namespace DalleVex
         {
             SelectNav(btnTecSupport);
             ShowPage(m_tecSupportForm);
+            // 无导出进行时，页面回到初始状态，可再次导出
+            if (!m_tecSupportForm.applyforlog && !m_tecSupportForm.downloadflag)
+            {
+                m_tecSupportForm.init();
+            }
         }
         #endregion
 
@@ -320,9 +326,16 @@ namespace DalleVex
                         m_logManageForm.AddMsg(msg);
                     }
                     break;
+                case ACTION_TYPE.GET_DEV_INFO:
+                    // The overview banner shows the login device's version, so it follows the device's.
+                    if (msg.errCode == ERR_CODE.OPERATION_SUCCESS)
+                    {
+                        DataInfo.GetLoginDevice().m_strDeviceSoftVersion = DataInfo.GetDevInfo().GetVersion();
+                    }
+                    break;
                 default:
-                    // REPORT_RAID_INFO, REPORT_SPACE_INFO, GET_DEV_STATE, GET_DEV_INFO: the parser
-                    // has already stored the data in DataInfo, which the pages' timers read.
+                    // REPORT_RAID_INFO, REPORT_SPACE_INFO, GET_DEV_STATE: the parser has already
+                    // stored the data in DataInfo, which the pages' timers read.
                     break;
             }
         }
@@ -355,6 +368,12 @@ namespace DalleVex
             if (m_progressForm != null)
             {
                 UpdateProgress();
+            }
+            // 升级成功后设备已重启，重新获取设备信息（新版本）
+            if (m_bUpgrading && DeviceControl.Instance().GetUpdateStatus() == FW_UPDATE_STA.UPDATE_SUCCESS)
+            {
+                m_bUpgrading = false;
+                DataInfo.UpdateDevInfo(null);
             }
         }
         #endregion
@@ -410,6 +429,7 @@ namespace DalleVex
         private void UpdateDevicePackage(string strFile)
         {
             m_nUploadProgress = 0;
+            m_bUpgrading = true;
             DeviceControl.Instance().UpdateDevicePackage(strFile);
             ShowProgress();
         }

@@ -657,11 +657,16 @@ namespace DeviceStub
 					{
 						string c = m_fwStage.ToString();
 						if (m_fwStage == 2 && m_fwResult != OK) c = m_fwResult.ToString();
-						else if (m_fwStage == 2 && ++m_fwPolls > S.UpdatePolls)
+						else if (m_fwStage == 2 && ++m_fwPolls >= S.UpdatePolls)
 						{
-							m_fwStage = 3; c = "3";
+							// The last "2": the new firmware is installed and the device restarts (as set_dev_power state 1);
+							// after it a new login gets "3".
+							m_fwStage = 3;
 							AddLog("upgrade", 1, "firmware updated from " + m_version + " to " + m_fwVersion);
 							m_version = m_fwVersion;
+							m_sessions.Clear();
+							AddLog("system", 1, "device restarting");
+							m_bootAt = DateTime.Now.AddSeconds(S.RestartSeconds);
 						}
 						return HttpReply.Json(J("code", c));
 					}
