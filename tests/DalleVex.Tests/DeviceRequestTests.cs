@@ -257,31 +257,6 @@ namespace DalleVex.Tests
 		}
 
 		[Fact]
-		public void FirmwareUploadRunsToUpdateSuccess()
-		{
-			m_dev.StartLoggedIn(s => s.UpdatePolls = 1);
-			string strFile = Path.Combine(Path.GetTempPath(), "fw_" + Guid.NewGuid().ToString("N") + ".bin");
-			byte[] image = new byte[3 * 1024 * 1024 + 17];
-			new Random(1).NextBytes(image);
-			File.WriteAllBytes(strFile, Encoding.ASCII.GetBytes("FWPKG H304 V2.0.0\n").Concat(image).ToArray());
-			try
-			{
-				DeviceControl.Instance().UpdateDevicePackage(strFile);
-				Stopwatch sw = Stopwatch.StartNew();
-				while (DeviceControl.Instance().GetUpdateStatus() != FW_UPDATE_STA.UPDATE_SUCCESS && sw.Elapsed.TotalSeconds < 60)
-					Thread.Sleep(100);
-				Assert.Equal(FW_UPDATE_STA.UPDATE_SUCCESS, DeviceControl.Instance().GetUpdateStatus());
-				Assert.False(DeviceControl.Instance().IsUpdating());
-				Ok(m_dev.Run(d => d.GetDevInfo(), ACTION_TYPE.GET_DEV_INFO));
-				Assert.Equal("V2.0.0", DataInfo.GetDevInfo().GetVersion());
-			}
-			finally
-			{
-				File.Delete(strFile);
-			}
-		}
-
-		[Fact]
 		public void LogExportWritesAFileOfTheAnnouncedSize()
 		{
 			m_dev.StartLoggedIn();

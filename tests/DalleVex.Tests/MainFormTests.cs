@@ -11,7 +11,7 @@ using Xunit;
 
 namespace DalleVex.Tests
 {
-	/// <summary>MainForm against the device stand-in: reply routing, re-login, firmware upgrade.</summary>
+	/// <summary>MainForm against the device stand-in: reply routing, re-login, firmware upgrade, log export and log pages.</summary>
 	[Collection("Device")]
 	public class MainFormTests
 	{
@@ -117,26 +117,31 @@ namespace DalleVex.Tests
 		}
 
 		[Fact]
-		public void FirmwareUpgradeProgressReachesItsEndState()
+		public void FirmwareUpgradeReachesSuccessAcrossTheDeviceRestartAndShowsTheNewVersion()
 		{
 			m_dev.StartLoggedIn(s => s.UpdatePolls = 1);
+			// What LoginForm keeps after a login: the upgrade logs in again with it after the device's restart.
+			DataInfo.SetLoginUserName("admin");
+			DataInfo.SetAccountPasswd(DeviceFixture.Password);
 			string strFile = Path.Combine(Path.GetTempPath(), "dallevex-fw.pkg");
 			byte[] head = Encoding.ASCII.GetBytes("FWPKG H304 V1.3.0\n");
 			File.WriteAllBytes(strFile, head.Concat(new byte[1536 * 1024]).ToArray());
-			int nProgress = -1;
+			HashSet<FW_UPDATE_STA> seen = new HashSet<FW_UPDATE_STA>();
+			string strBanner = "";
 			using (MainForm mf = new MainForm())
 			using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 200 })
 			{
 				mf.Show();
+				Label banner = Field<Label>(Field<Form>(mf, "m_systemOverviewForm"), "label2");
 				Stopwatch sw = Stopwatch.StartNew();
 				watch.Tick += (o, e) =>
 				{
 					ProgressForm progress = Field<ProgressForm>(mf, "m_progressForm");
 					if (progress == null)
 						return;
-					if (DeviceControl.Instance().GetUpdateStatus() == FW_UPDATE_STA.UPDATE_SUCCESS && progress.GetProgressValue() == 100)
-						nProgress = 100;
-					if (nProgress == 100 || sw.Elapsed.TotalSeconds > 60)
+					seen.Add(DeviceControl.Instance().GetUpdateStatus());
+					strBanner = banner.Text;
+					if ((progress.GetProgressValue() == 100 && strBanner.EndsWith("V1.3.0")) || sw.Elapsed.TotalSeconds > 60)
 						progress.Close();
 				};
 				watch.Start();
@@ -146,8 +151,95 @@ namespace DalleVex.Tests
 				mf.Close();
 			}
 			File.Delete(strFile);
-			Assert.Equal(100, nProgress);
-			Assert.False(DeviceControl.Instance().IsUpdating());
+			Assert.Contains(FW_UPDATE_STA.RESTART, seen);
+			Assert.Equal(FW_UPDATE_STA.UPDATE_SUCCESS, DeviceControl.Instance().GetUpdateStatus());
+			Assert.Equal("系统版本V1.3.0", strBanner);
+			Assert.Equal("V1.3.0", DataInfo.GetDevInfo().GetVersion());
+		}
+
+		/// <summary>Runs a handler as its button's click does.</summary>
+		static void Click(object form, string strHandler)
+		{
+			form.GetType().GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+		}
+
+		static IEnumerable<Control> All(Control c)
+		{
+			return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+		}
+
+		[Fact]
+		public void TheSystemLogIsExportedAgainWhenTheTecSupportPageIsOpenedAfterAnExport()
+		{
+			m_dev.StartLoggedIn();
+			string[] files = { Path.GetTempFileName(), Path.GetTempFileName() };
+			string strSaveAs = null;
+			using (MainForm mf = new MainForm())
+			using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 })
+			{
+				mf.Show();
+				TecSupportForm page = Field<TecSupportForm>(mf, "m_tecSupportForm");
+				// The page's save dialog (Mono's own form) is answered with the file name the test picks.
+				answer.Tick += (o, e) =>
+				{
+					Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.AcceptButton != null && f != mf && All(f).OfType<ComboBox>().Any());
+					if (dialog != null && strSaveAs != null)
+					{
+						All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strSaveAs;
+						strSaveAs = null;
+						((Button)dialog.AcceptButton).PerformClick();
+					}
+				};
+				answer.Start();
+				foreach (string strFile in files)
+				{
+					File.Delete(strFile);
+					Click(mf, "OnBtnTecSupportClick");
+					Assert.True(Field<Control>(page, "export1").Visible);
+					strSaveAs = strFile;
+					Click(page, "export1_Click");
+					Stopwatch sw = Stopwatch.StartNew();
+					while (!Field<Label>(page, "labelexportfinish").Visible && sw.Elapsed.TotalSeconds < 60)
+						Pump(50);
+					Assert.False(Field<Control>(page, "export1").Visible);
+				}
+				answer.Stop();
+				mf.Close();
+			}
+			foreach (string strFile in files)
+			{
+				Assert.Contains("log/operation.log", Encoding.ASCII.GetString(File.ReadAllBytes(strFile)));
+				File.Delete(strFile);
+			}
+		}
+
+		[Fact]
+		public void TheNextLogPageListsTheEntriesBeyondTheFirstPage()
+		{
+			m_dev.StartLoggedIn();
+			// With the login's, 23 operation entries: 20 on the first page, the routes 10.19-10.21 on the second.
+			for (int i = 0; i < 22; i++)
+				Assert.Equal(ERR_CODE.OPERATION_SUCCESS, m_dev.Run(d => d.AddRoute("eth0", "10." + i + ".0.0", "255.255.0.0", "10.0.0.1"), ACTION_TYPE.ADD_ROUTE));
+			using (MainForm mf = new MainForm())
+			{
+				mf.Show();
+				LogManageForm page = Field<LogManageForm>(mf, "m_logManageForm");
+				DalleVex.Controls.DorderixInfoList list = Field<DalleVex.Controls.DorderixInfoList>(page, "LogList");
+				Label label = Field<Label>(page, "labelPage");
+				Click(mf, "OnOperationLogClick");
+				Stopwatch sw = Stopwatch.StartNew();
+				while (list.GetCellValue(19, 1) == "" && sw.Elapsed.TotalSeconds < 30)
+					Pump(50);
+				Assert.Equal("第 1/2 页", label.Text);
+				Click(page, "OnBtnNextPageClick");
+				while (!list.GetCellValue(0, 1).Contains("10.19.0.0") && sw.Elapsed.TotalSeconds < 60)
+					Pump(50);
+				Assert.Equal("第 2/2 页", label.Text);
+				for (int i = 0; i < 3; i++)
+					Assert.Contains("route 10." + (19 + i) + ".0.0/", list.GetCellValue(i, 1));
+				Assert.Equal("", list.GetCellValue(3, 1));
+				mf.Close();
+			}
 		}
 	}
 }
