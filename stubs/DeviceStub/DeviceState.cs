@@ -141,7 +141,7 @@ namespace DeviceStub
 
 		string Sadp()
 		{
-			return J("code", 0, "serial", S.Serial, "model", S.Model, "ipv4", S.Address, "mask", m_ports[0].Mask, "gateway", Gateway, "mac", S.Mac,
+			return J("code", 0, "serial", S.Serial, "model", S.ModelName, "ipv4", S.Address, "mask", m_ports[0].Mask, "gateway", Gateway, "mac", S.Mac,
 				"port", S.Port, "http_port", 80, "version", m_version, "activated", m_bActivated ? 1 : 0, "uuid", S.Uuid, "disks", S.Bays);
 		}
 
@@ -494,7 +494,7 @@ namespace DeviceStub
 							"net_Rx", (int)Math.Min(int.MaxValue, Interlocked.Read(ref m_rx)), "net_Tx", (int)Math.Min(int.MaxValue, Interlocked.Read(ref m_tx)));
 					}
 				case "get_dev_info":
-					return J("code", OK, "Bios", "BIOS-" + S.Model + "-1.0", "Serial_Number", S.Serial, "Model", S.Model, "Version", m_version,
+					return J("code", OK, "Bios", "BIOS-" + S.Model + "-1.0", "Serial_Number", S.Serial, "Model", S.ModelName, "Version", m_version,
 						"active", m_bActivated ? 1 : 0, "uuid", S.Uuid, "uuid_type", 0, "MemTotal", S.Model == "H202" ? 4194304 : 8388608);
 				case "set_dev_power":
 					if (P("state") != "0" && P("state") != "1") return Code(FAILED, "bad state");

@@ -32,6 +32,8 @@ namespace DeviceStub
 		public int Usb = 1;
 
 		public string Model { get { return Bays <= 2 ? "H202" : "H304"; } }
+		/// <summary>The full model name the device gives in its discovery answer and device info.</summary>
+		public string ModelName { get { return "HS-AFS-" + Model; } }
 
 		static readonly string[] Names = { "addr", "port", "bays", "serial", "mac", "uuid", "activated", "user", "password",
 			"disks", "disk-size", "version", "session", "lock-minutes", "update-polls", "log-polls", "restart-seconds", "usb" };
