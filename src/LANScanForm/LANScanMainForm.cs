@@ -784,8 +784,8 @@ namespace DalleVex.LANScanForm
                     {
                         if (ExperientClick != null)
                         {
-                            Close();
                             ExperientClick(this, new EventArgs());
+                            Close();
                         }
                     }
                     break;
