@@ -276,7 +276,7 @@ namespace DalleVex
         public void OnBtnTransInfoClick(object sender, EventArgs e)
         {
             DeviceInfo info = sender as DeviceInfo;
-            string strDesc = info.m_strDeviceDesc + "/" + info.m_strSerialNo;
+            string strDesc = string.IsNullOrEmpty(info.m_strSerialNo) ? info.m_strIPv4Address : info.m_strDeviceDesc + "/" + info.m_strSerialNo;
             textBoxDeviceNo.SetText(strDesc);
             DataInfo.SetLoginDevice(info);
 

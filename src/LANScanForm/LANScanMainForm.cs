@@ -126,6 +126,7 @@ namespace DalleVex.LANScanForm
             {
                 m_listForms[0].Hide();
                 m_listForms[1].Show();
+                m_checkedDeviceItem = new DeviceInfo();
                 m_checkedDeviceItem.m_strIPv4Address = activeIP;
                 m_checkedDeviceItem.m_nHttpPort = 80;
                 m_nPageIndex = 1;
