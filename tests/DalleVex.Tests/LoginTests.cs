@@ -16,9 +16,16 @@ namespace DalleVex.Tests
     /// The login screen: QR text, resolving the typed text against discovered devices, Config.INI
     /// remember/auto login, and the messages of the login replies.
     /// </summary>
+    [Collection("Device")]
     public class LoginTests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+        readonly DeviceFixture m_dev;
+
+        public LoginTests(DeviceFixture dev)
+        {
+            m_dev = dev;
+        }
 
         static object Field(object o, string name)
         {
@@ -145,6 +152,31 @@ namespace DalleVex.Tests
                 form.SetPassword("abc12345");
                 Assert.Equal(message, Reply(form, code));
                 Assert.Equal(DialogResult.Cancel, form.GetDialogResult());
+            }
+        }
+
+        [Fact]
+        public void QrTextOfTheDeviceWindowResolvesToTheDiscoveredDevice()
+        {
+            string serial = m_dev.StartLoggedIn().Settings.Serial;
+            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, m_dev.Run(d => d.GetDevInfo(), ACTION_TYPE.GET_DEV_INFO));
+            Environment.SetEnvironmentVariable(Sadp.SadpLib.AddressEnv, DeviceFixture.Address);
+            for (int i = 0; i < 300 && !SadpApi.GetDeviceList().Exists(d => d.m_strSerialNo == serial); i++)
+            {
+                SadpApi.StartSearch();
+                System.Threading.Thread.Sleep(100);
+            }
+
+            using (DeviceInfoForm info = new DeviceInfoForm())
+            using (LoginForm form = new LoginForm())
+            {
+                // The box text the QR login writes: the QR's model and serial.
+                Call(form, "ParseString", info.ParseDevInfoToQRCode(DataInfo.GetDevInfo()));
+                Dictionary<string, string> keys = (Dictionary<string, string>)Field(form, "m_QRDeviceInfo");
+                form.SetDeviceSerialsNo(keys["Model"] + "/" + keys["Sn"]);
+                form.AddSadpSearchedDevice();
+                Assert.True(form.CheckSadpSearchRet());
+                Assert.Equal(DeviceFixture.Address, form.m_deviceInfo.m_strIPv4Address);
             }
         }
     }
