@@ -65,6 +65,11 @@ namespace DalleVex
                 m_nInstance.mapDiskGroup.Add(DISK_GROUP.KICKED, "阵列踢出");
                 m_nInstance.mapDiskGroup.Add(DISK_GROUP.UNINIT, "未初始化");
                 m_nInstance.mapDiskGroup.Add(DISK_GROUP.UNKNOWN, "未知");
+                m_nInstance.mapDiskGroup.Add(DISK_GROUP.RAID, "使用中");
+                m_nInstance.mapDiskGroup.Add(DISK_GROUP.REBUILD, "重构");
+                m_nInstance.mapDiskGroup.Add(DISK_GROUP.RESHAPE, "reshape");
+                m_nInstance.mapDiskGroup.Add(DISK_GROUP.FAULTY, "无效盘");
+                m_nInstance.mapDiskGroup.Add(DISK_GROUP.NOREAD, "不可读");
             }
 
             return m_nInstance;
@@ -161,8 +166,7 @@ namespace DalleVex
         private Hashtable mapDiskGroup = new Hashtable();
 
         /// <summary>
-        /// The role labels cover FREE through UNKNOWN. Any other DISK_GROUP value gives an empty
-        /// string.
+        /// The role labels cover every DISK_GROUP value. A value outside them gives an empty string.
         /// </summary>
         public string DiskGroup(DISK_GROUP sta)
         {

@@ -166,7 +166,7 @@ namespace DalleVex.Controls
                     // This rewrites stored points in place, so a second call converts values that
                     // are already converted. DrawMultiCurve scales the stored values again when
                     // painting.
-                    Point point = new Point(m_listPoints[i][j].X, m_listPoints[i][j].Y * this.m_nCorHeight / nMaxValue);
+                    Point point = new Point(m_listPoints[i][j].X, (int)((long)m_listPoints[i][j].Y * this.m_nCorHeight / nMaxValue));
                     point.Y = this.m_CenterPoint.Y - point.Y;
                     m_listPoints[i][j] = point;
                 }
@@ -182,7 +182,7 @@ namespace DalleVex.Controls
             if (0 != nMaxValue)
             {
                 // Both indices must be valid.
-                Point point = new Point(m_listPoints[nIndexCurve][nIndexPoint].X, m_listPoints[nIndexCurve][nIndexPoint].Y * this.m_nCorHeight / nMaxValue);
+                Point point = new Point(m_listPoints[nIndexCurve][nIndexPoint].X, (int)((long)m_listPoints[nIndexCurve][nIndexPoint].Y * this.m_nCorHeight / nMaxValue));
 
                 point.Y = this.m_CenterPoint.Y - point.Y;
                 m_listPoints[nIndexCurve][nIndexPoint] = point;
@@ -335,7 +335,7 @@ namespace DalleVex.Controls
                         {
                             // Example: CorHeight 120, maximum 2000 and raw value 500 give 30 px,
                             // so the point is drawn at Y 229 with the origin at 259.
-                            Point point = new Point(m_listPoints[i][j].X, m_listPoints[i][j].Y * this.m_nCorHeight / this.m_nMaxHeight);
+                            Point point = new Point(m_listPoints[i][j].X, (int)((long)m_listPoints[i][j].Y * this.m_nCorHeight / this.m_nMaxHeight));
 
                             point.Y = this.m_CenterPoint.Y - point.Y;//y轴的坐标改为向上递增，向下递减，改为从下到上坐标增加，这样曲线表述更方便
                             if (point.Y <= this.m_CenterPoint.Y - this.m_nCorHeight)//限制最大值  112

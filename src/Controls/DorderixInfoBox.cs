@@ -323,6 +323,7 @@ namespace DalleVex.Controls
                         g.DrawImage(selImage, rect.X + box.m_buttonPositions[0].X, rect.Y + box.m_buttonPositions[0].Y, selImage.Width, selImage.Height);
                     }
                 }
+                g.Clip = oldClip;
                 for (int t = 0; t < box.m_texts.Length; t++)
                 {
                     if (string.IsNullOrEmpty(box.m_texts[t]) || box.m_textPositions == null || t >= box.m_textPositions.Length) continue;
@@ -330,7 +331,6 @@ namespace DalleVex.Controls
                     Color color = (box.m_textColors != null && t < box.m_textColors.Length) ? box.m_textColors[t] : ForeColor;
                     TextRenderer.DrawText(g, box.m_texts[t], font, new Point(rect.X + box.m_textPositions[t].X, rect.Y + box.m_textPositions[t].Y), color, TextFormatFlags.NoPadding);
                 }
-                g.Clip = oldClip;
             }
         }
     }

@@ -28,6 +28,7 @@ namespace DalleVex.Controls
         private DorderixEditBox m_editBox;
         private int m_nEditRow = -1;
         private int m_nEditCol = -1;
+        private Font m_textFont = new Font("Microsoft YaHei", 9F);
 
         public bool BeSort { get; set; }
         public int boderWidth { get; set; }
@@ -326,7 +327,7 @@ namespace DalleVex.Controls
             m_nEditRow = nRow;
             m_nEditCol = nCol;
             m_editBox.Text = cell.m_strText;
-            m_editBox.Font = Font;
+            m_editBox.Font = m_textFont;
             m_editBox.Location = new Point(cell.m_rectCell.X + AutoScrollPosition.X + 2, cell.m_rectCell.Y + AutoScrollPosition.Y + (cell.m_rectCell.Height - m_editBox.Height) / 2);
             m_editBox.Width = Math.Max(20, cell.m_rectCell.Width - 4);
             m_editBox.Visible = true;
@@ -373,7 +374,7 @@ namespace DalleVex.Controls
                         g.FillRectangle(sb, cell.m_rectHeadCell);
                     }
                 }
-                TextRenderer.DrawText(g, cell.m_strText, Font, cell.m_rectHeadCell, Color.FromArgb(45, 78, 106), TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                TextRenderer.DrawText(g, cell.m_strText, m_textFont, cell.m_rectHeadCell, Color.FromArgb(45, 78, 106), TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                 using (Pen p = new Pen(lineColor))
                 {
                     g.DrawLine(p, cell.m_rectHeadCell.Right - 1, cell.m_rectHeadCell.Y + 6, cell.m_rectHeadCell.Right - 1, cell.m_rectHeadCell.Bottom - 6);
@@ -411,7 +412,7 @@ namespace DalleVex.Controls
                         }
                         continue;
                     }
-                    TextRenderer.DrawText(g, cell.m_strText, Font, cell.m_rectText, textColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    TextRenderer.DrawText(g, cell.m_strText, m_textFont, cell.m_rectText, textColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                 }
                 using (Pen p = new Pen(lineColor))
                 {

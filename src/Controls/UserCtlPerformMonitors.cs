@@ -28,7 +28,7 @@ namespace DalleVex.Controls
         {
             // Only Y carries the sample; X is always passed as 0.
             Point nBandPoint = new Point(0, nBandWith);
-            curveNetworkBandwidth.AddPoint(0, nBandPoint);
+            curveNetworkBandwidth.AddPoint(1, nBandPoint);
         }
 
         public void MoveNetworkGridLine()
@@ -39,7 +39,7 @@ namespace DalleVex.Controls
         public void AddNetworkDownloadBandWidth(int nBandWith)
         {
             Point nBandPoint = new Point(0, nBandWith);
-            curveNetworkBandwidth.AddPoint(1, nBandPoint);
+            curveNetworkBandwidth.AddPoint(0, nBandPoint);
         }
 
         public void AddCPUUseRatio(int nCPUUseRatio)

@@ -49,8 +49,7 @@ namespace DalleVex.Controls
             int nY = nRowHeight;
             foreach (var disk in listDisk)
             {
-                string strTemp = disk.GetTemperature() == -1 ? "NA" : disk.GetTemperature() + "℃";
-                string[] strCells = { "硬盘 " + disk.GetDiskLocationNum(), WinApi.CapacityToString(disk.GetDiskSize() * 1024L * 1024L, false), InfoTable.Instance().DiskStatus(disk.GetStatus()), InfoTable.Instance().DiskGroup(disk.DiskGroup()), strTemp };
+                string[] strCells = FormatDiskRow(disk);
                 nX = 10;
                 for (int i = 0; i < strCells.Length; i++)
                 {
@@ -63,6 +62,15 @@ namespace DalleVex.Controls
                 }
                 nY += nRowHeight;
             }
+        }
+
+        /// <summary>
+        /// The five cells of one row: bay, size, state, group, temperature.
+        /// </summary>
+        public static string[] FormatDiskRow(dev_disk disk)
+        {
+            string strTemp = disk.GetTemperature() == -1 ? "NA" : disk.GetTemperature() + "℃";
+            return new string[] { "硬盘 " + disk.GetDiskLocationNum(), WinApi.CapacityToString(disk.GetDiskSize() * 1024L * 1024L, false), InfoTable.Instance().DiskStatus(disk.GetStatus()), InfoTable.Instance().DiskGroup(disk.DiskGroup()), strTemp };
         }
 
         protected override void Dispose(bool disposing)

@@ -56,7 +56,8 @@ namespace DeviceStub
 		int m_fwStage, m_fwPolls, m_fwResult, m_logStage, m_logPolls;
 		string m_fwVersion;
 		byte[] m_logPkg;
-		long m_rx, m_tx;
+		long m_rx, m_tx, m_lastRx, m_lastTx;
+		DateTime m_lastRate = DateTime.Now;
 		readonly Random m_rand = new Random();
 
 		public DeviceState(DeviceSettings s)
@@ -356,7 +357,7 @@ namespace DeviceStub
 				// ---- arrays ----
 				case "report_raid_info":
 					return J("code", OK, "arraylist", L(m_arrays.Where(a => P("name") == "ALL" || P("name") == "" || a.Name == P("name")), a => J("dev", a.Dev, "name", a.Name,
-						"level", a.Level, "totalsize", a.Disks.Sum(d => d.Size), "availablesize", Capacity(a), "freesize", Free(a), "io", a.Io, "status", 1, "group", G_RAID, "sp_group", "",
+						"level", a.Level, "totalsize", Capacity(a), "availablesize", Capacity(a), "freesize", Free(a), "io", a.Io, "status", 1, "group", G_RAID, "sp_group", "",
 						"disklist", L(a.Disks, d => J("dev", d.Dev)), "sparelist", L(a.Spares, d => J("dev", d.Dev)),
 						"spacelist", L(m_spaces.Where(s => s.Array == a), s => J("spacename", s.Name, "size", s.Size)))));
 				case "create_array":
@@ -484,6 +485,11 @@ namespace DeviceStub
 					{
 						int cpu = Math.Min(99, 3 + m_recent.Count * 2), temp = 33 + m_arrays.Sum(a => a.Disks.Count) + m_tests.Count * 4;
 						int mem = Math.Min(95, 18 + m_arrays.Count * 5 + m_spaces.Count * 2 + m_sessions.Count);
+						// Bytes per second since the previous report.
+						long rx = Interlocked.Read(ref m_rx), tx = Interlocked.Read(ref m_tx);
+						double sec = Math.Max(0.001, (DateTime.Now - m_lastRate).TotalSeconds);
+						int rxRate = (int)Math.Min(int.MaxValue, (rx - m_lastRx) / sec), txRate = (int)Math.Min(int.MaxValue, (tx - m_lastTx) / sec);
+						m_lastRx = rx; m_lastTx = tx; m_lastRate = DateTime.Now;
 						if ((DateTime.Now - m_lastPerfLog).TotalSeconds >= 60)
 						{
 							m_lastPerfLog = DateTime.Now;
@@ -491,7 +497,7 @@ namespace DeviceStub
 						}
 						return J("code", OK, "cpu_percent", cpu, "mem_percent", mem,
 							"cpu_temp", 40 + cpu / 4, "device_temp", temp, "fan_state", temp >= 45 ? 3 : temp >= 38 ? 2 : 1,
-							"net_Rx", (int)Math.Min(int.MaxValue, Interlocked.Read(ref m_rx)), "net_Tx", (int)Math.Min(int.MaxValue, Interlocked.Read(ref m_tx)));
+							"net_Rx", rxRate, "net_Tx", txRate);
 					}
 				case "get_dev_info":
 					return J("code", OK, "Bios", "BIOS-" + S.Model + "-1.0", "Serial_Number", S.Serial, "Model", S.Model, "Version", m_version,
