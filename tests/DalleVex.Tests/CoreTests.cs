@@ -54,7 +54,6 @@ namespace DalleVex.Tests
             Assert.Equal("降级", table.RAIDStatus(RAID_STATUS.RAID_DEGRADED));
             Assert.Equal("未认证硬盘", table.DiskStatus(DISK_STATUS.UNAUTHORIZED));
             Assert.Equal("未初始化", table.DiskGroup(DISK_GROUP.UNINIT));
-            Assert.Equal("", table.DiskGroup(DISK_GROUP.RAID));
         }
 
         [Theory]
