@@ -1089,9 +1089,7 @@ namespace DalleVex
 
         public static int ParseReportTestRunning(WorkCmd cmd)
         {
-            int nRet = -1;
-            // This always returns -1, whatever the reply holds.
-            return nRet;
+            return ParseKeyBynameNode(cmd);
         }
         public static int ParseUsbDeviceInfo(WorkCmd cmd)
         {

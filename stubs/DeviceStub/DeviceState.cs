@@ -88,10 +88,6 @@ namespace DeviceStub
 		}
 
 		public string Gateway { get { return m_ports[0].Gw; } }
-		public bool Activated { get { lock (m_lock) return m_bActivated; } }
-		public string FirmwareVersion { get { lock (m_lock) return m_version; } }
-		/// <summary>Brings a device that was shut down (set_dev_power state 0) back up.</summary>
-		public void PowerOn() { lock (m_lock) { m_bOff = false; m_sessions.Clear(); AddLog("system", 1, "device powered on"); } }
 
 		public void CountTraffic(long rx, long tx) { Interlocked.Add(ref m_rx, rx); Interlocked.Add(ref m_tx, tx); }
 
@@ -543,7 +539,7 @@ namespace DeviceStub
 					}
 				case "clean_log":
 					{
-						int n = m_logs.RemoveAll(l => P("type") == "" || P("type") == "all" || l.Type == P("type"));
+						m_logs.RemoveAll(l => P("type") == "" || P("type") == "all" || l.Type == P("type"));
 						return Code(OK, "ok");
 					}
 
