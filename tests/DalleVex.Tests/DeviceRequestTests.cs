@@ -314,7 +314,7 @@ namespace DalleVex.Tests
 		[Fact]
 		public void CallsNoScreenMakesAreAnsweredAndParsed()
 		{
-			m_dev.StartLoggedIn();
+			m_dev.StartLoggedIn(s => s.RestartSeconds = 0);
 			Ok(m_dev.Run(d => d.SetSysTime("2024-01-02", "03:04:05"), ACTION_TYPE.SET_SYSTIME));
 			Ok(m_dev.Run(d => d.GetSysTime(), ACTION_TYPE.GET_SYSTIME));
 			Assert.StartsWith("2024-01-02 03:0", Stored<SyS_Time>("m_sysTime").GetSysTime());
@@ -322,37 +322,60 @@ namespace DalleVex.Tests
 			Ok(m_dev.Run(d => d.SetNtpState(1), ACTION_TYPE.SET_NTP_STATE));
 			Ok(m_dev.Run(d => d.GetNtpState(), ACTION_TYPE.GET_NTP_STATE));
 			Assert.Equal(1, Stored<int>("m_nNtpState"));
+			// The locate light and the service admin reset show only in the device's log.
+			Ok(m_dev.Run(d => d.LocateDisk("sda"), ACTION_TYPE.LOCATE_DISK));
+			Ok(m_dev.Run(d => d.ResetKodAdmin(), ACTION_TYPE.RESET_KOD_ADMIN));
 			Ok(m_dev.Run(d => d.ReportLog("operation", 1, 0, ""), ACTION_TYPE.REPORT_LOG));
-			Assert.Contains(Stored<Report_Log>("m_reportLog").GetLogList(), l => l.GetContent() == "time synchronised with 127.0.0.1");
+			List<string> logs = Stored<Report_Log>("m_reportLog").GetLogList().Select(l => l.GetContent()).ToList();
+			Assert.Contains("time synchronised with 127.0.0.1", logs);
+			Assert.Contains("disk sda locate light on", logs);
+			Assert.Contains("web admin account reset (1)", logs);
 			Ok(m_dev.Run(d => d.CleanLog("operation"), ACTION_TYPE.CLEAN_LOG));
 			Ok(m_dev.Run(d => d.ReportLog("operation", 1, 0, ""), ACTION_TYPE.REPORT_LOG));
 			Assert.Equal(0, Stored<Report_Log>("m_reportLog").GetTotal());
 
-			Ok(m_dev.Run(d => d.GetUsbdeviceInfo("ALL"), ACTION_TYPE.REPORT_USB_DISK));
-			Assert.Single(Stored<List<dev_disk_ex>>("m_listDiskEx"));
 			Ok(m_dev.Run(d => d.FormatUsbDevice("sdu1", "ext4"), ACTION_TYPE.FORMAT_USB_DISK));
+			Ok(m_dev.Run(d => d.GetUsbdeviceInfo("ALL"), ACTION_TYPE.REPORT_USB_DISK));
+			Assert.Equal("ext4", Stored<List<dev_disk_ex>>("m_listDiskEx").Single().m_strfstype);
 			Ok(m_dev.Run(d => d.PopupUsbDevice("sdu1"), ACTION_TYPE.DELETE_USB_DISK));
+			Ok(m_dev.Run(d => d.GetUsbdeviceInfo("ALL"), ACTION_TYPE.REPORT_USB_DISK));
+			Assert.Empty(Stored<List<dev_disk_ex>>("m_listDiskEx"));
 			Ok(m_dev.Run(d => d.DiskScan(60, 1, "sdd"), ACTION_TYPE.SET_LIGHT));
+			Ok(m_dev.Run(d => d.GetDiskTestProgressAndRunTime("sdd"), ACTION_TYPE.REPORT_DISK_TEST_RUNNING));
 			Ok(m_dev.Run(d => d.StopDiskTest("sdd"), ACTION_TYPE.DISK_TEST_STOP));
-			Ok(m_dev.Run(d => d.LocateDisk("sda"), ACTION_TYPE.LOCATE_DISK));
+			Assert.Equal(ERR_CODE.OPERATION_FAILED, m_dev.Run(d => d.GetDiskTestProgressAndRunTime("sdd"), ACTION_TYPE.REPORT_DISK_TEST_RUNNING));
 
 			Ok(m_dev.Run(d => d.SetAccessMethod("203.0.113.5", 8081, 20444, 1, 1, 8080), ACTION_TYPE.SET_ACCESS_METHOD));
 			Ok(m_dev.Run(d => d.GetAccessMethod(), ACTION_TYPE.GET_ACCESS_METHOD));
 			Assert.Equal(8081, Stored<AccessMethod>("m_accessMethod").GetHttp());
-			Ok(m_dev.Run(d => d.ResetKodAdmin(), ACTION_TYPE.RESET_KOD_ADMIN));
 			Ok(m_dev.Run(d => d.GetRAIDConfig(), ACTION_TYPE.RAID_SMART_CONFIG));
 			Assert.Equal(5, Stored<List<RAID_Smart_Config>>("m_listRAIDConfig").Single().GetRAIDLevel());
 			Ok(m_dev.Run(d => d.CreateArray("R1", 1, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
 			Ok(m_dev.Run(d => d.GetSpaceConfig("R1"), ACTION_TYPE.SPACE_SMART_CONFIG));
 			Assert.Equal("SPACE1", Stored<List<Space_Smart_Config>>("m_listSpaceConfig").Single().GetSpacename());
+			Ok(m_dev.Run(d => d.CreateSpace("vol1", 1000, 4096, "R1", TYPE.NAS), ACTION_TYPE.CREATE_SPACE));
+			Ok(m_dev.Run(d => d.GetSpaceList("ALL"), ACTION_TYPE.REPORT_SPACE_INFO));
+			Ok(m_dev.Run(d => d.ModifySpaceDescription("vol1", "backup"), ACTION_TYPE.SET_LUN_TAG));
+			Ok(m_dev.Run(d => d.GetSpaceDescrip("vol1"), ACTION_TYPE.GET_LUN_TAG));
+			Assert.Equal("backup", DataInfo.GetSpaceBySpaceName("vol1").GetSpaceDesc());
 			Ok(m_dev.Run(d => d.AddSpareDrives("md0", "sdc"), ACTION_TYPE.ADD_SPARE));
 			Ok(m_dev.Run(d => d.DelSpareDrives("sdc"), ACTION_TYPE.DELETE_SPARE));
+			Ok(m_dev.Run(d => d.GetRAIDInfo("ALL"), ACTION_TYPE.REPORT_RAID_INFO));
+			Assert.Empty(DataInfo.GetRAIDByName("R1").GetShareList());
 			Ok(m_dev.Run(d => d.DeleteArry("md0", "R1"), ACTION_TYPE.DELETE_ARRAY));
+			Ok(m_dev.Run(d => d.GetRAIDInfo("ALL"), ACTION_TYPE.REPORT_RAID_INFO));
+			Assert.Equal(0, DataInfo.GetRAIDCount());
 
 			Ok(m_dev.Run(d => d.LoginChange("admin", DeviceFixture.Password, "admin", "xyz12345"), ACTION_TYPE.CHANGE_ACCOUNT));
 			Assert.Equal(ERR_CODE.OPERATION_PASSWDERR, m_dev.Run(d => d.Login("admin", DeviceFixture.Password), ACTION_TYPE.LOGIN));
 			Ok(m_dev.Run(d => d.Login("admin", "xyz12345"), ACTION_TYPE.LOGIN));
+			// Restarted, the device has dropped the session; shut down, it answers nothing.
 			Ok(m_dev.Run(d => d.DevicePowerOff(true), ACTION_TYPE.SET_DEV_POWER));
+			Assert.True(DeviceControl.Instance().IsDevicePowerRestart());
+			Assert.Equal((ERR_CODE)(-1004), m_dev.Run(d => d.GetSysTime(), ACTION_TYPE.GET_SYSTIME));
+			Ok(m_dev.Run(d => d.Login("admin", "xyz12345"), ACTION_TYPE.LOGIN));
+			Ok(m_dev.Run(d => d.SetDevPower(0), ACTION_TYPE.SET_DEV_POWER));
+			Assert.Equal(ERR_CODE.OPERATION_EXCEPTION, m_dev.Run(d => d.GetSysTime(), ACTION_TYPE.GET_SYSTIME));
 		}
 	}
 }

@@ -106,7 +106,7 @@ namespace DalleVex.Tests
 				do
 					cmd = m_dev.Wait(ACTION_TYPE.REPORT_DISK_INFO);
 				while (cmd.actionFrom == ACTION_FROM.FROM_UPDATE);
-				Assert.NotEqual(ERR_CODE.OPERATION_SUCCESS, cmd.errType);
+				Assert.Equal((ERR_CODE)(-1004), cmd.errType);
 			}
 			using (MainForm mf = new MainForm())
 			{

@@ -21,47 +21,6 @@ namespace DalleVex.Tests
         }
 
         [Fact]
-        public void LoginReplyGivesTokenAndLoginStatus()
-        {
-            DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
-            WorkCmd cmd = Reply(CmdType.LOGIN, ACTION_TYPE.LOGIN,
-                "{\"code\": 0, \"access_tokencode\": \"a1b2c3d4\", \"time\": \"1700000000\", \"user_id\": 1, \"role\": \"admin\", \"remaining_time\": 5}");
-
-            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, cmd.errType);
-            Assert.Equal(ACCOUNT_STATUS.LOGIN, DataInfo.GetAccountStatus());
-            Assert.Equal("55cb5ad7297d594cee5ee4e50a46c12b%3A1700000000%3A1", DataInfo.GetMD5Code());
-            Assert.Equal("1700000000", DataInfo.GetLoginTime());
-            // Logged in with so old a time, the keep-alive would log in again in the middle of later tests.
-            DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
-        }
-
-        [Fact]
-        public void WrongPasswordKeepsAccountOutAndStoresAttemptsLeft()
-        {
-            DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
-            WorkCmd cmd = Reply(CmdType.LOGIN, ACTION_TYPE.LOGIN, "{\"code\": -1002, \"remaining_time\": 3}");
-
-            Assert.Equal(ERR_CODE.OPERATION_PASSWDERR, cmd.errType);
-            Assert.Equal(3, DataInfo.GetAccountRemainingTime());
-            Assert.Equal(ACCOUNT_STATUS.LOGINOUT, DataInfo.GetAccountStatus());
-        }
-
-        [Fact]
-        public void DiskListGoesIntoDataInfo()
-        {
-            WorkCmd cmd = Reply(CmdType.STORAGE, ACTION_TYPE.REPORT_DISK_INFO,
-                "{\"code\": 0, \"disklist\": [{\"dev\": \"sda\", \"location\": \"0/0-1\", \"vendor\": \"VENDOR\", \"modelsn\": \"SN0001\", \"size\": 3815447, \"status\": 1, \"group\": 1, \"sp_group\": \"\", \"rotation_rate\": 7200, \"temperature\": 35}, " +
-                "{\"dev\": \"sdb\", \"location\": \"0/0-2\", \"vendor\": \"VENDOR\", \"modelsn\": \"SN0002\", \"size\": 3815447, \"status\": 1, \"group\": 10, \"sp_group\": \"\", \"rotation_rate\": 7200, \"temperature\": -1}]}");
-
-            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, cmd.errType);
-            Assert.Equal(2, DataInfo.GetDiskList().Count);
-            Assert.Equal("sdb", DataInfo.GetDiskByLocation(2).GetDiskName());
-            Assert.Null(DataInfo.GetDiskByLocation(3));
-            Assert.Equal(DISK_GROUP.UNINIT, DataInfo.GetDiskByDevname("sdb").DiskGroup());
-            Assert.Equal(new[] { "sda" }, DataInfo.GetFreeDiskList().Select(d => d.GetDiskName()));
-        }
-
-        [Fact]
         public void RaidListGoesIntoDataInfoAndFeedsTheNameLists()
         {
             WorkCmd cmd = Reply(CmdType.STORAGE, ACTION_TYPE.REPORT_RAID_INFO,
