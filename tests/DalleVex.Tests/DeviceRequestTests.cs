@@ -12,7 +12,7 @@ using Xunit;
 namespace DalleVex.Tests
 {
 	/// <summary>
-	/// The device stand-in on a loopback address of its own per test run and port 20443, started in-process, with the client pointed at it and every
+	/// The device stand-in on a loopback address of its own per test run and port 20443, started in-process, with the client and discovery pointed at it and every
 	/// command DeviceControl reports collected. Test classes that need the device join the "Device" collection.
 	/// </summary>
 	public class DeviceFixture : IDisposable
@@ -33,6 +33,7 @@ namespace DalleVex.Tests
 			while (sw.Elapsed.TotalSeconds < 10 && Enum.GetValues(typeof(ACTION_TYPE)).Cast<ACTION_TYPE>().Any(ThreadManager.HasRequest))
 				Thread.Sleep(20);
 			Thread.Sleep(100);
+			Environment.SetEnvironmentVariable(Sadp.SadpLib.AddressEnv, Address);
 			DeviceSettings s = new DeviceSettings { Password = Password, Address = Address };
 			if (set != null)
 				set(s);
@@ -73,6 +74,18 @@ namespace DalleVex.Tests
 				Thread.Sleep(20);
 			}
 			throw new TimeoutException("no " + type + " reported");
+		}
+
+		/// <summary>Runs the window messages (the forms' timers) until <paramref name="done"/> holds.</summary>
+		public static void Until(Func<bool> done, int nSeconds = 30)
+		{
+			Stopwatch sw = Stopwatch.StartNew();
+			while (!done() && sw.Elapsed.TotalSeconds < nSeconds)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			Assert.True(done());
 		}
 
 		/// <summary>Calls DeviceControl as a screen does and returns the code it reports.</summary>

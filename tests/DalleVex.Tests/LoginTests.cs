@@ -2,23 +2,30 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DalleVex;
 using DalleVex.Controls;
+using DeviceStub;
 using Xunit;
-using ZXing;
-using ZXing.QrCode;
 
 namespace DalleVex.Tests
 {
     /// <summary>
-    /// The login screen: QR text, resolving the typed text against discovered devices, Config.INI
+    /// The login screen: logging in to a discovered device, the device window's QR read back, Config.INI
     /// remember/auto login, and the messages of the login replies.
     /// </summary>
+    [Collection("Device")]
     public class LoginTests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+        readonly DeviceFixture m_dev;
+
+        public LoginTests(DeviceFixture dev)
+        {
+            m_dev = dev;
+        }
 
         static object Field(object o, string name)
         {
@@ -27,7 +34,7 @@ namespace DalleVex.Tests
 
         static object Call(object o, string name, params object[] args)
         {
-            return typeof(LoginForm).GetMethod(name, Any).Invoke(o, args);
+            return (o == null ? typeof(LoginForm) : o.GetType()).GetMethod(name, Any).Invoke(o, args);
         }
 
         /// <summary>Hands one LOGIN reply to the form as DeviceControl does, then runs its timer.</summary>
@@ -48,55 +55,86 @@ namespace DalleVex.Tests
         }
 
         [Fact]
-        public void QrImageOfTheDeviceWindowGivesAllRequiredKeys()
+        public void DeviceWindowShowsTheDeviceAndItsQrReadsBackOnTheLoginScreen()
         {
-            // The text DeviceInfoForm.ParseDevInfoToQRCode writes into the QR code.
-            string text = "{\r\n\"Bios\":\"B1.0\",\r\n\"Version\":\"V1.2.0\",\r\n\"Model\":\"H304\",\r\n\"Sn\":\"H304S7F00005C\"," +
-                "\r\n\"Active\":\"1\",\r\n\"UUid\":\"0123456789ABCDEFGHIJ\",\r\n\"UUidType\":\"0\"\r\n}";
-            string file = Path.Combine(Path.GetTempPath(), "login_qr_test.png");
-            BarcodeWriter writer = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = new QrCodeEncodingOptions { Width = 320, Height = 320 } };
-            using (Bitmap bmp = writer.Write(text))
-                bmp.Save(file);
-
-            using (LoginForm form = new LoginForm())
+            DeviceServer server = m_dev.StartLoggedIn();
+            // What MainForm fetches before it opens the window.
+            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, m_dev.Run(d => d.GetDevInfo(), ACTION_TYPE.GET_DEV_INFO));
+            string dir = Path.Combine(Path.GetTempPath(), "qr" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
             {
-                Assert.Equal(text, Call(null, "ZxingReadQRcode", file));
-                Assert.Equal(text, Call(form, "ZbarScanBarCode", file));
+                using (DeviceInfoForm info = new DeviceInfoForm())
+                using (Timer save = new Timer { Interval = 50 })
+                {
+                    info.Show();
+                    Assert.Equal(server.Settings.Serial, ((Label)Field(info, "labelSN")).Text);
+                    Assert.Equal(server.Settings.Version, ((Label)Field(info, "labelVersion")).Text);
+                    Assert.Equal(DeviceFixture.Address, ((Label)Field(info, "labelIP")).Text);
+                    // The QR window is modal: its image is saved as its save button does, then it is closed.
+                    save.Tick += (o, e) =>
+                    {
+                        foreach (QRCodeShowForm qr in Application.OpenForms.OfType<QRCodeShowForm>().ToList())
+                        {
+                            ((QRcodeControl)Field(qr, "qRcodeControl")).SaveQRcodeImage(dir);
+                            qr.Close();
+                        }
+                    };
+                    save.Start();
+                    Call(info, "BtnShowQRCode", info, EventArgs.Empty);
+                }
 
-                Call(form, "ParseString", text);
-                Dictionary<string, string> keys = (Dictionary<string, string>)Field(form, "m_QRDeviceInfo");
-                Assert.Equal(new[] { "Bios", "Version", "Model", "Sn", "Active", "UUid", "UUidType" }, keys.Keys);
-                Assert.Equal("H304S7F00005C", keys["Sn"]);
-                Assert.Equal("0123456789ABCDEFGHIJ", keys["UUid"]);
-                Assert.True((bool)Call(form, "CheckQRCodeScanRet"));
+                string file = Path.Combine(dir, "QRcode.png");
+                using (LoginForm form = new LoginForm())
+                {
+                    string text = (string)Call(null, "ZxingReadQRcode", file);
+                    Assert.Equal(text, Call(form, "ZbarScanBarCode", file));
+                    Call(form, "ParseString", text);
+                    Dictionary<string, string> keys = (Dictionary<string, string>)Field(form, "m_QRDeviceInfo");
+                    Assert.Equal(new[] { "Bios", "Version", "Model", "Sn", "Active", "UUid", "UUidType" }, keys.Keys);
+                    Assert.Equal(server.Settings.Serial, keys["Sn"]);
+                    Assert.Equal(server.Settings.Uuid, keys["UUid"]);
+                    Assert.True((bool)Call(form, "CheckQRCodeScanRet"));
 
-                // A text without the UUid key is no QR login; a value with ':' in it is dropped.
-                Call(form, "ParseString", "{\"Model\":\"H304\",\"Sn\":\"A:B\"}");
-                Assert.Equal(new[] { "Model" }, keys.Keys);
-                Assert.False((bool)Call(form, "CheckQRCodeScanRet"));
+                    // A text without the UUid key is no QR login; a value with ':' in it is dropped.
+                    Call(form, "ParseString", "{\"Model\":\"H304\",\"Sn\":\"A:B\"}");
+                    Assert.Equal(new[] { "Model" }, keys.Keys);
+                    Assert.False((bool)Call(form, "CheckQRCodeScanRet"));
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
             }
         }
 
-        [Theory]
-        [InlineData("H304S7F00005D", true)]
-        [InlineData("H304/H304S7F00005D", true)]
-        [InlineData("127.0.0.93", true)]
-        [InlineData("ABCDEFGHIJ0123456789", true)]
-        [InlineData("127.0.0.94", false)]
-        [InlineData("H304S7F00005", false)]
-        public void TypedTextResolvesAgainstTheDiscoveredDevices(string typed, bool found)
+        [Fact]
+        public void LoginButtonLogsInToTheDeviceDiscoveryFound()
         {
-            tagSADP_DEVICE_INFO record;
-            Assert.True(Sadp.SadpLib.ParseAnswer("{\"code\": 0, \"serial\": \"H304S7F00005D\", \"model\": \"H304\", \"ipv4\": \"127.0.0.93\", " +
-                "\"port\": 20443, \"http_port\": 80, \"version\": \"V1.2.0\", \"activated\": 1, \"uuid\": \"ABCDEFGHIJ0123456789\"}", "127.0.0.93", out record));
-            typeof(SadpApi).GetMethod("OnDeviceFind", Any).Invoke(null, new object[] { record, IntPtr.Zero });
-
-            using (LoginForm form = new LoginForm())
+            DeviceServer server = m_dev.Start(s => s.Activated = true);
+            File.Delete(IniPath());
+            try
             {
-                form.AddSadpSearchedDevice();
-                form.SetDeviceSerialsNo(typed);
-                Assert.Equal(found, form.CheckSadpSearchRet());
-                Assert.Equal(found ? "127.0.0.93" : "", form.m_deviceInfo.m_strIPv4Address);
+                using (LoginForm form = new LoginForm())
+                {
+                    form.Show();
+                    DeviceFixture.Until(() => SadpApi.GetDeviceList().Exists(d => d.m_strSerialNo == server.Settings.Serial));
+                    // A serial discovery did not report is not looked for elsewhere.
+                    form.SetDeviceSerialsNo("H304S00000000");
+                    form.SetPassword(DeviceFixture.Password);
+                    Call(form, "OnBtnLoginClick", form, EventArgs.Empty);
+                    DeviceFixture.Until(() => ((DorderixButton)Field(form, "loginMsg")).ForText == "信息输入异常，请重新输入！");
+
+                    form.SetDeviceSerialsNo(server.Settings.Serial);
+                    Call(form, "OnBtnLoginClick", form, EventArgs.Empty);
+                    DeviceFixture.Until(() => form.GetDialogResult() == DialogResult.OK);
+                }
+                Assert.Equal(ACCOUNT_STATUS.LOGIN, DataInfo.GetAccountStatus());
+                Assert.Equal(server.Settings.Serial, DataInfo.GetLoginDevice().m_strSerialNo);
+            }
+            finally
+            {
+                File.Delete(IniPath());
             }
         }
 
