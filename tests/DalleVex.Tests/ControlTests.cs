@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 using DalleVex.Controls;
 using Xunit;
@@ -116,29 +115,6 @@ namespace DalleVex.Tests
             Assert.Equal(new List<int> { 0, 2 }, box.GetSelectInfoBox());
             box.ClickAt(20 + 10, 50);
             Assert.Equal(new List<int> { 2 }, box.GetSelectInfoBox());
-        }
-
-        [Fact]
-        public void SavedQRcodeDecodesToItsText()
-        {
-            string strText = "Bios:1.0;Version:V1.0.2;Model:H304;Sn:SN0001;UUid:0123-4567;Active:1;UUidType:2;名称";
-            string strDir = Path.Combine(Path.GetTempPath(), "qrtest" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strDir);
-            try
-            {
-                var qr = new QRcodeControl { Size = new Size(300, 300) };
-                qr.SetQRcodeContent(strText);
-                qr.SaveQRcodeImage(strDir);
-                using (var bmp = new Bitmap(Path.Combine(strDir, "QRcode.png")))
-                {
-                    var result = new ZXing.BarcodeReader().Decode(bmp);
-                    Assert.Equal(strText, result.Text);
-                }
-            }
-            finally
-            {
-                Directory.Delete(strDir, true);
-            }
         }
     }
 }

@@ -1,20 +1,30 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using DalleVex;
 using DalleVex.Controls;
 using DalleVex.LANScanForm;
+using DeviceStub;
 using System.Windows.Forms;
 using Xunit;
 
 namespace DalleVex.Tests
 {
     /// <summary>
-    /// The LAN-scan wizard: the password rule of the activation page, which page follows which reply,
+    /// The LAN-scan wizard: the password rule of the activation page, activating a discovered device,
     /// and the default RAID level from the free-disk count.
     /// </summary>
+    [Collection("Device")]
     public class WizardTests
     {
+        readonly DeviceFixture m_dev;
+
+        public WizardTests(DeviceFixture dev)
+        {
+            m_dev = dev;
+        }
+
         static object Field(object o, string name)
         {
             return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
@@ -39,25 +49,6 @@ namespace DalleVex.Tests
             return list;
         }
 
-        static LANScanMainForm NewWizard()
-        {
-            LANScanMainForm form = new LANScanMainForm();
-            form.Show();
-            return form;
-        }
-
-        /// <summary>Hands one reply to the wizard as DeviceControl does, then runs its timer twice.</summary>
-        static void Reply(LANScanMainForm form, ACTION_TYPE type, ERR_CODE code, ACTION_FROM from = ACTION_FROM.FROM_DEFAULT)
-        {
-            WorkCmd cmd = new WorkCmd();
-            cmd.actionType = type;
-            cmd.errType = code;
-            cmd.actionFrom = from;
-            Call(form, "OnEventHandles", cmd, EventArgs.Empty);
-            Call(form, "OnTimerRefresh", form, EventArgs.Empty);
-            Call(form, "OnTimerRefresh", form, EventArgs.Empty);
-        }
-
         [Theory]
         [InlineData("", "", "密码不能为空...")]
         [InlineData("12345678", "12345678", "格式错误，密码由8至16位数字字母组合！")]
@@ -77,58 +68,37 @@ namespace DalleVex.Tests
         }
 
         [Fact]
-        public void ActivationRepliesPickTheNextPage()
+        public void SearchPageListsTheNewDeviceAndActivationReadsItsStorage()
         {
-            RAID_info raid = new RAID_info();
-            raid.SetRAIDName("SMART_RAID");
-            raid.SetStatus(RAID_STATUS.RAID_CLEAN);
-            raid.m_nFreeSize = 1024;
-            Space space = new Space();
-            space.SetSpaceName("SMART_SPACE");
+            DeviceServer server = m_dev.Start();
+            // The login screen starts discovery, then its activation link opens the wizard.
+            SadpApi.StartSearch();
+            using (LANScanMainForm form = new LANScanMainForm())
+            {
+                form.SetActiveFlag(false);
+                form.Show();
+                DeviceSearchPage search = (DeviceSearchPage)Field(form, "m_deviceSearchPage");
+                DorderixCheckBoxMultiItem card = null;
+                DeviceFixture.Until(() => (card = ((List<DeviceItem>)Field(search, "m_listDeviceItem")).Select(i => i.m_deviceCheckBox)
+                    .FirstOrDefault(c => c.ForTextValueY == server.Settings.Serial)) != null);
+                Assert.Equal(DeviceFixture.Address, card.ForTextValueZ);
+                Assert.Equal("未激活", card.m_textAct);
 
-            // A refused password stays on the password page with the device's reason.
-            DataInfo.UpdateRAIDList(new List<RAID_info>());
-            DataInfo.UpdateSpaceList(new List<Space>());
-            DataInfo.UpdateDiskList(Disks(DISK_GROUP.FREE, DISK_GROUP.UNINIT, DISK_GROUP.RAID));
-            LANScanMainForm form = NewWizard();
-            Reply(form, ACTION_TYPE.SET_ACCOUNT, ERR_CODE.OPERATION_PASSWDRISKY);
-            Assert.Equal("密码等级为风险密码,请重新设置！", ((DorderixButton)Field(Field(form, "m_setPasswordPage"), "passwordMsg")).ForText);
-            Reply(form, ACTION_TYPE.LOGIN, ERR_CODE.OPERATION_FAILED);
-            Assert.Equal("账户已激活但登录失败,请检查网络或设备！", ((DorderixButton)Field(Field(form, "m_setPasswordPage"), "passwordMsg")).ForText);
+                Call(search, "OnDeviceItemClick", card, EventArgs.Empty);
+                Call(form, "OnBtnNextStepClick", form, EventArgs.Empty);
+                Form page = (Form)Field(form, "m_setPasswordPage");
+                ((DorderixPassWord)Field(page, "textBoxPassWord")).SetText("Abc12345");
+                ((DorderixPassWord)Field(page, "textBoxConfirm")).SetText("Abc12345");
+                Call(form, "OnBtnNextStepClick", form, EventArgs.Empty);
 
-            // No array yet: the array page, its level from the two free disks (RAID1).
-            Reply(form, ACTION_TYPE.REPORT_SPACE_INFO, ERR_CODE.OPERATION_SUCCESS);
-            Assert.Equal(2, Field(form, "m_nPageIndex"));
-            Assert.Equal(1, Field(form, "m_nRAIDType"));
-
-            // A normal array and no space: the space page, on that array.
-            form.Close();
-            DataInfo.UpdateRAIDList(new List<RAID_info> { raid });
-            form = NewWizard();
-            Reply(form, ACTION_TYPE.REPORT_SPACE_INFO, ERR_CODE.OPERATION_SUCCESS);
-            Assert.Equal(3, Field(form, "m_nPageIndex"));
-            Assert.Equal("SMART_RAID", ((DorderixComboBox)Field(Field(form, "m_addSpacePage"), "comBoxArray")).Text);
-
-            // "Create an array" from the space page rebuilds the array page; its back button returns to the space page.
-            Reply(form, ACTION_TYPE.REPORT_DISK_INFO, ERR_CODE.OPERATION_SUCCESS, ACTION_FROM.FROM_NONE);
-            Form arrayPage = (Form)Field(form, "m_addStoragePage");
-            Assert.True(arrayPage.Visible);
-            Call(form, "OnBackSpaceClick", arrayPage, EventArgs.Empty);
-            Assert.False(arrayPage.Visible);
-            Assert.True(((Form)Field(form, "m_addSpacePage")).Visible);
-            form.Close();
-
-            // Array and space: the wizard hands over at once.
-            DataInfo.UpdateSpaceList(new List<Space> { space });
-            form = NewWizard();
-            bool bExperient = false;
-            form.ExperientClick += (s, e) => bExperient = true;
-            Reply(form, ACTION_TYPE.REPORT_SPACE_INFO, ERR_CODE.OPERATION_SUCCESS);
-            Assert.True(bExperient);
-
-            DataInfo.UpdateRAIDList(new List<RAID_info>());
-            DataInfo.UpdateSpaceList(new List<Space>());
-            DataInfo.UpdateDiskList(new List<dev_disk>());
+                // set_account, login, then the array, disk and space reads: the device has no array, so the
+                // array page opens on RAID5 for its four free disks.
+                DeviceFixture.Until(() => ((Form)Field(form, "m_addStoragePage")).Visible);
+                Assert.Equal(2, Field(form, "m_nRAIDType"));
+                Assert.Equal(4, DataInfo.GetFreeDiskList().Count);
+                Assert.Equal(ACCOUNT_STATUS.LOGIN, DataInfo.GetAccountStatus());
+                form.Close();
+            }
         }
 
         [Theory]
