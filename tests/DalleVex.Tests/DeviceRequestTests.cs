@@ -28,9 +28,12 @@ namespace DalleVex.Tests
 			if (Server != null)
 				Server.Stop();
 			DeviceControl.Instance().SetUpdateFlag(false);
-			// Requests another test left behind (a page's refresh, a login) end first (against no device), so none is taken for this test's.
+			DeviceControl.Instance().EventHandles = (o, e) => { lock (m_listDone) m_listDone.Add((WorkCmd)o); };
+			// Requests another test left behind (a page's refresh, a login) end first (against no device) and are reported
+			// (those made logged out come back as failed logins), so none is taken for this test's.
+			List<WorkCmd> listCmd = (List<WorkCmd>)typeof(DeviceControl).GetField("m_listCmd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(DeviceControl.Instance());
 			Stopwatch sw = Stopwatch.StartNew();
-			while (sw.Elapsed.TotalSeconds < 10 && Enum.GetValues(typeof(ACTION_TYPE)).Cast<ACTION_TYPE>().Any(ThreadManager.HasRequest))
+			while (sw.Elapsed.TotalSeconds < 10 && (listCmd.Count > 0 || Enum.GetValues(typeof(ACTION_TYPE)).Cast<ACTION_TYPE>().Any(ThreadManager.HasRequest)))
 				Thread.Sleep(20);
 			Thread.Sleep(100);
 			Environment.SetEnvironmentVariable(Sadp.SadpLib.AddressEnv, Address);
@@ -44,7 +47,6 @@ namespace DalleVex.Tests
 			RequestManager.RequestInit(false);
 			lock (m_listDone)
 				m_listDone.Clear();
-			DeviceControl.Instance().EventHandles = (o, e) => { lock (m_listDone) m_listDone.Add((WorkCmd)o); };
 			return Server;
 		}
 
