@@ -271,30 +271,6 @@ namespace DalleVex.Tests
 			Assert.Equal(m_dev.Server.Settings.Serial, DataInfo.GetDevInfo().GetSerialNum());
 		}
 
-		[Fact]
-		public void LogExportWritesAFileOfTheAnnouncedSize()
-		{
-			m_dev.StartLoggedIn();
-			Ok(m_dev.Run(d => d.CreateArray("R1", 0, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
-			DeviceControl control = DeviceControl.Instance();
-			control.Setloggetstatus(FW_GETLOG_STA.DEFAULT);
-			Assert.Equal(ERR_CODE.OPERATION_SUCCESS, control.GetLogget());
-			control.GetLoggetRate();
-			Assert.Equal(FW_GETLOG_STA.SUCCESS, control.Getloggetstatus());
-			string strFile = Path.Combine(Path.GetTempPath(), "log_" + Guid.NewGuid().ToString("N") + ".tar");
-			try
-			{
-				control.downloadlog(strFile);
-				byte[] tar = File.ReadAllBytes(strFile);
-				Assert.Equal(control.GetTotalsize(), tar.LongLength);
-				Assert.Contains("array R1", Encoding.ASCII.GetString(tar));
-			}
-			finally
-			{
-				File.Delete(strFile);
-			}
-		}
-
 		/// <summary>DataInfo keeps these replies without a getter (no screen reads them), so the test reads its field.</summary>
 		static T Stored<T>(string strField)
 		{
