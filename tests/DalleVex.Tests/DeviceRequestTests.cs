@@ -141,30 +141,6 @@ namespace DalleVex.Tests
 		}
 
 		[Fact]
-		public void CreateArrayFromFreeDisksThenReadDisksAndArraysBack()
-		{
-			m_dev.StartLoggedIn(s => s.Disks = "FREE,FREE,UNINIT,FREE");
-			Ok(m_dev.Run(d => d.RefreshDiskInfo("ALL"), ACTION_TYPE.REPORT_DISK_INFO));
-			Assert.Equal(DISK_GROUP.UNINIT, DataInfo.GetDiskByDevname("sdc").DiskGroup());
-			Ok(m_dev.Run(d => d.InitDisk("sdc"), ACTION_TYPE.INITDISK));
-			Ok(m_dev.Run(d => d.CreateArray("SMART_RAID", 5, 4096, 3, 3, "sda,sdb,sdc"), ACTION_TYPE.CREATE_ARRAY));
-
-			Ok(m_dev.Run(d => d.RefreshDiskInfo("ALL"), ACTION_TYPE.REPORT_DISK_INFO));
-			Assert.Equal(DISK_GROUP.RAID, DataInfo.GetDiskByDevname("sdc").DiskGroup());
-			Assert.Equal("SMART_RAID", DataInfo.GetDiskByDevname("sda").GetSpGroup());
-			Assert.Equal(DISK_GROUP.FREE, DataInfo.GetDiskByDevname("sdd").DiskGroup());
-			Ok(m_dev.Run(d => d.GetRAIDInfo("ALL"), ACTION_TYPE.REPORT_RAID_INFO));
-			RAID_info raid = DataInfo.GetRAIDByName("SMART_RAID");
-			Assert.Equal(5, raid.GetRAIDLevel());
-			Assert.Equal(new[] { "sda", "sdb", "sdc" }, raid.GetDiskList());
-			Assert.Equal(2 * 3815447L, raid.GetFreeSize());
-
-			Ok(m_dev.Run(d => d.AddSpareDrives(raid.GetDevName(), "sdd"), ACTION_TYPE.ADD_SPARE));
-			Ok(m_dev.Run(d => d.GetRAIDInfo("ALL"), ACTION_TYPE.REPORT_RAID_INFO));
-			Assert.Equal(new[] { "sdd" }, DataInfo.GetRAIDByName("SMART_RAID").GetShareList());
-		}
-
-		[Fact]
 		public void ArrayRulesAreAnsweredWithTheirCodes()
 		{
 			m_dev.StartLoggedIn();
@@ -173,64 +149,6 @@ namespace DalleVex.Tests
 			// RAID1 takes exactly two disks, and a disk in an array is not free.
 			Assert.Equal(ERR_CODE.OPERATION_FAILED, m_dev.Run(d => d.CreateArray("R2", 1, 4096, 3, 3, "sdb,sdc,sdd"), ACTION_TYPE.CREATE_ARRAY));
 			Assert.Equal(ERR_CODE.DISK_UESD, m_dev.Run(d => d.AddSpareDrives("md0", "sda"), ACTION_TYPE.ADD_SPARE));
-		}
-
-		[Fact]
-		public void CreateExtendDescribeAndDeleteASpace()
-		{
-			m_dev.StartLoggedIn();
-			Ok(m_dev.Run(d => d.CreateArray("R1", 1, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
-			Ok(m_dev.Run(d => d.CreateSpace("vol1", 1000000, 4096, "R1", TYPE.NAS), ACTION_TYPE.CREATE_SPACE));
-			Ok(m_dev.Run(d => d.GetSpaceList("ALL"), ACTION_TYPE.REPORT_SPACE_INFO));
-			Space space = DataInfo.GetSpaceBySpaceName("vol1");
-			Assert.Equal("R1", space.GetSpaceSubArray());
-			Assert.Equal(TYPE.NAS, space.GetSpaceType());
-
-			Ok(m_dev.Run(d => d.ExtendSpace("vol1", space.GetSpaceId(), 1500000), ACTION_TYPE.EXTEND_LUN));
-			Ok(m_dev.Run(d => d.ModifySpaceDescription("vol1", "backup area"), ACTION_TYPE.SET_LUN_TAG));
-			Ok(m_dev.Run(d => d.GetSpaceList("ALL"), ACTION_TYPE.REPORT_SPACE_INFO));
-			space = DataInfo.GetSpaceBySpaceName("vol1");
-			Assert.Equal(1500000, space.GetSpaceTotalSize());
-			Assert.Equal("backup area", space.GetSpaceDesc());
-			Ok(m_dev.Run(d => d.GetRAIDInfo("ALL"), ACTION_TYPE.REPORT_RAID_INFO));
-			Assert.Equal(3815447L - 1500000, DataInfo.GetRAIDByName("R1").GetFreeSize());
-			Assert.Equal(ERR_CODE.OPERATION_REPEATNAME, m_dev.Run(d => d.CreateSpace("vol1", 1000, 4096, "R1", TYPE.NAS), ACTION_TYPE.CREATE_SPACE));
-
-			Ok(m_dev.Run(d => d.DeleteSpace("vol1", TYPE.NAS, space.GetSpaceId()), ACTION_TYPE.DELETE_SPACE));
-			Ok(m_dev.Run(d => d.GetSpaceList("ALL"), ACTION_TYPE.REPORT_SPACE_INFO));
-			Assert.Empty(DataInfo.GetSpaceList());
-		}
-
-		[Fact]
-		public void SetAPortAddAndDeleteABondRouteAndDns()
-		{
-			m_dev.StartLoggedIn();
-			Ok(m_dev.Run(d => d.SetEthInfo("eth1", "192.0.2.21", "255.255.255.0", "192.0.2.1", 9000, "", ""), ACTION_TYPE.SET_ETH_INFO));
-			Ok(m_dev.Run(d => d.GetEthInfo(), ACTION_TYPE.GET_ETH_INFO));
-			Eth_Info eth1 = DataInfo.GetEthInfoList().Single(e => e.GetNic() == "eth1");
-			Assert.Equal("192.0.2.21", eth1.GetIp());
-			Assert.Equal(9000, eth1.GetMtu());
-
-			Ok(m_dev.Run(d => d.AddNicBond("eth2 eth3"), ACTION_TYPE.ADD_NIC_BOND));
-			Ok(m_dev.Run(d => d.GetNicBond(), ACTION_TYPE.GET_NIC_BOND));
-			Assert.Equal(new[] { "eth2", "eth3" }, DataInfo.GetNicBondList().Single().GetBondEth().Select(b => b.GetNic()));
-			Ok(m_dev.Run(d => d.DeleNicBond("bond0"), ACTION_TYPE.DELETE_NIC_BOND));
-			Ok(m_dev.Run(d => d.GetNicBond(), ACTION_TYPE.GET_NIC_BOND));
-			Assert.Empty(DataInfo.GetNicBondList());
-
-			Ok(m_dev.Run(d => d.AddRoute("eth0", "198.51.100.0", "255.255.255.0", "127.0.0.254"), ACTION_TYPE.ADD_ROUTE));
-			Ok(m_dev.Run(d => d.GetRouteInfo(), ACTION_TYPE.GET_ROUTE));
-			Assert.Equal("198.51.100.0", DataInfo.GetRouteInfoList().Single().GetIp());
-			Ok(m_dev.Run(d => d.DeleRoute("eth0", "198.51.100.0", "255.255.255.0", "127.0.0.254"), ACTION_TYPE.DELETE_ROUTE));
-			Ok(m_dev.Run(d => d.GetRouteInfo(), ACTION_TYPE.GET_ROUTE));
-			Assert.Empty(DataInfo.GetRouteInfoList());
-
-			Ok(m_dev.Run(d => d.AddDns("192.0.2.53", "192.0.2.54"), ACTION_TYPE.ADD_DNS));
-			Ok(m_dev.Run(d => d.GetDnsInfo(), ACTION_TYPE.GET_DNS));
-			Assert.Equal("192.0.2.54", DataInfo.GetDnsInfo().GetDns2());
-			Ok(m_dev.Run(d => d.DeleDns(), ACTION_TYPE.DELETE_DNS));
-			Ok(m_dev.Run(d => d.GetDnsInfo(), ACTION_TYPE.GET_DNS));
-			Assert.Equal("", DataInfo.GetDnsInfo().GetDns1());
 		}
 
 		[Fact]

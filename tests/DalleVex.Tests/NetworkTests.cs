@@ -5,12 +5,21 @@ using System.Reflection;
 using System.Windows.Forms;
 using DalleVex.Controls;
 using Xunit;
+using static DalleVex.Tests.StorageTests;
 
 namespace DalleVex.Tests
 {
-	/// <summary>The network dialogs' own input checks and the page's 2-to-4-port rule for a bond.</summary>
+	/// <summary>The network dialogs' own input checks and the page's 2-to-4-port rule for a bond; then the page in MainForm carries its jobs to the device.</summary>
+	[Collection("Device")]
 	public class NetworkTests
 	{
+		readonly DeviceFixture m_dev;
+
+		public NetworkTests(DeviceFixture dev)
+		{
+			m_dev = dev;
+		}
+
 		static void Set(Form form, string name, string text)
 		{
 			((DorderixUserName)form.Controls.Find(name, true)[0]).SetText(text);
@@ -121,6 +130,52 @@ namespace DalleVex.Tests
 			Assert.Contains("请选择2~4个网口进行绑定", CreateBondWith(1));
 			Assert.Contains("请选择2~4个网口进行绑定", CreateBondWith(5));
 			Assert.Contains("确定要将网口:eth0 eth1 eth2 eth3进行绑定?", CreateBondWith(4));
+		}
+
+		static void Click(NetworkManageForm page, string handler)
+		{
+			typeof(NetworkManageForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { null, EventArgs.Empty });
+		}
+
+		[Fact]
+		public void ThePageSetsAPortAndAddsAndDeletesABondARouteAndDnsOnTheDevice()
+		{
+			// Firmware up to V1.0.1 has the DNS tab.
+			m_dev.StartLoggedIn(s => s.Version = "V1.0.1");
+			OnPage<NetworkManageForm>("OnBtnNetworkManageClick", "m_networkManageForm", () => true, page =>
+			{
+				Func<string, DorderixInfoList> list = name => (DorderixInfoList)page.Controls.Find(name, true)[0];
+				DorderixInfoList ports = list("EthInfoList"), bonds = list("NetBondList"), routes = list("RouteInfoList"), dns = list("DnsList");
+				TabControl tabs = (TabControl)page.Controls.Find("dorderixTabControl1", true)[0];
+				Until(() => Column(ports, 1).Length == 4);
+				Select(ports, 0);
+				Do(() => Click(page, "OnBtnModifyNetPortClick"), () => Column(ports, 7)[0] == "9000", f => Set(f, "textBoxMtu", "9000"));
+				Select(ports, 2, 3);
+				Do(() => Click(page, "OnBtnCreateBondClicked"), () => DataInfo.GetNicBondList().Count == 1);
+				tabs.SelectedIndex = 1;
+				Until(() => Column(bonds, 7).SequenceEqual(new[] { "eth2,eth3" }));
+				Select(bonds, 0);
+				Do(() => Click(page, "OnBtnDeleteNetworkConvergeClick"), () => Column(bonds, 0).Length == 0);
+
+				tabs.SelectedIndex = 2;
+				Do(() => Click(page, "OnBtnAddRoute"), () => Column(routes, 0).SequenceEqual(new[] { "198.51.100.0" }), f =>
+				{
+					Set(f, "textBoxIp", "198.51.100.0");
+					Set(f, "textBoxMask", "255.255.255.0");
+					Set(f, "textBoxGw", "127.0.0.254");
+				});
+				Select(routes, 0);
+				Do(() => Click(page, "OnBtnDeleteRouteClick"), () => Column(routes, 0).Length == 0);
+
+				tabs.SelectedIndex = 3;
+				Do(() => Click(page, "OnBtnModifyDNSClick"), () => Column(dns, 0).SequenceEqual(new[] { "192.0.2.53" }), f =>
+				{
+					Set(f, "textBoxDns1", "192.0.2.53");
+					Set(f, "textBoxDns2", "192.0.2.54");
+				});
+				Select(dns, 0);
+				Do(() => Click(page, "OnBtnDeleteDNSClick"), () => Column(dns, 0).Length == 0);
+			});
 		}
 	}
 }

@@ -11,32 +11,48 @@ namespace DalleVex.Tests
     /// <summary>
     /// The storage pages' own rules: disk counts per level, name checks, size limits, and which
     /// arrays are offered for a spare or a space. Message boxes are answered "cancel" by a timer,
-    /// and their texts are collected.
+    /// and their texts are collected. Then each page in MainForm carries its jobs to the device.
     /// </summary>
+    [Collection("Device")]
     public class StorageTests
     {
         static readonly BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        readonly DeviceFixture m_dev;
 
         /// <summary>Logged out, so the refreshes a page sends after a reply never reach a device of another test.</summary>
-        public StorageTests()
+        public StorageTests(DeviceFixture dev)
         {
+            m_dev = dev;
             DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
         }
 
         static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
         static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
-        /// <summary>Runs the action, closing (cancelling) every DorderixMessageBox it opens (not those other tests left); returns their texts.</summary>
-        static List<string> Messages(Action action)
+        /// <summary>
+        /// Runs the action, closing (cancelling, or with <paramref name="ok"/> answering OK) every DorderixMessageBox it opens (not
+        /// those other tests left) and handing each modal dialog it opens to <paramref name="dialog"/>; returns the boxes' texts.
+        /// The dialog is handed over through the message queue: a timer does not tick while its own handler runs, and the
+        /// dialog's boxes are answered by the next ticks.
+        /// </summary>
+        internal static List<string> Messages(Action action, bool ok = false, Action<Form> dialog = null)
         {
             var texts = new List<string>();
-            var before = Application.OpenForms.OfType<DorderixMessageBox>().ToList();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Action sweep = () =>
             {
-                foreach (var box in Application.OpenForms.OfType<DorderixMessageBox>().Except(before).ToList())
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
                 {
+                    var box = form as DorderixMessageBox;
+                    if (box == null && form.Modal && dialog != null && seen.Add(form))
+                        form.BeginInvoke(dialog, form);
+                    if (box == null || !seen.Add(box))
+                        continue;
                     texts.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text).Where(t => t != "")));
-                    box.Close();
+                    if (ok)
+                        Call(box, "OnBtnOKClick", box, EventArgs.Empty);
+                    else
+                        box.Close();
                 }
             };
             using (var timer = new Timer { Interval = 30 })
@@ -48,6 +64,61 @@ namespace DalleVex.Tests
                 sweep();
             }
             return texts;
+        }
+
+        /// <summary>Pumps the UI until <paramref name="done"/> holds (at most 30 s).</summary>
+        internal static void Until(Func<bool> done)
+        {
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && sw.Elapsed.TotalSeconds < 30)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>
+        /// Runs a step as the user takes it: each dialog it opens is filled by <paramref name="fill"/> and confirmed, every box
+        /// answered OK; then waits until <paramref name="done"/> sees the device's answer as the page read it back.
+        /// </summary>
+        internal static void Do(Action step, Func<bool> done, Action<Form> fill = null)
+        {
+            Messages(() => { step(); Until(done); }, true, f => { fill?.Invoke(f); Call(f, "OnBtnConfirmClick", f, EventArgs.Empty); });
+        }
+
+        /// <summary>Opens MainForm on the logged-in device, waits until <paramref name="ready"/>, opens a page as its navigation does and runs the test on it.</summary>
+        internal static void OnPage<T>(string nav, string page, Func<bool> ready, Action<T> test) where T : Form
+        {
+            using (var mf = new MainForm())
+            {
+                mf.Show();
+                Until(ready);
+                Call(mf, nav, mf, EventArgs.Empty);
+                test((T)Field(mf, page));
+                mf.Close();
+            }
+        }
+
+        /// <summary>What the list shows in one column, a cell per row.</summary>
+        internal static string[] Column(Controls.DorderixInfoList list, int col)
+        {
+            return ((List<Controls.Item>)Field(list, "m_listItems")).Select(i => i.GetCellValue(col)).ToArray();
+        }
+
+        /// <summary>A left click in the middle of a cell of the list.</summary>
+        internal static void Click(Controls.DorderixInfoList list, int row, int col)
+        {
+            var r = ((List<Controls.Item>)Field(list, "m_listItems"))[row].m_listCell[col].m_rectCell;
+            Call(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
+        }
+
+        /// <summary>Selects these rows of the list and no others.</summary>
+        internal static void Select(Controls.DorderixInfoList list, params int[] rows)
+        {
+            var items = (List<Controls.Item>)Field(list, "m_listItems");
+            for (int i = 0; i < items.Count; i++)
+                items[i].m_bSelect = rows.Contains(i);
         }
 
         static dev_disk Disk(int bay, DISK_GROUP group)
@@ -210,6 +281,72 @@ namespace DalleVex.Tests
             Messages(() => Call(page, "OnTimerRefresh", page, EventArgs.Empty));
             Assert.Equal("CREATE_SUCCESS", Field(dialog, "m_nCreateSuccess").ToString());
             page.Close();
+        }
+
+        [Fact]
+        public void ArrayPage_CreatesAnArrayAndDeletesASpareAndAnArrayOnTheDevice()
+        {
+            m_dev.StartLoggedIn();
+            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, m_dev.Run(d => d.CreateArray("R1", 1, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
+            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, m_dev.Run(d => d.AddSpareDrives("md0", "sdc"), ACTION_TYPE.ADD_SPARE));
+            OnPage<StorageArrayForm>("OnStorageArrayClick", "m_storageArrayForm", () => DataInfo.GetFreeDiskList().Count == 1 && DataInfo.GetRAIDList().Count == 1, page =>
+            {
+                var list = (Controls.DorderixInfoList)Field(page, "StorageArrayList");
+                // The dialog offers the one free disk, sdd, as the basic array SMART_RAID.
+                Do(() => Call(page, "OnBtnCreateArrayClick", page, EventArgs.Empty), () => Column(list, 4).SequenceEqual(new[] { "sda,sdb", "sdd" }));
+                Assert.Equal(new[] { "R1", "SMART_RAID" }, Column(list, 0));
+                Select(list, 0);
+                Do(() => Call(page, "OnBtnDeleteSpareClick", page, EventArgs.Empty), () => Column(list, 5)[0] == "");
+                Select(list, 1);
+                Do(() => Call(page, "OnBtnDeleteArrayClick", page, EventArgs.Empty), () => Column(list, 0).SequenceEqual(new[] { "R1" }));
+            });
+        }
+
+        [Fact]
+        public void SpacePage_CreatesExtendsDescribesAndDeletesASpaceOnTheDevice()
+        {
+            m_dev.StartLoggedIn();
+            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, m_dev.Run(d => d.CreateArray("R1", 1, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
+            OnPage<StorageSpaceForm>("OnStorageSpaceClick", "m_storageSpaceForm", () => DataInfo.GetRAIDList().Count == 1 && DataInfo.HasDeviceInfo(), page =>
+            {
+                var list = (Controls.DorderixInfoList)Field(page, "StorageSpaceList");
+                // A 1 GB 协同办公 space, the use whose row a click extends.
+                Do(() => Call(page, "OnBtnCreateSpaceClick", page, EventArgs.Empty), () => Column(list, 0).SequenceEqual(new[] { "office" }), f =>
+                {
+                    ((Controls.DorderixUserName)Field(f, "textBoxSpaceName")).SetText("office");
+                    ((Controls.DorderixUserName)Field(f, "textBoxSize")).SetText("1");
+                    ((ComboBox)Field(f, "comBoxUse")).SelectedIndex = 2;
+                });
+                Assert.Equal("协同办公", Column(list, 4)[0]);
+                Do(() => Click(list, 0, 0), () => Column(list, 2)[0].EndsWith("/" + WinApi.CapacityToString(2048L * 1024 * 1024, false)),
+                    f => ((Controls.DorderixUserName)Field(f, "textBoxSize")).SetText("2"));
+                // A click on the selected row's description opens its edit box; Enter sends the text.
+                Do(() =>
+                {
+                    Click(list, 0, 5);
+                    var edit = (TextBox)Field(list, "m_editBox");
+                    edit.Text = "backup";
+                    Call(edit, "OnKeyPress", new KeyPressEventArgs('\r'));
+                }, () => Column(list, 5)[0] == "backup");
+                Do(() => Call(page, "OnBtnDeleteSpaceClick", page, EventArgs.Empty), () => Column(list, 0).Length == 0);
+            });
+        }
+
+        [Fact]
+        public void DiskPage_InitialisesADiskAndMakesItAHotSpareOnTheDevice()
+        {
+            m_dev.StartLoggedIn(s => s.Disks = "FREE,FREE,FREE,UNINIT");
+            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, m_dev.Run(d => d.CreateArray("R1", 1, 4096, 3, 2, "sda,sdb"), ACTION_TYPE.CREATE_ARRAY));
+            Func<dev_disk> sdd = () => DataInfo.GetDiskByDevname("sdd");
+            OnPage<DiskManageForm>("OnDiskManageClick", "m_diskManageForm", () => sdd() != null && DataInfo.GetRAIDList().Count == 1, page =>
+            {
+                // A click on bay 4 selects sdd.
+                Call(page, "OnDiskMouseDown", 3, EventArgs.Empty);
+                Do(() => Call(page, "OnBtnDiskInitClick", page, EventArgs.Empty), () => sdd().DiskGroup() == DISK_GROUP.FREE);
+                Call(page, "OnDiskMouseDown", 3, EventArgs.Empty);
+                Do(() => Call(page, "OnBtnAddHotSpareDiskClick", page, EventArgs.Empty), () => sdd().DiskGroup() == DISK_GROUP.SPARE);
+                Assert.Equal("R1", sdd().GetSpGroup());
+            });
         }
     }
 }
