@@ -39,13 +39,21 @@ namespace DalleVex.Tests
         {
             var texts = new List<string>();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var dialogs = new List<Form>();
+            var sw = System.Diagnostics.Stopwatch.StartNew();
             Action sweep = () =>
             {
+                // A dialog no answer of the device closes is closed after 30 s, so that the step ends (and fails).
+                if (sw.Elapsed.TotalSeconds > 30)
+                    dialogs.Where(d => d.Visible).ToList().ForEach(d => d.Close());
                 foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
                 {
                     var box = form as DorderixMessageBox;
                     if (box == null && form.Modal && dialog != null && seen.Add(form))
+                    {
+                        dialogs.Add(form);
                         form.BeginInvoke(dialog, form);
+                    }
                     if (box == null || !seen.Add(box))
                         continue;
                     texts.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text).Where(t => t != "")));
