@@ -95,17 +95,35 @@ namespace DalleVex.Tests
             Messages(() => { step(); Until(done); }, true, f => { fill?.Invoke(f); Call(f, "OnBtnConfirmClick", f, EventArgs.Empty); });
         }
 
-        /// <summary>Opens MainForm on the logged-in device, waits until <paramref name="ready"/>, opens a page as its navigation does and runs the test on it.</summary>
+        /// <summary>
+        /// Opens MainForm on the logged-in device, waits until <paramref name="ready"/>, opens a page as its navigation does and runs
+        /// the test on it. An exception a window's message handler throws fails the test with it (unhandled, Mono would end the
+        /// application: every form closed, the test's and the following ones).
+        /// </summary>
         internal static void OnPage<T>(string nav, string page, Func<bool> ready, Action<T> test) where T : Form
         {
-            using (var mf = new MainForm())
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler thrown = (o, e) => error = error ?? e.Exception;
+            Application.ThreadException += thrown;
+            try
             {
-                mf.Show();
-                Until(ready);
-                Call(mf, nav, mf, EventArgs.Empty);
-                test((T)Field(mf, page));
-                mf.Close();
+                using (var mf = new MainForm())
+                {
+                    mf.Show();
+                    Until(ready);
+                    Call(mf, nav, mf, EventArgs.Empty);
+                    test((T)Field(mf, page));
+                    mf.Close();
+                }
             }
+            catch (Exception) when (error != null)
+            {
+            }
+            finally
+            {
+                Application.ThreadException -= thrown;
+            }
+            Assert.Null(error);
         }
 
         /// <summary>What the list shows in one column, a cell per row.</summary>
