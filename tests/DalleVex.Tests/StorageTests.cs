@@ -32,8 +32,7 @@ namespace DalleVex.Tests
         /// <summary>
         /// Runs the action, closing (cancelling, or with <paramref name="ok"/> answering OK) every DorderixMessageBox it opens (not
         /// those other tests left) and handing each modal dialog it opens to <paramref name="dialog"/>; returns the boxes' texts.
-        /// The dialog is handed over through the message queue: a timer does not tick while its own handler runs, and the
-        /// dialog's boxes are answered by the next ticks.
+        /// The dialog is handed over through the message queue, so the tick ends first and later ticks answer the dialog's boxes.
         /// </summary>
         internal static List<string> Messages(Action action, bool ok = false, Action<Form> dialog = null)
         {
