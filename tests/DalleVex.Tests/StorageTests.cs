@@ -32,8 +32,7 @@ namespace DalleVex.Tests
         /// <summary>
         /// Runs the action, closing (cancelling, or with <paramref name="ok"/> answering OK) every DorderixMessageBox it opens (not
         /// those other tests left) and handing each modal dialog it opens to <paramref name="dialog"/>; returns the boxes' texts.
-        /// The dialog is handed over through the message queue: a timer does not tick while its own handler runs, and the
-        /// dialog's boxes are answered by the next ticks.
+        /// The dialog is handed over through the message queue, so the tick ends first and later ticks answer the dialog's boxes.
         /// </summary>
         internal static List<string> Messages(Action action, bool ok = false, Action<Form> dialog = null)
         {
@@ -95,17 +94,35 @@ namespace DalleVex.Tests
             Messages(() => { step(); Until(done); }, true, f => { fill?.Invoke(f); Call(f, "OnBtnConfirmClick", f, EventArgs.Empty); });
         }
 
-        /// <summary>Opens MainForm on the logged-in device, waits until <paramref name="ready"/>, opens a page as its navigation does and runs the test on it.</summary>
+        /// <summary>
+        /// Opens MainForm on the logged-in device, waits until <paramref name="ready"/>, opens a page as its navigation does and runs
+        /// the test on it. An exception a window's message handler throws fails the test with it (unhandled, Mono would end the
+        /// application: every form closed, the test's and the following ones).
+        /// </summary>
         internal static void OnPage<T>(string nav, string page, Func<bool> ready, Action<T> test) where T : Form
         {
-            using (var mf = new MainForm())
+            Exception error = null;
+            System.Threading.ThreadExceptionEventHandler thrown = (o, e) => error = error ?? e.Exception;
+            Application.ThreadException += thrown;
+            try
             {
-                mf.Show();
-                Until(ready);
-                Call(mf, nav, mf, EventArgs.Empty);
-                test((T)Field(mf, page));
-                mf.Close();
+                using (var mf = new MainForm())
+                {
+                    mf.Show();
+                    Until(ready);
+                    Call(mf, nav, mf, EventArgs.Empty);
+                    test((T)Field(mf, page));
+                    mf.Close();
+                }
             }
+            catch (Exception) when (error != null)
+            {
+            }
+            finally
+            {
+                Application.ThreadException -= thrown;
+            }
+            Assert.Null(error);
         }
 
         /// <summary>What the list shows in one column, a cell per row.</summary>
