@@ -123,7 +123,7 @@ namespace DalleVex.Tests
 			// What LoginForm keeps after a login: the upgrade logs in again with it after the device's restart.
 			DataInfo.SetLoginUserName("admin");
 			DataInfo.SetAccountPasswd(DeviceFixture.Password);
-			string strFile = Path.Combine(Path.GetTempPath(), "dallevex-fw.pkg");
+			string strFile = Path.GetTempFileName();
 			byte[] head = Encoding.ASCII.GetBytes("FWPKG H304 V1.3.0\n");
 			File.WriteAllBytes(strFile, head.Concat(new byte[1536 * 1024]).ToArray());
 			HashSet<FW_UPDATE_STA> seen = new HashSet<FW_UPDATE_STA>();
