@@ -369,11 +369,11 @@ namespace DalleVex
             {
                 UpdateProgress();
             }
-            // 升级成功后设备已重启，重新获取设备信息（新版本）
+            // 升级成功后设备已重启，重新获取一次设备信息（新版本）
             if (m_bUpgrading && DeviceControl.Instance().GetUpdateStatus() == FW_UPDATE_STA.UPDATE_SUCCESS)
             {
                 m_bUpgrading = false;
-                DataInfo.UpdateDevInfo(null);
+                DeviceControl.Instance().GetDevInfo();
             }
         }
         #endregion
