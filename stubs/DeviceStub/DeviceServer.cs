@@ -78,7 +78,7 @@ namespace DeviceStub
 					c = m_listener.AcceptTcpClient();
 				}
 				catch (Exception) { if (m_bStop) return; continue; }
-				ThreadPool.QueueUserWorkItem(_ => Serve(c));
+				new Thread(() => Serve(c)) { IsBackground = true }.Start();
 			}
 		}
 
