@@ -29,13 +29,7 @@ namespace DalleVex.Tests
 				Server.Stop();
 			DeviceControl.Instance().SetUpdateFlag(false);
 			DeviceControl.Instance().EventHandles = (o, e) => { lock (m_listDone) m_listDone.Add((WorkCmd)o); };
-			// Requests another test left behind (a page's refresh, a login) end first (against no device) and are reported
-			// (those made logged out come back as failed logins), so none is taken for this test's.
-			List<WorkCmd> listCmd = (List<WorkCmd>)typeof(DeviceControl).GetField("m_listCmd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(DeviceControl.Instance());
-			Stopwatch sw = Stopwatch.StartNew();
-			while (sw.Elapsed.TotalSeconds < 10 && (listCmd.Count > 0 || Enum.GetValues(typeof(ACTION_TYPE)).Cast<ACTION_TYPE>().Any(ThreadManager.HasRequest)))
-				Thread.Sleep(20);
-			Thread.Sleep(100);
+			Drain();
 			Environment.SetEnvironmentVariable(Sadp.SadpLib.AddressEnv, Address);
 			DeviceSettings s = new DeviceSettings { Password = Password, Address = Address };
 			if (set != null)
@@ -48,6 +42,19 @@ namespace DalleVex.Tests
 			lock (m_listDone)
 				m_listDone.Clear();
 			return Server;
+		}
+
+		/// <summary>
+		/// Waits until the requests another test left behind (a page's refresh, a login) have ended and been reported (those
+		/// made logged out come back as failed logins), so none is taken for this test's or overwrites the data it sets.
+		/// </summary>
+		public static void Drain()
+		{
+			List<WorkCmd> listCmd = (List<WorkCmd>)typeof(DeviceControl).GetField("m_listCmd", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(DeviceControl.Instance());
+			Stopwatch sw = Stopwatch.StartNew();
+			while (sw.Elapsed.TotalSeconds < 10 && (listCmd.Count > 0 || Enum.GetValues(typeof(ACTION_TYPE)).Cast<ACTION_TYPE>().Any(ThreadManager.HasRequest)))
+				Thread.Sleep(20);
+			Thread.Sleep(100);
 		}
 
 		/// <summary>Starts an activated device and logs in as admin.</summary>

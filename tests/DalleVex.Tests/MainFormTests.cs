@@ -116,7 +116,7 @@ namespace DalleVex.Tests
 			}
 		}
 
-		[Fact(Skip = "After it, the device requests of later tests in the same run are sometimes never reported (cause not yet found); issue 14 stays open")]
+		[Fact]
 		public void FirmwareUpgradeReachesSuccessAcrossTheDeviceRestartAndShowsTheNewVersion()
 		{
 			m_dev.StartLoggedIn(s => s.UpdatePolls = 1);

@@ -24,6 +24,7 @@ namespace DalleVex.Tests
         {
             m_dev = dev;
             DataInfo.SetAccountStatus(ACCOUNT_STATUS.LOGINOUT);
+            DeviceFixture.Drain();
         }
 
         static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
