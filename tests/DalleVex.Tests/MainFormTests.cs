@@ -116,7 +116,7 @@ namespace DalleVex.Tests
 			}
 		}
 
-		[Fact(Skip = "Passes alone, but in some runs (a clean clone's first run, two runs at once) a request after the device's restart hangs with its reply unread in the socket, and later tests time out; issue 14 stays open")]
+		[Fact]
 		public void FirmwareUpgradeReachesSuccessAcrossTheDeviceRestartAndShowsTheNewVersion()
 		{
 			m_dev.StartLoggedIn(s => s.UpdatePolls = 1);
@@ -132,6 +132,9 @@ namespace DalleVex.Tests
 			using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 200 })
 			{
 				mf.Show();
+				// As a user picks the package: once the window has read the device. While the info is missing, MainEntry asks for
+				// it on every pass, and during the device's restart those requests pile up faster than they are answered.
+				DeviceFixture.Until(DataInfo.HasDeviceInfo);
 				Label banner = Field<Label>(Field<Form>(mf, "m_systemOverviewForm"), "label2");
 				Stopwatch sw = Stopwatch.StartNew();
 				watch.Tick += (o, e) =>
