@@ -58,8 +58,8 @@ namespace DalleVex
 
 
         /// <summary>
-        /// Every value is written as a JSON string without escaping, e.g. {"name":"x","id":"3"}; a
-        /// value holding a quote or backslash yields invalid JSON.
+        /// Every value is written as a JSON string, e.g. {"name":"x","id":"3"}; a quote or backslash
+        /// in a value is escaped as \" or \\.
         /// </summary>
         public string getStringBody()
         {
@@ -79,7 +79,7 @@ namespace DalleVex
                 strBody += param.strParam;
                 strBody += "\":";
                 strBody += "\"";
-                strBody += param.strValue;
+                strBody += (param.strValue ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"");
                 strBody += "\"";
                 i++;
             }

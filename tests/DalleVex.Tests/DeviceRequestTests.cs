@@ -4,8 +4,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Threading;
+using System.Xml;
+using System.Xml.Linq;
 using DeviceStub;
 using Xunit;
 
@@ -160,6 +163,11 @@ namespace DalleVex.Tests
 			for (int i = 0; i < 5; i++)
 				m_dev.Run(d => d.Login("admin", "wrong1234"), ACTION_TYPE.LOGIN);
 			Assert.Equal(ERR_CODE.OPERATION_UPPERLIMIT, m_dev.Run(d => d.Login("admin", DeviceFixture.Password), ACTION_TYPE.LOGIN));
+			// The body is JSON: a quote or backslash in the password is read back as typed.
+			DeviceControl.Instance().Login("admin", "pa\"ss\\12");
+			WorkCmd cmd = m_dev.Wait(ACTION_TYPE.LOGIN);
+			XElement body = XElement.Load(JsonReaderWriterFactory.CreateJsonReader(Encoding.UTF8.GetBytes(cmd.strBody), XmlDictionaryReaderQuotas.Max));
+			Assert.Equal("pa\"ss\\12", (string)body.Element("password"));
 		}
 
 		[Fact]
