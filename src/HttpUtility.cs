@@ -648,7 +648,7 @@ namespace DalleVex
                 }
                 else
                 {
-                    sRet = CheckVersion();
+                    sRet = "";  //页面无版本信息，不升级
                 }
             }
             catch (Exception ex)
