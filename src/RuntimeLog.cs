@@ -115,6 +115,10 @@ namespace DalleVex
                 }
                 catch(Exception)
                 { 
+                    if (m_streamLog != null)
+                    {
+                        m_streamLog.Close();
+                    }
                 }
                 m_mutexLog.ReleaseMutex();
             }
