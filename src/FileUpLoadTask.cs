@@ -106,7 +106,7 @@ namespace DalleVex
             {
                 try
                 {
-                    m_fileStream = new FileStream(m_strPath, FileMode.Open);
+                    m_fileStream = new FileStream(m_strPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     m_fileStream.Position = (long)m_nTransmitLen;
                 }
                 catch (Exception e)

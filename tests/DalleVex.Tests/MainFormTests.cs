@@ -128,6 +128,8 @@ namespace DalleVex.Tests
 			File.WriteAllBytes(strFile, head.Concat(new byte[1536 * 1024]).ToArray());
 			HashSet<FW_UPDATE_STA> seen = new HashSet<FW_UPDATE_STA>();
 			string strBanner = "";
+			// Another program holds the package open and lets others only read it.
+			using (new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
 			using (MainForm mf = new MainForm())
 			using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 200 })
 			{
