@@ -100,8 +100,8 @@ namespace DalleVex
                 RuntimeLog.WriteLine(RuntimeLog.LogType.Exception, "class [" + MethodBase.GetCurrentMethod().DeclaringType.FullName + "] -- Funcation : [" + MethodBase.GetCurrentMethod().Name + " Line:" +
                      new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0).GetFileLineNumber() + "] : #ConnectToStream异常#：" + e.Message);
             }
-            // An existing file stream is reused across reconnects so the read position carries
-            // over; a new stream is moved to m_nTransmitLen.
+            // An existing file stream is reused across reconnects; either stream is moved to
+            // m_nTransmitLen, so a chunk whose write failed is read again.
             if (m_fileStream == null)
             {
                 try
@@ -117,6 +117,10 @@ namespace DalleVex
                     // a null stream.
                     Pause(true);
                 }
+            }
+            else
+            {
+                m_fileStream.Position = (long)m_nTransmitLen;
             }
         }
 
@@ -216,7 +220,7 @@ namespace DalleVex
                                     ConnectToStream();
                                     RuntimeLog.WriteLine(RuntimeLog.LogType.Exception, "---------------------------reconnect------------------");
                                     // After a reconnect the failed chunk is not counted, so the
-                                    // next pass rereads from the file stream's current position.
+                                    // next pass rereads it from m_nTransmitLen.
                                     m_nStreamException++;
                                     RuntimeLog.WriteLine(RuntimeLog.LogType.Exception, "#m_HttpStream异常#:" + m_nStreamException + "次" + e.Message);
 
