@@ -255,6 +255,20 @@ namespace DalleVex
                         }
                         // Integer percentage; with m_nTotalSize zero this division throws.
                         m_nProgress = (Int32)(m_nTransmitLen * 100 / m_nTotalSize);
+                        //计算数据传送速度
+                        if (!(500 < newTime - fT))
+                        {
+                            vIndex++;
+                        }
+                        else
+                        {
+                            if (newTime - fT > 0)
+                                m_nSpeed = (int)((long)m_nTmpFileSize * (long)(vIndex + 1) * (long)1000 / (newTime - fT));
+                            RuntimeLog.WriteLine(RuntimeLog.LogType.Normal,"Speed: " + m_nSpeed / 1024+"KB/s");
+                            fT = newTime;
+                            vIndex = 0;
+                        }
+                        SpeedLimitDelay();
                     }
                     else if (m_nTransmitLen == m_nTotalSize)
                     {
@@ -277,20 +291,6 @@ namespace DalleVex
                         String strRecv = HttpUtility.HttpRequest(m_WebRequest, null);
                         String strDstPath = ParseManager.ParseKeyValue("path", strRecv, true);
 
-                        //计算数据传送速度
-                        if (!(500 < newTime - fT))
-                        {
-                            vIndex++;
-                        }
-                        else
-                        {
-                            if (newTime - fT > 0)
-                                m_nSpeed = (int)((long)m_nTmpFileSize * (long)(vIndex + 1) * (long)1000 / (newTime - fT));
-                            RuntimeLog.WriteLine(RuntimeLog.LogType.Normal,"Speed: " + m_nSpeed / 1024+"KB/s");
-                            fT = newTime;
-                            vIndex = 0;
-                        }
-                        SpeedLimitDelay();
                         m_taskStatus = TaskStatus.TASK_DONE;
                     }
 
