@@ -214,7 +214,7 @@ namespace DalleVex
                             {
                                 // Up to two reconnects per failure run; the counter resets after
                                 // any successful chunk, and a third consecutive failure pauses the
-                                // task and returns.
+                                // task and leaves the loop.
                                 if (m_nStreamException < 2)
                                 {
                                     ConnectToStream();
@@ -229,7 +229,7 @@ namespace DalleVex
                                 {
                                     m_nStreamException = 0;
                                     Pause(true);
-                                    return;
+                                    break;
                                 }
 
                             }
@@ -241,6 +241,7 @@ namespace DalleVex
                             {
                                 m_fileStream.Read(m_fileBuffer, 0, (Int32)nLeft);
                                 m_HttpStream.Write(m_fileBuffer, 0, (Int32)nLeft);
+                                m_nTransmitLen += nLeft;
                                 RuntimeLog.WriteLine(RuntimeLog.LogType.Normal," Uploading : " + nLeft);
                             }
                             catch (Exception e)
@@ -249,9 +250,6 @@ namespace DalleVex
                      new System.Diagnostics.StackTrace(new System.Diagnostics.StackFrame(true)).GetFrame(0).GetFileLineNumber() + "] : #Stream异常#:" + e.Message);
                                 Pause(true);
                             }
-                            // The final partial chunk is counted even when its write failed, so
-                            // progress can reach 100 after an error.
-                            m_nTransmitLen += nLeft;
                         }
                         // Integer percentage; with m_nTotalSize zero this division throws.
                         m_nProgress = (Int32)(m_nTransmitLen * 100 / m_nTotalSize);
