@@ -14,6 +14,8 @@ using System.Threading;
 using System.Diagnostics;
 using ThoughtWorks.QRCode.Codec;
 using System.Security;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace DalleVex
 {
@@ -163,7 +165,15 @@ namespace DalleVex
                     {
                         if (bool.Parse(strINIPersevePassword))
                         {
-                            textBoxPassWord.SetText(DataInfo.IniReadValue("LoginDetial", "password"));
+                            try
+                            {//记住的密码以当前用户的DPAPI加密保存，无法解密（如旧版明文）时不填入
+                                textBoxPassWord.SetText(Encoding.UTF8.GetString(ProtectedData.Unprotect(
+                                    Convert.FromBase64String(DataInfo.IniReadValue("LoginDetial", "password")), null, DataProtectionScope.CurrentUser)));
+                            }
+                            catch (Exception)
+                            {
+                                textBoxPassWord.SetText("");
+                            }
                             checkBoxPerservePassword.Checked = true;
                         }
                         else
@@ -863,8 +873,8 @@ namespace DalleVex
             DataInfo.IniWriteValue("LoginDetial", "remberPassword", checkBoxPerservePassword.Checked.ToString());
             DataInfo.IniWriteValue("LoginDetial", "autologin", checkBoxAutologin.Checked.ToString());
             DataInfo.IniWriteValue("LoginDetial", "exitautologin", true.ToString());
-            DataInfo.IniWriteValue("LoginDetial", "password",
-                checkBoxPerservePassword.Checked ? GetPassword() : "");
+            DataInfo.IniWriteValue("LoginDetial", "password", checkBoxPerservePassword.Checked ? Convert.ToBase64String(
+                ProtectedData.Protect(Encoding.UTF8.GetBytes(GetPassword()), null, DataProtectionScope.CurrentUser)) : "");
         }
 
         private void LoginMsgSet(string msg)

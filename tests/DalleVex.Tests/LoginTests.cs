@@ -155,6 +155,8 @@ namespace DalleVex.Tests
                     Assert.Equal("", Reply(form, ERR_CODE.OPERATION_SUCCESS));
                     Assert.Equal(DialogResult.OK, form.GetDialogResult());
                 }
+                // The remembered password is not kept in plain text.
+                Assert.DoesNotContain("abc12345", File.ReadAllText(IniPath()));
                 using (LoginForm next = new LoginForm())
                 {
                     next.ReadINI();
@@ -162,6 +164,11 @@ namespace DalleVex.Tests
                     Assert.Equal(passwordRead, next.GetPassword());
                     Assert.Equal(auto, (bool)Field(next, "ActiveLogin"));
                     Assert.True(next.CheckReadINIRet());
+
+                    // An entry that cannot be read back (an old plain one) leaves the box empty.
+                    DataInfo.IniWriteValue("LoginDetial", "password", "abc12345");
+                    next.ReadINI();
+                    Assert.Equal("", next.GetPassword());
                 }
             }
             finally
