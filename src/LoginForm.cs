@@ -913,6 +913,10 @@ namespace DalleVex
         //检查SADP搜索返回值
         public bool CheckSadpSearchRet()
         {
+            if (InvokeRequired)
+            {//与定时器刷新m_listSadpDevice在同一线程遍历
+                return (bool)Invoke(new Func<bool>(CheckSadpSearchRet));
+            }
             bool nRet = false;
 
             string strDecDeviceInfo = GetDeviceSerialsNo();
@@ -936,6 +940,10 @@ namespace DalleVex
 
         public string GetDeviceSerialsNo()
         {
+            if (InvokeRequired)
+            {//登录线程中调用时转到界面线程读取
+                return (string)Invoke(new Func<string>(GetDeviceSerialsNo));
+            }
             return textBoxDeviceNo.GetText();
         }
 
@@ -951,6 +959,10 @@ namespace DalleVex
 
         public string GetPassword()
         {
+            if (InvokeRequired)
+            {
+                return (string)Invoke(new Func<string>(GetPassword));
+            }
             return textBoxPassWord.GetText();
         }
 
@@ -1090,7 +1102,7 @@ namespace DalleVex
 
                 RuntimeLog.WriteLine(RuntimeLog.LogType.Normal, "点击登录2");
                 m_bOrbwebActive = false;
-                loginMsg.ForText = "";
+                Invoke(new Action(() => loginMsg.ForText = ""));
 
                 string strSerialsNo = GetDeviceSerialsNo();
                 if ((!string.IsNullOrEmpty(strSerialsNo)) &&
@@ -1131,7 +1143,7 @@ namespace DalleVex
                             else
                             {
                                 LoginMsgSet("设备信息异常，请重新添加设备！");
-                                btnLogin.Enabled = true;
+                                Invoke(new Action(() => btnLogin.Enabled = true));
                             }
                         }
 
@@ -1155,13 +1167,13 @@ namespace DalleVex
                         else
                         {
                             LoginMsgSet("二维码信息格式异常，请更换二维码！");
-                            btnLogin.Enabled = true;
+                            Invoke(new Action(() => btnLogin.Enabled = true));
                         }
                     }
                     else
                     {
                         LoginMsgSet("信息输入异常，请重新输入！");
-                        btnLogin.Enabled = true;
+                        Invoke(new Action(() => btnLogin.Enabled = true));
                     }
                 }
             }

@@ -119,11 +119,16 @@ namespace DalleVex.Tests
                 {
                     form.Show();
                     DeviceFixture.Until(() => SadpApi.GetDeviceList().Exists(d => d.m_strSerialNo == server.Settings.Serial));
-                    // A serial discovery did not report is not looked for elsewhere.
+                    // A serial discovery did not report is not looked for elsewhere; the login thread
+                    // enables the button again on the UI thread.
+                    DorderixButton login = (DorderixButton)Field(form, "btnLogin");
+                    bool offThread = false;
+                    login.EnabledChanged += (o, e) => offThread |= login.InvokeRequired;
                     form.SetDeviceSerialsNo("H304S00000000");
                     form.SetPassword(DeviceFixture.Password);
                     Call(form, "OnBtnLoginClick", form, EventArgs.Empty);
-                    DeviceFixture.Until(() => ((DorderixButton)Field(form, "loginMsg")).ForText == "信息输入异常，请重新输入！");
+                    DeviceFixture.Until(() => ((DorderixButton)Field(form, "loginMsg")).ForText == "信息输入异常，请重新输入！" && login.Enabled);
+                    Assert.False(offThread);
 
                     form.SetDeviceSerialsNo(server.Settings.Serial);
                     Call(form, "OnBtnLoginClick", form, EventArgs.Empty);
