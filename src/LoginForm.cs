@@ -447,6 +447,9 @@ namespace DalleVex
                             DorderixMessageBox dorderix = new DorderixMessageBox();
                             dorderix.ShowToolTipMessageBox("二维码识别成功，请输入密码。", "二维码扫描");
 
+                            DataInfo.GetLoginDevice().m_strUID = m_QRDeviceInfo["UUid"];
+                            DataInfo.GetLoginDevice().m_strSerialNo = m_QRDeviceInfo["Sn"];
+                            DataInfo.GetLoginDevice().m_strDeviceSoftVersion = m_QRDeviceInfo["Version"];
                             textBoxDeviceNo.SetText(m_QRDeviceInfo["Model"] + "/" + m_QRDeviceInfo["Sn"]);
                             textBoxPassWord.SetText("");
                             textBoxPassWord.Select();
@@ -485,7 +488,7 @@ namespace DalleVex
             try
             {
                 IBarcodeReader reader = new BarcodeReader();
-                Bitmap bitmapToRead = new Bitmap(filename);
+                using Bitmap bitmapToRead = new Bitmap(filename);
                 result = reader.Decode(bitmapToRead);
             }
             catch (Exception e)
@@ -501,7 +504,7 @@ namespace DalleVex
                     float fRatio = 0.0f;
 
                     IBarcodeReader reader = new BarcodeReader();
-                    Bitmap bitmapToRead = new Bitmap(filename);
+                    using Bitmap bitmapToRead = new Bitmap(filename);
 
                     fRatio = (float)((float)bitmapToRead.Height / (float)bitmapToRead.Width);
 
@@ -510,7 +513,7 @@ namespace DalleVex
                         Int32 width = (Int32)(0.28 * bitmapToRead.Width);
                         Int32 height = (Int32)(0.2 * bitmapToRead.Height);
                         Int32 weight = (Int32)(0.44 * bitmapToRead.Width);
-                        Bitmap bmp = WinApi.img_tailor(bitmapToRead, new Rectangle(width, height, weight, weight));
+                        using Bitmap bmp = WinApi.img_tailor(bitmapToRead, new Rectangle(width, height, weight, weight));
                         result = reader.Decode(bmp);
                     }
                 }
@@ -529,7 +532,7 @@ namespace DalleVex
             string decodedString = null;
             try
             {
-                Bitmap bitmapToRead = new Bitmap(filename);
+                using Bitmap bitmapToRead = new Bitmap(filename);
 
                 if (bitmapToRead == null)
                 {
@@ -604,7 +607,7 @@ namespace DalleVex
 
             try
             {
-                image = System.Drawing.Image.FromFile(fileName);
+                using (image = System.Drawing.Image.FromFile(fileName))
                 using (ImageScanner scanner = new ImageScanner())
                 {
                     scanner.SetConfiguration(SymbolType.QRCODE, Config.ENABLE, 1);//只识读QR码
