@@ -59,9 +59,11 @@ namespace DalleVex
             m_arrayImage.Add(m_arrayImage1);
             m_arrayImage.Add(m_arrayImage2);
 
+            // Box 0 shows the disk at location 2 (the bays are drawn in swapped order, see
+            // DiskManageForm), so like m_arrayImage it takes drive 2's name pictures first.
             m_nameImage.Clear();
-            m_nameImage.Add(m_nameImage1);
             m_nameImage.Add(m_nameImage2);
+            m_nameImage.Add(m_nameImage1);
             // The base leaves this null, so it is allocated here with one position per name
             // picture.
             m_nameimageposition = new Point[2];
