@@ -173,11 +173,10 @@ namespace DalleVex
                     }else
                     {
                         Image img;
-                        // Here the image set is picked by list position i, not by location.
-                        img = DeviceControl.Instance().m_InitDevice.m_arrayImage[i][2];
-                        diskInfoBox.ModifyImageByIndex(diskInfoBox.GetInfoCount() - 1, 0, img);
-                        img = DeviceControl.Instance().m_InitDevice.m_arrayImage[i][3];
-                        diskInfoBox.ModifyImageByIndex(diskInfoBox.GetInfoCount() - 1, 1, img);
+                        img = DeviceControl.Instance().m_InitDevice.m_arrayImage[iLocationNum - 1][2];
+                        diskInfoBox.ModifyImageByIndex(iLocationNum - 1, 0, img);
+                        img = DeviceControl.Instance().m_InitDevice.m_arrayImage[iLocationNum - 1][3];
+                        diskInfoBox.ModifyImageByIndex(iLocationNum - 1, 1, img);
                     }
                 }
                 else
@@ -192,10 +191,10 @@ namespace DalleVex
                     }else
                     {
                         Image img;
-                        img = DeviceControl.Instance().m_InitDevice.m_arrayImage[i][0];
-                        diskInfoBox.ModifyImageByIndex(diskInfoBox.GetInfoCount() - 1, 0, img);
-                        img = DeviceControl.Instance().m_InitDevice.m_arrayImage[i][1];
-                        diskInfoBox.ModifyImageByIndex(diskInfoBox.GetInfoCount() - 1, 1, img);
+                        img = DeviceControl.Instance().m_InitDevice.m_arrayImage[iLocationNum - 1][0];
+                        diskInfoBox.ModifyImageByIndex(iLocationNum - 1, 0, img);
+                        img = DeviceControl.Instance().m_InitDevice.m_arrayImage[iLocationNum - 1][1];
+                        diskInfoBox.ModifyImageByIndex(iLocationNum - 1, 1, img);
                     }
                     
                 }

@@ -359,6 +359,32 @@ namespace DalleVex.Tests
         }
 
         [Fact]
+        public void DiskPage_RefreshDrawsEachDisksStatusInItsOwnBay()
+        {
+            Func<DISK_STATUS, List<dev_disk>> disks = first => Enumerable.Range(1, 4).Select(i =>
+            {
+                var d = Disk(i, DISK_GROUP.FREE);
+                d.SetStatus(i == 1 ? first : DISK_STATUS.NORMAL);
+                return d;
+            }).ToList();
+            DataInfo.UpdateDiskList(disks(DISK_STATUS.NORMAL));
+            var page = new DiskManageForm();
+            Messages(() => page.Show());
+            var boxes = (System.Collections.IList)Field(Field(page, "diskInfoBox"), "m_listBox");
+            Func<int, System.Drawing.Image> shown = bay => ((System.Drawing.Image[])Field(boxes[bay], "m_images"))[0];
+            var images = DeviceControl.Instance().m_InitDevice.m_arrayImage[0];
+            // The same four disks again, so only the bays' images are refreshed: bay 1 fails, then recovers.
+            foreach (var (status, image) in new[] { (DISK_STATUS.BAD, 2), (DISK_STATUS.NORMAL, 0) })
+            {
+                DataInfo.UpdateDiskList(disks(status));
+                page.AddMsg(new MSG { actionType = ACTION_TYPE.REPORT_DISK_INFO, errCode = ERR_CODE.OPERATION_SUCCESS });
+                Call(page, "OnTimerUpdate", page, EventArgs.Empty);
+                Assert.Same(images[image], shown(0));
+            }
+            page.Close();
+        }
+
+        [Fact]
         public void DiskPage_InitialisesADiskAndMakesItAHotSpareOnTheDevice()
         {
             m_dev.StartLoggedIn(s => s.Disks = "FREE,FREE,FREE,UNINIT");
