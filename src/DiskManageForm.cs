@@ -370,6 +370,7 @@ namespace DalleVex
                 m_selectArrayForm = new SelectArrayForm();
                 m_selectArrayForm.SetDisk(m_disk);
                 m_selectArrayForm.ShowDialog();
+                m_selectArrayForm.Dispose();
             }
         }
 
