@@ -172,6 +172,10 @@ namespace DalleVex.LANScanForm
             comBoxRAIDType.Enabled = true;
             comBoxBlockSize.Enabled = true;
             comBoxReadStrategy.Enabled = true;
+            // The page can be loaded again, so the lists are filled afresh.
+            comBoxRAIDType.Items.Clear();
+            comBoxBlockSize.Items.Clear();
+            comBoxReadStrategy.Items.Clear();
             comBoxRAIDType.Items.Add("RAID0");
             comBoxRAIDType.Items.Add("RAID1");
             if (DeviceControl.Instance().m_Devicetype.devtype == "H304")
@@ -404,11 +408,8 @@ namespace DalleVex.LANScanForm
         {
             //获取信息
             List<dev_disk> listDisk = DataInfo.GetDiskList();
-            // Boxes are kept when the disk count is unchanged and cleared when it differs.
-            if (listDisk.Count != diskInfoBox.GetInfoCount())
-            {
-                diskInfoBox.ClearDiskInfo();
-            }
+            // Every bay's box is added again below, so the old boxes are cleared first.
+            diskInfoBox.ClearDiskInfo();
 
 
             if (DeviceControl.Instance().m_Devicetype.devtype == "H202")

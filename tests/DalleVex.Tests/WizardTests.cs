@@ -101,6 +101,20 @@ namespace DalleVex.Tests
             }
         }
 
+        [Fact]
+        public void ArrayPageLoadedAgainKeepsOneBoxPerBay()
+        {
+            DataInfo.UpdateDiskList(Disks(DISK_GROUP.FREE, DISK_GROUP.FREE, DISK_GROUP.FREE, DISK_GROUP.UNINIT));
+            using (CreateStorArrayPage page = new CreateStorArrayPage())
+            {
+                page.LoadUpdate();
+                page.LoadUpdate();
+                Assert.Equal(4, ((DorderixInfoBox)Field(page, "diskInfoBox")).GetInfoCount());
+                Assert.Equal(new[] { "RAID0", "RAID1", "RAID5", "RAID6", "basic" }, ((ComboBox)Field(page, "comBoxRAIDType")).Items.Cast<string>());
+            }
+            DataInfo.UpdateDiskList(new List<dev_disk>());
+        }
+
         [Theory]
         [InlineData(1, 4)]
         [InlineData(2, 1)]
