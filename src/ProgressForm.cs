@@ -351,11 +351,12 @@ namespace DalleVex
             InitializeComponent();
         }
         /// <summary>
-        /// Hides the percentage and lights all twelve cells.
+        /// Hides the percentage, stops the animation and lights all twelve cells.
         /// </summary>
         public void SetProgressCompleted()
         {
             this.progress.Hide();
+            this.timer.Stop();
             userRectangle1.IsFilled = true;
             userRectangle2.IsFilled = true;
             userRectangle3.IsFilled = true;
