@@ -318,7 +318,7 @@ namespace DalleVex
             userCtrlDeviceUseStatus.AddRoundProgressBar(systemTemperatureCircle);
 
             //初始化并且创建风扇进度条
-            DorderixRoundProgressBar fanSpeedCircle = CreateFanSpeedCircle("风扇转速", FormatFanState(m_deviceState.GetFanState()), m_deviceState.GetFanState());
+            DorderixRoundProgressBar fanSpeedCircle = CreateFanSpeedCircle("风扇转速", FormatFanState(m_deviceState.GetFanState()), m_deviceState.GetFanState() * 33);
             userCtrlDeviceUseStatus.AddRoundProgressBar(fanSpeedCircle);
 
 
