@@ -166,7 +166,7 @@ namespace DalleVex
                 List<Nic_Bond> nicBondList = DataInfo.GetNicBondList();
                 string nic = NetBondList.GetCellValue(selectIndex, 0);
                 m_modifyNetworkPortForm = new ModifyNetworkPortForm(nic);
-                m_modifyNetworkPortForm.SetNic_Bond(nicBondList[selectIndex]);
+                m_modifyNetworkPortForm.SetNic_Bond(nicBondList.Find(bond => bond.GetNic() == nic));
                 m_modifyNetworkPortForm.ShowDialog();
             }
         }
