@@ -54,6 +54,7 @@ namespace DalleVex
             qrCodeForm.SetQRCodeContent(qrCodeContent);
             //3.展示二维码
             qrCodeForm.ShowDialog();
+            qrCodeForm.Dispose();
         }
 
         /// <summary>

@@ -45,6 +45,7 @@ namespace DalleVex
                 // Kept in the field so that a successful CREATE_SPACE reply can close this dialog.
                 m_addSpaceForm = new AddSpaceForm();
                 m_addSpaceForm.ShowDialog();
+                m_addSpaceForm.Dispose();
             }
         }
 
