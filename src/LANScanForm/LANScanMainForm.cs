@@ -886,6 +886,7 @@ namespace DalleVex.LANScanForm
         /// </summary>
         private void LANScanMainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            DeviceControl.Instance().EventHandles -= new DeviceControl.EventHandle(OnEventHandles);
             m_deviceSearchPage.Dispose();
             m_setPasswordPage.Dispose();
             m_addStoragePage.Dispose();
