@@ -230,7 +230,7 @@ namespace DalleVex
                 // Clearing this ends the one-second polling loop once the dialog closes.
                 applyforlog = false;
                 string strPath = "";
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                using SaveFileDialog saveFileDialog = new SaveFileDialog();
                 saveFileDialog.Filter = "压缩文件(*.tar)|*.tar |All Files(*.*)|*.*";
                 saveFileDialog.FilterIndex = 0;
                 saveFileDialog.RestoreDirectory = true;
@@ -300,7 +300,8 @@ namespace DalleVex
 
                 }
                 labeldown.Text = "下载" + percent.ToString() + "%...";
-                if (percent >= 100.0)
+                // The rounded share reads 100 a little before the last bytes, so the byte counts decide.
+                if (percent >= 100.0 && DeviceControl.Instance().Getdownloadsize() >= DeviceControl.Instance().GetTotalsize())
                 {
                     // Clearing the flag ends the polling loop once this call returns.
                     downloadflag = false;
