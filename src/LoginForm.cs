@@ -14,6 +14,8 @@ using System.Threading;
 using System.Diagnostics;
 using ThoughtWorks.QRCode.Codec;
 using System.Security;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace DalleVex
 {
@@ -163,7 +165,15 @@ namespace DalleVex
                     {
                         if (bool.Parse(strINIPersevePassword))
                         {
-                            textBoxPassWord.SetText(DataInfo.IniReadValue("LoginDetial", "password"));
+                            try
+                            {//记住的密码以当前用户的DPAPI加密保存，无法解密（如旧版明文）时不填入
+                                textBoxPassWord.SetText(Encoding.UTF8.GetString(ProtectedData.Unprotect(
+                                    Convert.FromBase64String(DataInfo.IniReadValue("LoginDetial", "password")), null, DataProtectionScope.CurrentUser)));
+                            }
+                            catch (Exception)
+                            {
+                                textBoxPassWord.SetText("");
+                            }
                             checkBoxPerservePassword.Checked = true;
                         }
                         else
@@ -437,6 +447,9 @@ namespace DalleVex
                             DorderixMessageBox dorderix = new DorderixMessageBox();
                             dorderix.ShowToolTipMessageBox("二维码识别成功，请输入密码。", "二维码扫描");
 
+                            DataInfo.GetLoginDevice().m_strUID = m_QRDeviceInfo["UUid"];
+                            DataInfo.GetLoginDevice().m_strSerialNo = m_QRDeviceInfo["Sn"];
+                            DataInfo.GetLoginDevice().m_strDeviceSoftVersion = m_QRDeviceInfo["Version"];
                             textBoxDeviceNo.SetText(m_QRDeviceInfo["Model"] + "/" + m_QRDeviceInfo["Sn"]);
                             textBoxPassWord.SetText("");
                             textBoxPassWord.Select();
@@ -475,7 +488,7 @@ namespace DalleVex
             try
             {
                 IBarcodeReader reader = new BarcodeReader();
-                Bitmap bitmapToRead = new Bitmap(filename);
+                using Bitmap bitmapToRead = new Bitmap(filename);
                 result = reader.Decode(bitmapToRead);
             }
             catch (Exception e)
@@ -491,7 +504,7 @@ namespace DalleVex
                     float fRatio = 0.0f;
 
                     IBarcodeReader reader = new BarcodeReader();
-                    Bitmap bitmapToRead = new Bitmap(filename);
+                    using Bitmap bitmapToRead = new Bitmap(filename);
 
                     fRatio = (float)((float)bitmapToRead.Height / (float)bitmapToRead.Width);
 
@@ -500,7 +513,7 @@ namespace DalleVex
                         Int32 width = (Int32)(0.28 * bitmapToRead.Width);
                         Int32 height = (Int32)(0.2 * bitmapToRead.Height);
                         Int32 weight = (Int32)(0.44 * bitmapToRead.Width);
-                        Bitmap bmp = WinApi.img_tailor(bitmapToRead, new Rectangle(width, height, weight, weight));
+                        using Bitmap bmp = WinApi.img_tailor(bitmapToRead, new Rectangle(width, height, weight, weight));
                         result = reader.Decode(bmp);
                     }
                 }
@@ -519,7 +532,7 @@ namespace DalleVex
             string decodedString = null;
             try
             {
-                Bitmap bitmapToRead = new Bitmap(filename);
+                using Bitmap bitmapToRead = new Bitmap(filename);
 
                 if (bitmapToRead == null)
                 {
@@ -594,7 +607,7 @@ namespace DalleVex
 
             try
             {
-                image = System.Drawing.Image.FromFile(fileName);
+                using (image = System.Drawing.Image.FromFile(fileName))
                 using (ImageScanner scanner = new ImageScanner())
                 {
                     scanner.SetConfiguration(SymbolType.QRCODE, Config.ENABLE, 1);//只识读QR码
@@ -863,8 +876,8 @@ namespace DalleVex
             DataInfo.IniWriteValue("LoginDetial", "remberPassword", checkBoxPerservePassword.Checked.ToString());
             DataInfo.IniWriteValue("LoginDetial", "autologin", checkBoxAutologin.Checked.ToString());
             DataInfo.IniWriteValue("LoginDetial", "exitautologin", true.ToString());
-            DataInfo.IniWriteValue("LoginDetial", "password",
-                checkBoxPerservePassword.Checked ? GetPassword() : "");
+            DataInfo.IniWriteValue("LoginDetial", "password", checkBoxPerservePassword.Checked ? Convert.ToBase64String(
+                ProtectedData.Protect(Encoding.UTF8.GetBytes(GetPassword()), null, DataProtectionScope.CurrentUser)) : "");
         }
 
         private void LoginMsgSet(string msg)
@@ -903,6 +916,10 @@ namespace DalleVex
         //检查SADP搜索返回值
         public bool CheckSadpSearchRet()
         {
+            if (InvokeRequired)
+            {//与定时器刷新m_listSadpDevice在同一线程遍历
+                return (bool)Invoke(new Func<bool>(CheckSadpSearchRet));
+            }
             bool nRet = false;
 
             string strDecDeviceInfo = GetDeviceSerialsNo();
@@ -926,6 +943,10 @@ namespace DalleVex
 
         public string GetDeviceSerialsNo()
         {
+            if (InvokeRequired)
+            {//登录线程中调用时转到界面线程读取
+                return (string)Invoke(new Func<string>(GetDeviceSerialsNo));
+            }
             return textBoxDeviceNo.GetText();
         }
 
@@ -941,6 +962,10 @@ namespace DalleVex
 
         public string GetPassword()
         {
+            if (InvokeRequired)
+            {
+                return (string)Invoke(new Func<string>(GetPassword));
+            }
             return textBoxPassWord.GetText();
         }
 
@@ -1080,7 +1105,7 @@ namespace DalleVex
 
                 RuntimeLog.WriteLine(RuntimeLog.LogType.Normal, "点击登录2");
                 m_bOrbwebActive = false;
-                loginMsg.ForText = "";
+                Invoke(new Action(() => loginMsg.ForText = ""));
 
                 string strSerialsNo = GetDeviceSerialsNo();
                 if ((!string.IsNullOrEmpty(strSerialsNo)) &&
@@ -1121,7 +1146,7 @@ namespace DalleVex
                             else
                             {
                                 LoginMsgSet("设备信息异常，请重新添加设备！");
-                                btnLogin.Enabled = true;
+                                Invoke(new Action(() => btnLogin.Enabled = true));
                             }
                         }
 
@@ -1145,13 +1170,13 @@ namespace DalleVex
                         else
                         {
                             LoginMsgSet("二维码信息格式异常，请更换二维码！");
-                            btnLogin.Enabled = true;
+                            Invoke(new Action(() => btnLogin.Enabled = true));
                         }
                     }
                     else
                     {
                         LoginMsgSet("信息输入异常，请重新输入！");
-                        btnLogin.Enabled = true;
+                        Invoke(new Action(() => btnLogin.Enabled = true));
                     }
                 }
             }

@@ -119,11 +119,16 @@ namespace DalleVex.Tests
                 {
                     form.Show();
                     DeviceFixture.Until(() => SadpApi.GetDeviceList().Exists(d => d.m_strSerialNo == server.Settings.Serial));
-                    // A serial discovery did not report is not looked for elsewhere.
+                    // A serial discovery did not report is not looked for elsewhere; the login thread
+                    // enables the button again on the UI thread.
+                    DorderixButton login = (DorderixButton)Field(form, "btnLogin");
+                    bool offThread = false;
+                    login.EnabledChanged += (o, e) => offThread |= login.InvokeRequired;
                     form.SetDeviceSerialsNo("H304S00000000");
                     form.SetPassword(DeviceFixture.Password);
                     Call(form, "OnBtnLoginClick", form, EventArgs.Empty);
-                    DeviceFixture.Until(() => ((DorderixButton)Field(form, "loginMsg")).ForText == "信息输入异常，请重新输入！");
+                    DeviceFixture.Until(() => ((DorderixButton)Field(form, "loginMsg")).ForText == "信息输入异常，请重新输入！" && login.Enabled);
+                    Assert.False(offThread);
 
                     form.SetDeviceSerialsNo(server.Settings.Serial);
                     Call(form, "OnBtnLoginClick", form, EventArgs.Empty);
@@ -155,6 +160,8 @@ namespace DalleVex.Tests
                     Assert.Equal("", Reply(form, ERR_CODE.OPERATION_SUCCESS));
                     Assert.Equal(DialogResult.OK, form.GetDialogResult());
                 }
+                // The remembered password is not kept in plain text.
+                Assert.DoesNotContain("abc12345", File.ReadAllText(IniPath()));
                 using (LoginForm next = new LoginForm())
                 {
                     next.ReadINI();
@@ -162,6 +169,11 @@ namespace DalleVex.Tests
                     Assert.Equal(passwordRead, next.GetPassword());
                     Assert.Equal(auto, (bool)Field(next, "ActiveLogin"));
                     Assert.True(next.CheckReadINIRet());
+
+                    // An entry that cannot be read back (an old plain one) leaves the box empty.
+                    DataInfo.IniWriteValue("LoginDetial", "password", "abc12345");
+                    next.ReadINI();
+                    Assert.Equal("", next.GetPassword());
                 }
             }
             finally
