@@ -19,6 +19,7 @@ namespace DalleVex.Controls
             if (m_rect.Contains(p))
             {
                 m_state = state;
+                ret = true;
             }
             return ret;
 

@@ -302,8 +302,8 @@ namespace DalleVex.Controls
             return ret;
         }
         /// <summary>
-        /// Cells are cloned and m_ItemInfo is copied. m_CellMap, m_listDorderixButton and the
-        /// spinner are shared with the original, so AddInfo on either copy changes the shared map.
+        /// Cells are cloned and m_ItemInfo and m_CellMap are copied. m_listDorderixButton and the
+        /// spinner are shared with the original.
         /// </summary>
         public Item Clone()
         {
@@ -319,6 +319,7 @@ namespace DalleVex.Controls
             {
                 tmpItem.m_ItemInfo.Add(temp.Key, temp.Value);
             }
+            tmpItem.m_CellMap = new Dictionary<string, int>(m_CellMap);
             return tmpItem;
         }
         /// <summary>

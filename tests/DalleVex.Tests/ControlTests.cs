@@ -116,5 +116,22 @@ namespace DalleVex.Tests
             box.ClickAt(20 + 10, 50);
             Assert.Equal(new List<int> { 2 }, box.GetSelectInfoBox());
         }
+
+        [Fact]
+        public void CellButtonReportsAHitAndAClonedRowKeepsItsOwnKeys()
+        {
+            var btn = new CellBtn { m_rect = new Rectangle(10, 10, 20, 20) };
+            Assert.True(btn.CheckBtnState(new Point(15, 15), BtnState.BTN_MOUSEMOVE));
+            Assert.False(btn.CheckBtnState(new Point(50, 15), BtnState.BTN_NORMAL));
+            Assert.Equal(BtnState.BTN_MOUSEMOVE, btn.m_state);
+
+            var item = new Item();
+            item.AddInfo("Nic", "eth0");
+            Item copy = item.Clone();
+            copy.AddInfo("IP", "192.0.2.1");
+            item.AddInfo("IP", "192.0.2.2");
+            Assert.Equal("192.0.2.2", item.GetCellValue("IP"));
+            Assert.Equal("192.0.2.1", copy.GetCellValue("IP"));
+        }
     }
 }
