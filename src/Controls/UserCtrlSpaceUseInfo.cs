@@ -141,7 +141,8 @@ namespace DalleVex.Controls
             {
                 return;
             }
-            for (int i = m_listProgressBar.Count - 1; i > deleteCount; --i)
+            int nKeepCount = m_listProgressBar.Count - deleteCount;
+            for (int i = m_listProgressBar.Count - 1; i >= nKeepCount; --i)
             {
                 // i always equals the last index here, so the same ring leaves Controls and the
                 // list.
@@ -181,7 +182,7 @@ namespace DalleVex.Controls
 
             CalRowAndCol();
             m_listProgressBar[nIndex].Location = new Point(pStart.X + (nIndex % m_nColCount) * m_listProgressBar[nIndex].Width,
-                pStart.Y + m_nRowCount * m_listProgressBar[nIndex].Height);
+                pStart.Y + (nIndex / m_nColCount) * m_listProgressBar[nIndex].Height);
         }
 
         //计算当前行数

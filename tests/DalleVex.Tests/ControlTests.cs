@@ -133,5 +133,25 @@ namespace DalleVex.Tests
             Assert.Equal("192.0.2.2", item.GetCellValue("IP"));
             Assert.Equal("192.0.2.1", copy.GetCellValue("IP"));
         }
+
+        [Fact]
+        public void SpaceRingsGoToTheirOwnRowAndDeleteTakesTheGivenCount()
+        {
+            var info = new UserCtrlSpaceUseInfo();
+            var rings = new List<DorderixRoundProgressBar>();
+            for (int i = 0; i < 4; i++)
+            {
+                rings.Add(new DorderixRoundProgressBar { Size = new Size(80, 100) });
+                info.AddRoundProgressBar(rings[i]);
+                info.CalculateSingleProBarLocation(i);
+                info.AddSingleCircleToForm(i);
+            }
+            Assert.Equal(new[] { new Point(0, 0), new Point(80, 0), new Point(160, 0), new Point(0, 100) }, rings.ConvertAll(r => r.Location));
+
+            info.DeleteCircle(2);
+            Assert.Equal(2, info.GetCircleCount());
+            Assert.True(info.Controls.Contains(rings[1]));
+            Assert.False(info.Controls.Contains(rings[2]));
+        }
     }
 }
