@@ -37,7 +37,18 @@ namespace DalleVex.Controls
         public int CorHeight
         {
             get { return m_nCorHeight; }
-            set { m_nCorHeight = value; Invalidate(); }
+            set
+            {
+                m_nCorHeight = value;
+                // After OnLoad the grid was laid out for the old height, so it is laid out again.
+                if (m_listRowFirstPoint.Count > 0)
+                {
+                    m_listColFirstPoint.Clear();
+                    m_listRowFirstPoint.Clear();
+                    CalculateGridePoint();
+                }
+                Invalidate();
+            }
         }
         /// <summary>
         /// Pixels between neighbouring data points, and how far everything scrolls for each new
@@ -96,8 +107,8 @@ namespace DalleVex.Controls
             // The two extra points let the curve reach the right edge: 78 steps × 5 = 390 px.
             m_nTotalCount = (m_nCorWidth / m_nStep) + 2;
             m_rectText = new Rectangle(this.Width - 60, 0, 99, this.Height - 1);
-            // This appends to the grid lists, so it must run only once. Row positions use
-            // CorHeight as it is at this moment.
+            // This appends to the grid lists, so it must run only once; setting CorHeight later
+            // clears them and runs it again.
             CalculateGridePoint();                                                      //计算网格坐标点                                            
         }
 

@@ -116,6 +116,11 @@ namespace DalleVex.Controls
                 innerBorderColor = _borderColor;
             }
 
+            //清除按钮背景颜色
+            if (string.IsNullOrEmpty(this.Text) || !this.Enabled) {
+                e.Clear(bgColor);
+            }
+
             if (this.Enabled) {
                 // For example, with a height of 24 the arrow's top edge runs at y = 10 from
                 // Width-20 to Width-9, and its tip sits at (Width-15, 16).
@@ -135,11 +140,6 @@ namespace DalleVex.Controls
                 // to keep the right and bottom edges visible.
                 Rectangle rect = new Rectangle(0, 0, this.Width - 1, this.Height - 1);
                 e.DrawRectangle(p, rect);
-            }
-
-            //清除按钮背景颜色
-            if (string.IsNullOrEmpty(this.Text) || !this.Enabled) {
-                e.Clear(bgColor);
             }
 
             // The text box ends 20 pixels from the right edge, where the arrow begins, so text
@@ -165,13 +165,17 @@ namespace DalleVex.Controls
                 if (hDC.ToInt32() == 0) {
                     return;
                 }
-                Graphics g = Graphics.FromHdc(hDC);
+                try {
+                    using (Graphics g = Graphics.FromHdc(hDC)) {
+                        PaintComboBox(g);
+                    }
 
-                PaintComboBox(g);
-
-                // Zero marks the message as handled once the custom drawing is done.
-                m.Result = IntPtr.Zero;
-                ReleaseDC(m.HWnd, hDC);
+                    // Zero marks the message as handled once the custom drawing is done.
+                    m.Result = IntPtr.Zero;
+                }
+                finally {
+                    ReleaseDC(m.HWnd, hDC);
+                }
             }
         }
 

@@ -10,7 +10,7 @@ namespace DalleVex.Controls
     {
         private List<ExpendString> m_listStrings;
 
-        private int m_nArcWidth = 5;
+        private int m_nArcWidth = 15;
         private double m_nCurrStep = 19;
         /// <summary>
         /// Ring diameter in pixels; the ring is centred horizontally with its top at y = 0.
@@ -349,10 +349,10 @@ namespace DalleVex.Controls
             e.Graphics.FillPie(progressbarstepBrush, stepBarRect, -90F, progressbarCurstep);
 
             //进度条填充部分
-            Rectangle frontCirRect = new Rectangle(stepBarRect.Left + stepBarRect.Width / m_nArcWidth,
-                                             stepBarRect.Top + stepBarRect.Width / m_nArcWidth,
-                                             stepBarRect.Width - 2 * (stepBarRect.Width / m_nArcWidth),
-                                             stepBarRect.Height - 2 * (stepBarRect.Width / m_nArcWidth));
+            Rectangle frontCirRect = new Rectangle(stepBarRect.Left + m_nArcWidth,
+                                             stepBarRect.Top + m_nArcWidth,
+                                             stepBarRect.Width - 2 * m_nArcWidth,
+                                             stepBarRect.Height - 2 * m_nArcWidth);
             Brush barFrtBrush = new SolidBrush(m_frontColor);
 
             e.Graphics.FillEllipse(barFrtBrush, frontCirRect);

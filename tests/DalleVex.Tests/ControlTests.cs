@@ -20,6 +20,18 @@ namespace DalleVex.Tests
             public void ClickAt(int x, int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0)); }
         }
 
+        // These raise the events a shown window raises: Load, then Paint on the given surface.
+        class PaintCurve : Curve
+        {
+            public void RaiseLoad() { OnLoad(EventArgs.Empty); }
+            public void PaintOn(Graphics g) { OnPaint(new PaintEventArgs(g, ClientRectangle)); }
+        }
+
+        class PaintRing : DorderixRoundProgressBar
+        {
+            public void PaintOn(Graphics g) { OnPaint(new PaintEventArgs(g, ClientRectangle)); }
+        }
+
         /// <summary>Rows are 30 px under a 30 px header; columns as set below.</summary>
         static ClickList MakeList(List<string[]> rows, bool bMulti)
         {
@@ -152,6 +164,38 @@ namespace DalleVex.Tests
             Assert.Equal(2, info.GetCircleCount());
             Assert.True(info.Controls.Contains(rings[1]));
             Assert.False(info.Controls.Contains(rings[2]));
+        }
+
+        [Fact]
+        public void ComboBoxCurveAndRingPaintAllTheirParts()
+        {
+            var combo = new DorderixComboBox { Size = new Size(120, 24) };
+            using (var bmp = new Bitmap(120, 24))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                combo.PaintComboBox(g);    // empty text: border and arrow stay
+                Assert.Equal(Color.FromArgb(224, 224, 224).ToArgb(), bmp.GetPixel(0, 12).ToArgb());
+                Assert.Equal(Color.FromArgb(224, 224, 224).ToArgb(), bmp.GetPixel(105, 12).ToArgb());
+            }
+
+            var curve = new PaintCurve { Size = new Size(559, 269) };
+            curve.RaiseLoad();
+            curve.CorHeight = 200;    // more grid rows than at load
+            using (var bmp = new Bitmap(559, 269))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                curve.PaintOn(g);
+            }
+
+            var ring = new PaintRing { Size = new Size(79, 100) };
+            ring.setCurStep(0);
+            ring.setWidth(20);
+            using (var bmp = new Bitmap(79, 100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                ring.PaintOn(g);    // 10 px down at the top lies inside a 20 px ring
+                Assert.Equal(Color.FromArgb(205, 215, 225).ToArgb(), bmp.GetPixel(39, 10).ToArgb());
+            }
         }
     }
 }
