@@ -106,7 +106,7 @@ namespace DalleVex
 
         public void DrawExpendString(Graphics g, Point location)
         {
-            g.DrawString(m_strText, m_font, new SolidBrush(m_textColor), location);
+            using (SolidBrush sb = new SolidBrush(m_textColor)) g.DrawString(m_strText, m_font, sb, location);
         }
     }
 }

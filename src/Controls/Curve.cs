@@ -321,7 +321,7 @@ namespace DalleVex.Controls
         {
             // This matches TransformCoordinate's 0–100 scale, so the top label reads 100.
             m_nMaxHeight = 100;//当前使用的线条都是平滑曲线，使用线与线间距会变化，不然线条会重叠得差，需要单独预留空间给曲线表示
-            g.DrawCurve(new Pen(this.lineColor, 1), curvePoints.ToArray());
+            using (Pen pen = new Pen(this.lineColor, 1)) g.DrawCurve(pen, curvePoints.ToArray());
         }
 
         //绘制多根曲线
@@ -373,7 +373,7 @@ namespace DalleVex.Controls
                     if (null != m_listCurveColor && null != tempPointList[i] && tempPointList[i].Count > 1 && m_listCurveColor.Count == tempPointList.Count)
                     {                       
                         CurveProperty info = m_listCurveColor[i];
-                        g.DrawCurve(new Pen(info.GetCurveColor(), info.GetCurveWidth()), tempPointList[i].ToArray());
+                        using (Pen pen = new Pen(info.GetCurveColor(), info.GetCurveWidth())) g.DrawCurve(pen, tempPointList[i].ToArray());
                     }
                 }
             }
@@ -421,13 +421,15 @@ namespace DalleVex.Controls
         //绘制背景,画坐标线
         public void DrawBackGround(PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(this.borderColor), new Rectangle(this.m_CenterPoint.X, this.m_CenterPoint.Y - this.m_nCorHeight, this.m_nCorWidth, this.m_nCorHeight));//绘画外围矩形框
-            e.Graphics.DrawString("0", new Font("微软雅黑", 9), new SolidBrush(Color.Black), new Point(this.m_CenterPoint.X - 15, this.m_CenterPoint.Y - 15));
+            Pen gridPen = new Pen(this.grideColor);
+            Font textFont = new Font("微软雅黑", 9);
+            using (Pen borderPen = new Pen(this.borderColor)) e.Graphics.DrawRectangle(borderPen, new Rectangle(this.m_CenterPoint.X, this.m_CenterPoint.Y - this.m_nCorHeight, this.m_nCorWidth, this.m_nCorHeight));//绘画外围矩形框
+            e.Graphics.DrawString("0", textFont, Brushes.Black, new Point(this.m_CenterPoint.X - 15, this.m_CenterPoint.Y - 15));
             string strLeft = string.Empty;
             strLeft = null != m_listPoints && m_listPoints.Count > 0 ? WinApi.CapacityToString(m_nMaxHeight, false) + "/s" : m_nMaxHeight.ToString();
-            Size leftTextSize = TextRenderer.MeasureText(strLeft, new Font("微软雅黑", 9));
+            Size leftTextSize = TextRenderer.MeasureText(strLeft, textFont);
             // The label is right-aligned so that it ends at the box's left edge.
-            e.Graphics.DrawString(strLeft, new Font("微软雅黑", 9), new SolidBrush(Color.Black), new Point(this.m_CenterPoint.X - leftTextSize.Width, this.m_CenterPoint.Y - this.m_nCorHeight));
+            e.Graphics.DrawString(strLeft, textFont, Brushes.Black, new Point(this.m_CenterPoint.X - leftTextSize.Width, this.m_CenterPoint.Y - this.m_nCorHeight));
             if ((m_listCurvePoint.Count < m_nTotalCount))//刚开始为定间距，轴固定
             {
                 int nRowSize = (this.m_nCorHeight / this.m_nGrideStep) + 1;
@@ -436,13 +438,13 @@ namespace DalleVex.Controls
                 //水平线
                 for (int i = 0; i < nRowSize; ++i)
                 {
-                    e.Graphics.DrawLine(new Pen(this.grideColor), new Point(this.m_CenterPoint.X, this.m_listRowFirstPoint[i].Y), new Point(this.m_CenterPoint.X + m_nCorWidth, this.m_listRowFirstPoint[i].Y));
+                    e.Graphics.DrawLine(gridPen, new Point(this.m_CenterPoint.X, this.m_listRowFirstPoint[i].Y), new Point(this.m_CenterPoint.X + m_nCorWidth, this.m_listRowFirstPoint[i].Y));
                 }
 
                 //垂直线
                 for (int i = 0; i < nColSize; ++i)
                 {
-                    e.Graphics.DrawLine(new Pen(this.grideColor), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y - this.m_nCorHeight), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y));
+                    e.Graphics.DrawLine(gridPen, new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y - this.m_nCorHeight), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y));
                 }
             }
             else
@@ -453,15 +455,17 @@ namespace DalleVex.Controls
                 //水平线
                 for (int i = 0; i < nRowSize; ++i)
                 {
-                    e.Graphics.DrawLine(new Pen(this.grideColor), new Point(this.m_CenterPoint.X, this.m_listRowFirstPoint[i].Y), new Point(this.m_CenterPoint.X + m_nCorWidth, this.m_listRowFirstPoint[i].Y));
+                    e.Graphics.DrawLine(gridPen, new Point(this.m_CenterPoint.X, this.m_listRowFirstPoint[i].Y), new Point(this.m_CenterPoint.X + m_nCorWidth, this.m_listRowFirstPoint[i].Y));
                 }
 
                 //垂直线
                 for (int i = 0; i < nColSize; ++i)
                 {
-                    e.Graphics.DrawLine(new Pen(this.grideColor), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y - this.m_nCorHeight), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y));
+                    e.Graphics.DrawLine(gridPen, new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y - this.m_nCorHeight), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y));
                 }
             }
+            gridPen.Dispose();
+            textFont.Dispose();
         }
 
         public void DrawLineMark(PaintEventArgs e)
@@ -471,8 +475,8 @@ namespace DalleVex.Controls
             // sample sits 10 px below its text.
             for (int i = 0; i < m_listCurveColor.Count; ++i)
             {
-                e.Graphics.DrawString(m_listCurveColor[i].GetCurveDescription(), new Font("微软雅黑", 10), new SolidBrush(Color.Black), new Point(this.m_rectText.X, height));
-                e.Graphics.DrawLine(new Pen(m_listCurveColor[i].GetCurveColor()), new Point(m_rectText.X + 30, height + 10), new Point(m_rectText.X + 80, height + 10));
+                using (Font font = new Font("微软雅黑", 10)) e.Graphics.DrawString(m_listCurveColor[i].GetCurveDescription(), font, Brushes.Black, new Point(this.m_rectText.X, height));
+                using (Pen pen = new Pen(m_listCurveColor[i].GetCurveColor())) e.Graphics.DrawLine(pen, new Point(m_rectText.X + 30, height + 10), new Point(m_rectText.X + 80, height + 10));
                 height += 20;
             }
         }

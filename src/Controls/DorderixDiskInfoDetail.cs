@@ -57,10 +57,10 @@ namespace DalleVex.Controls
         private void OnPaint(object sender, PaintEventArgs e)
         {
             // Width - 1 and Height - 1 keep the right and bottom border lines inside the control.
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(188, 188, 188)), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+            using (Pen pen = new Pen(Color.FromArgb(188, 188, 188))) e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, this.Width - 1, this.Height - 1));
             // This fills a 35 px header band inside the border. The disk name label's transparent
             // background lets the band show behind it.
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(242, 242, 242)), new Rectangle(1, 1, this.Width -2, 35));
+            using (SolidBrush sb = new SolidBrush(Color.FromArgb(242, 242, 242))) e.Graphics.FillRectangle(sb, new Rectangle(1, 1, this.Width -2, 35));
         }
 
         private void OnLoad(object sender, EventArgs e)

@@ -339,6 +339,7 @@ namespace DalleVex.Controls
             Rectangle bkBarRect = new Rectangle((Width - m_nDirect) / 2, 0, m_nDirect, m_nDirect);
             Brush barBkBrush = new SolidBrush(m_bkColor);
             e.Graphics.FillEllipse(barBkBrush, bkBarRect);
+            barBkBrush.Dispose();
 
             Rectangle stepBarRect = bkBarRect;
             Brush progressbarstepBrush = new SolidBrush(m_StepColor);
@@ -347,6 +348,7 @@ namespace DalleVex.Controls
             int progressbarCurstep = (int)(m_nCurrStep / m_nRange * 360);
             // -90 starts the pie at 12 o'clock, and GDI+ sweeps clockwise for positive angles.
             e.Graphics.FillPie(progressbarstepBrush, stepBarRect, -90F, progressbarCurstep);
+            progressbarstepBrush.Dispose();
 
             //进度条填充部分
             Rectangle frontCirRect = new Rectangle(stepBarRect.Left + m_nArcWidth,
@@ -356,6 +358,7 @@ namespace DalleVex.Controls
             Brush barFrtBrush = new SolidBrush(m_frontColor);
 
             e.Graphics.FillEllipse(barFrtBrush, frontCirRect);
+            barFrtBrush.Dispose();
 
             //中心文字
             DrawCircleCenterText(e.Graphics, frontCirRect);
@@ -397,7 +400,7 @@ namespace DalleVex.Controls
                     // Y is the top of a text box vertically centred in the circle: Bottom - (H -
                     // h) / 2 - h equals Top + (H - h) / 2 to within a pixel of integer rounding.
                     Point firstP = new Point(FroCirRect.Left + (FroCirRect.Width - firstTxtWidth) / 2 - 2, FroCirRect.Bottom - (FroCirRect.Height - (int)size.Height) / 2 - (int)size.Height);
-                    g.DrawString(strTxt, strFont, new SolidBrush(m_listCenterTexts[0].GetColor()), firstP);
+                    using (SolidBrush sb = new SolidBrush(m_listCenterTexts[0].GetColor())) g.DrawString(strTxt, strFont, sb, firstP);
                 }
                 else if (m_listCenterTexts.Count == 2)
                 {
@@ -413,8 +416,8 @@ namespace DalleVex.Controls
                     Point firstP = new Point(FroCirRect.Left + (FroCirRect.Width - firstTxtLenth) / 2 - 2, FroCirRect.Bottom
                         - (FroCirRect.Height - (int)sizeF.Height) / 2 - (int)sizeF.Height);
 
-                    g.DrawString(firstText, firstTxtFont, new SolidBrush(m_listCenterTexts[0].GetColor()), firstP);
-                    g.DrawString(secondText, secondTxtFont, new SolidBrush(m_listCenterTexts[1].GetColor()), firstP.X + sizeF.Width - 5, firstP.Y + 8);
+                    using (SolidBrush sb = new SolidBrush(m_listCenterTexts[0].GetColor())) g.DrawString(firstText, firstTxtFont, sb, firstP);
+                    using (SolidBrush sb = new SolidBrush(m_listCenterTexts[1].GetColor())) g.DrawString(secondText, secondTxtFont, sb, firstP.X + sizeF.Width - 5, firstP.Y + 8);
                 }
             }
         }
