@@ -344,15 +344,15 @@ namespace DalleVex.Controls
                         // A zero maximum would divide by zero. In that case no point is kept.
                         if (this.m_nMaxHeight > 0)
                         {
-                            // Example: CorHeight 120, maximum 2000 and raw value 500 give 30 px,
-                            // so the point is drawn at Y 229 with the origin at 259.
-                            Point point = new Point(m_listPoints[i][j].X, (int)((long)m_listPoints[i][j].Y * this.m_nCorHeight / this.m_nMaxHeight));
+                            // Example: CorHeight 120, maximum 2000 and raw value 500 give 27 px,
+                            // so the point is drawn at Y 232 with the origin at 259.
+                            Point point = new Point(m_listPoints[i][j].X, (int)((long)m_listPoints[i][j].Y * (this.m_nCorHeight - 10) / this.m_nMaxHeight));
 
                             point.Y = this.m_CenterPoint.Y - point.Y;//y轴的坐标改为向上递增，向下递减，改为从下到上坐标增加，这样曲线表述更方便
                             if (point.Y <= this.m_CenterPoint.Y - this.m_nCorHeight)//限制最大值  112
                             {
-                                // The maximum maps exactly onto the top edge, so the largest value
-                                // is drawn 10 px below it.
+                                // The maximum maps 10 px below the top edge, and so does anything
+                                // that would reach the edge.
                                 point.Y = this.m_CenterPoint.Y - this.m_nCorHeight + 10;
                             }
 
