@@ -37,7 +37,18 @@ namespace DalleVex.Controls
         public int CorHeight
         {
             get { return m_nCorHeight; }
-            set { m_nCorHeight = value; Invalidate(); }
+            set
+            {
+                m_nCorHeight = value;
+                // After OnLoad the grid was laid out for the old height, so it is laid out again.
+                if (m_listRowFirstPoint.Count > 0)
+                {
+                    m_listColFirstPoint.Clear();
+                    m_listRowFirstPoint.Clear();
+                    CalculateGridePoint();
+                }
+                Invalidate();
+            }
         }
         /// <summary>
         /// Pixels between neighbouring data points, and how far everything scrolls for each new
@@ -96,8 +107,8 @@ namespace DalleVex.Controls
             // The two extra points let the curve reach the right edge: 78 steps × 5 = 390 px.
             m_nTotalCount = (m_nCorWidth / m_nStep) + 2;
             m_rectText = new Rectangle(this.Width - 60, 0, 99, this.Height - 1);
-            // This appends to the grid lists, so it must run only once. Row positions use
-            // CorHeight as it is at this moment.
+            // This appends to the grid lists, so it must run only once; setting CorHeight later
+            // clears them and runs it again.
             CalculateGridePoint();                                                      //计算网格坐标点                                            
         }
 
@@ -310,7 +321,7 @@ namespace DalleVex.Controls
         {
             // This matches TransformCoordinate's 0–100 scale, so the top label reads 100.
             m_nMaxHeight = 100;//当前使用的线条都是平滑曲线，使用线与线间距会变化，不然线条会重叠得差，需要单独预留空间给曲线表示
-            g.DrawCurve(new Pen(this.lineColor, 1), curvePoints.ToArray());
+            using (Pen pen = new Pen(this.lineColor, 1)) g.DrawCurve(pen, curvePoints.ToArray());
         }
 
         //绘制多根曲线
@@ -333,15 +344,15 @@ namespace DalleVex.Controls
                         // A zero maximum would divide by zero. In that case no point is kept.
                         if (this.m_nMaxHeight > 0)
                         {
-                            // Example: CorHeight 120, maximum 2000 and raw value 500 give 30 px,
-                            // so the point is drawn at Y 229 with the origin at 259.
-                            Point point = new Point(m_listPoints[i][j].X, (int)((long)m_listPoints[i][j].Y * this.m_nCorHeight / this.m_nMaxHeight));
+                            // Example: CorHeight 120, maximum 2000 and raw value 500 give 27 px,
+                            // so the point is drawn at Y 232 with the origin at 259.
+                            Point point = new Point(m_listPoints[i][j].X, (int)((long)m_listPoints[i][j].Y * (this.m_nCorHeight - 10) / this.m_nMaxHeight));
 
                             point.Y = this.m_CenterPoint.Y - point.Y;//y轴的坐标改为向上递增，向下递减，改为从下到上坐标增加，这样曲线表述更方便
                             if (point.Y <= this.m_CenterPoint.Y - this.m_nCorHeight)//限制最大值  112
                             {
-                                // The maximum maps exactly onto the top edge, so the largest value
-                                // is drawn 10 px below it.
+                                // The maximum maps 10 px below the top edge, and so does anything
+                                // that would reach the edge.
                                 point.Y = this.m_CenterPoint.Y - this.m_nCorHeight + 10;
                             }
 
@@ -362,7 +373,7 @@ namespace DalleVex.Controls
                     if (null != m_listCurveColor && null != tempPointList[i] && tempPointList[i].Count > 1 && m_listCurveColor.Count == tempPointList.Count)
                     {                       
                         CurveProperty info = m_listCurveColor[i];
-                        g.DrawCurve(new Pen(info.GetCurveColor(), info.GetCurveWidth()), tempPointList[i].ToArray());
+                        using (Pen pen = new Pen(info.GetCurveColor(), info.GetCurveWidth())) g.DrawCurve(pen, tempPointList[i].ToArray());
                     }
                 }
             }
@@ -410,13 +421,15 @@ namespace DalleVex.Controls
         //绘制背景,画坐标线
         public void DrawBackGround(PaintEventArgs e)
         {
-            e.Graphics.DrawRectangle(new Pen(this.borderColor), new Rectangle(this.m_CenterPoint.X, this.m_CenterPoint.Y - this.m_nCorHeight, this.m_nCorWidth, this.m_nCorHeight));//绘画外围矩形框
-            e.Graphics.DrawString("0", new Font("微软雅黑", 9), new SolidBrush(Color.Black), new Point(this.m_CenterPoint.X - 15, this.m_CenterPoint.Y - 15));
+            Pen gridPen = new Pen(this.grideColor);
+            Font textFont = new Font("微软雅黑", 9);
+            using (Pen borderPen = new Pen(this.borderColor)) e.Graphics.DrawRectangle(borderPen, new Rectangle(this.m_CenterPoint.X, this.m_CenterPoint.Y - this.m_nCorHeight, this.m_nCorWidth, this.m_nCorHeight));//绘画外围矩形框
+            e.Graphics.DrawString("0", textFont, Brushes.Black, new Point(this.m_CenterPoint.X - 15, this.m_CenterPoint.Y - 15));
             string strLeft = string.Empty;
             strLeft = null != m_listPoints && m_listPoints.Count > 0 ? WinApi.CapacityToString(m_nMaxHeight, false) + "/s" : m_nMaxHeight.ToString();
-            Size leftTextSize = TextRenderer.MeasureText(strLeft, new Font("微软雅黑", 9));
+            Size leftTextSize = TextRenderer.MeasureText(strLeft, textFont);
             // The label is right-aligned so that it ends at the box's left edge.
-            e.Graphics.DrawString(strLeft, new Font("微软雅黑", 9), new SolidBrush(Color.Black), new Point(this.m_CenterPoint.X - leftTextSize.Width, this.m_CenterPoint.Y - this.m_nCorHeight));
+            e.Graphics.DrawString(strLeft, textFont, Brushes.Black, new Point(this.m_CenterPoint.X - leftTextSize.Width, this.m_CenterPoint.Y - this.m_nCorHeight));
             if ((m_listCurvePoint.Count < m_nTotalCount))//刚开始为定间距，轴固定
             {
                 int nRowSize = (this.m_nCorHeight / this.m_nGrideStep) + 1;
@@ -425,13 +438,13 @@ namespace DalleVex.Controls
                 //水平线
                 for (int i = 0; i < nRowSize; ++i)
                 {
-                    e.Graphics.DrawLine(new Pen(this.grideColor), new Point(this.m_CenterPoint.X, this.m_listRowFirstPoint[i].Y), new Point(this.m_CenterPoint.X + m_nCorWidth, this.m_listRowFirstPoint[i].Y));
+                    e.Graphics.DrawLine(gridPen, new Point(this.m_CenterPoint.X, this.m_listRowFirstPoint[i].Y), new Point(this.m_CenterPoint.X + m_nCorWidth, this.m_listRowFirstPoint[i].Y));
                 }
 
                 //垂直线
                 for (int i = 0; i < nColSize; ++i)
                 {
-                    e.Graphics.DrawLine(new Pen(this.grideColor), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y - this.m_nCorHeight), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y));
+                    e.Graphics.DrawLine(gridPen, new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y - this.m_nCorHeight), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y));
                 }
             }
             else
@@ -442,15 +455,17 @@ namespace DalleVex.Controls
                 //水平线
                 for (int i = 0; i < nRowSize; ++i)
                 {
-                    e.Graphics.DrawLine(new Pen(this.grideColor), new Point(this.m_CenterPoint.X, this.m_listRowFirstPoint[i].Y), new Point(this.m_CenterPoint.X + m_nCorWidth, this.m_listRowFirstPoint[i].Y));
+                    e.Graphics.DrawLine(gridPen, new Point(this.m_CenterPoint.X, this.m_listRowFirstPoint[i].Y), new Point(this.m_CenterPoint.X + m_nCorWidth, this.m_listRowFirstPoint[i].Y));
                 }
 
                 //垂直线
                 for (int i = 0; i < nColSize; ++i)
                 {
-                    e.Graphics.DrawLine(new Pen(this.grideColor), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y - this.m_nCorHeight), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y));
+                    e.Graphics.DrawLine(gridPen, new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y - this.m_nCorHeight), new Point(this.m_listColFirstPoint[i].X, this.m_CenterPoint.Y));
                 }
             }
+            gridPen.Dispose();
+            textFont.Dispose();
         }
 
         public void DrawLineMark(PaintEventArgs e)
@@ -460,8 +475,8 @@ namespace DalleVex.Controls
             // sample sits 10 px below its text.
             for (int i = 0; i < m_listCurveColor.Count; ++i)
             {
-                e.Graphics.DrawString(m_listCurveColor[i].GetCurveDescription(), new Font("微软雅黑", 10), new SolidBrush(Color.Black), new Point(this.m_rectText.X, height));
-                e.Graphics.DrawLine(new Pen(m_listCurveColor[i].GetCurveColor()), new Point(m_rectText.X + 30, height + 10), new Point(m_rectText.X + 80, height + 10));
+                using (Font font = new Font("微软雅黑", 10)) e.Graphics.DrawString(m_listCurveColor[i].GetCurveDescription(), font, Brushes.Black, new Point(this.m_rectText.X, height));
+                using (Pen pen = new Pen(m_listCurveColor[i].GetCurveColor())) e.Graphics.DrawLine(pen, new Point(m_rectText.X + 30, height + 10), new Point(m_rectText.X + 80, height + 10));
                 height += 20;
             }
         }
