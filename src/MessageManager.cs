@@ -22,9 +22,10 @@ namespace DalleVex
             msg.actionType = ACTION_TYPE.INVALID_ACTION;
             msg.errCode = ERR_CODE.OPERATION_INVAILD;
             msg.from = ACTION_FROM.FROM_DEFAULT;
-            if (m_queMsg.Count > 0)
+            MSG next;
+            if (m_queMsg.TryDequeue(out next))
             {
-                m_queMsg.TryDequeue(out msg);
+                msg = next;
             }
 
             return msg;
