@@ -195,12 +195,17 @@ namespace DalleVex
                             m_progOrbweb.StartInfo.CreateNoWindow = true;
                             m_progOrbweb.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-                            m_progOrbweb.Start();
+                            bRet = m_progOrbweb.Start();
                         }
                     }
                 }
                 catch (Exception ex)
-                { }
+                {
+                    // A helper that cannot be started makes no shared area, so there is nothing
+                    // to wait for.
+                    RuntimeLog.WriteLine(RuntimeLog.LogType.Exception, "orbweb start failed: " + ex.Message);
+                    return bRet;
+                }
                 // The wait gives the helper time to create the shared area before InitMemMap is
                 // called.
                 Thread.Sleep(1000);
