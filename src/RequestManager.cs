@@ -2247,7 +2247,7 @@ namespace DalleVex
 
             FileInfo fi = null;
 
-            // When a path is given but the file does not exist, an empty address is returned at
+            // When no path is given or the file does not exist, an empty address is returned at
             // once, with no file name, token or action set. Callers must treat an address without
             // those parameters as a failed build.
             if (!string.IsNullOrEmpty(strFile))
@@ -2260,6 +2260,10 @@ namespace DalleVex
                 {
                     return url;
                 }
+            }
+            else
+            {
+                return url;
             }
             url.strFile = "file";
             url.urlparams.AddParam("access_token", DataInfo.GetMD5Code());
