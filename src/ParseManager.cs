@@ -2263,9 +2263,10 @@ namespace DalleVex
                 switch (values[0])
                 {
                     case "\"code\"":
-                        // The single space after the colon is dropped, so only an exact "0" counts
-                        // as success. Any other value or no code field gives OPERATION_FAILED.
-                        values[1] = values[1].Remove(0, 1);
+                        // The single space after the colon is dropped, and so is the closing brace
+                        // when code is the last field, so only an exact "0" counts as success. Any
+                        // other value or no code field gives OPERATION_FAILED.
+                        values[1] = values[1].Remove(0, 1).TrimEnd('}');
                         if (values[1] == "0")
                         {
                             isSuccess = ERR_CODE.OPERATION_SUCCESS;
@@ -2317,8 +2318,8 @@ namespace DalleVex
                 {
                     case "\"code\"":
                         // Success needs a code field whose value is exactly "0" once the one
-                        // leading space is removed.
-                        values[1] = values[1].Remove(0, 1);
+                        // leading space and, for the last field, the closing brace are removed.
+                        values[1] = values[1].Remove(0, 1).TrimEnd('}');
                         if (values[1] == "0")
                         {
                             isSuccess = ERR_CODE.OPERATION_SUCCESS;

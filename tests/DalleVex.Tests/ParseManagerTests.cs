@@ -45,5 +45,13 @@ namespace DalleVex.Tests
             Assert.Equal((ERR_CODE)(-1004), cmd.errType);
             Assert.Equal(1, DataInfo.GetRAIDCount());
         }
+
+        [Fact]
+        public void CodeZeroAsTheLastFieldIsSuccess()
+        {
+            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, ParseManager.ParseLogget("{\"code\": 0}"));
+            Assert.Equal(ERR_CODE.OPERATION_SUCCESS, ParseManager.ParseFileMoveInfo("{\"code\": 0}"));
+            Assert.Equal(ERR_CODE.OPERATION_FAILED, ParseManager.ParseLogget("{\"code\": -4020}"));
+        }
     }
 }
