@@ -1146,7 +1146,7 @@ namespace DalleVex
             string strMnt = ParseKeyValue("mnt", strInfo);
             string strFstype = ParseKeyValue("fstype", strInfo);
             string strBlocksize = ParseKeyValue("blocksize", strInfo, false);
-            string size = ParseKeyValue("size", strInfo, false);
+            string size = ParseKeyValue("\"size\"", strInfo, false);
             string vendor = ParseKeyValue("vendor", strInfo);
             string location = ParseKeyValue("location", strInfo);
             string nodeInfo = ParseKeyValue("nodeinfo", strInfo, false);
@@ -1217,7 +1217,7 @@ namespace DalleVex
             }
 
             string strName = ParseKeyValue("name", strInfo);
-            string strSize = ParseKeyValue("size", strInfo, false);
+            string strSize = ParseKeyValue("\"size\"", strInfo, false);
             string strBlockSize = ParseKeyValue("blocksize", strInfo, false);
             string strType = ParseKeyValue("type", strInfo, false);
 

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using DalleVex;
 using Xunit;
 
@@ -44,6 +46,20 @@ namespace DalleVex.Tests
 
             Assert.Equal((ERR_CODE)(-1004), cmd.errType);
             Assert.Equal(1, DataInfo.GetRAIDCount());
+        }
+
+        [Fact]
+        public void SizeIsReadFromItsOwnKeyWhenBlocksizeComesFirst()
+        {
+            Reply(CmdType.STORAGE, ACTION_TYPE.REPORT_USB_DISK, "{\"code\": 0, \"moble_disk_list\": [{\"dev\": \"sdd1\", \"label\": \"USB\", \"mnt\": \"/mnt/usb1\", \"fstype\": \"vfat\", \"blocksize\": 4096, \"size\": 15000, \"vendor\": \"VENDOR\", \"location\": \"usb1\", \"nodeinfo\": 0, \"status\": \"1\"}]}");
+            Reply(CmdType.STORAGE, ACTION_TYPE.SPACE_SMART_CONFIG, "{\"code\": 0, \"spacelist\": [{\"name\": \"vol1\", \"blocksize\": 4096, \"size\": 1000000, \"type\": 4}]}");
+
+            var usb = (List<dev_disk_ex>)typeof(DataInfo).GetField("m_listDiskEx", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var config = (List<Space_Smart_Config>)typeof(DataInfo).GetField("m_listSpaceConfig", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.Equal(15000, usb.Single().m_nSize);
+            Assert.Equal(4096, usb.Single().m_bBlockSize);
+            Assert.Equal(1000000, config.Single().GetSpaceSize());
+            Assert.Equal(4096, config.Single().GetSpaceBlkSize());
         }
 
         [Fact]
