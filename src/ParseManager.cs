@@ -982,7 +982,7 @@ namespace DalleVex
                 return -1;
 
             // nRet is set to 0 before the loop. A parse exception in one space is caught here, so
-            // the method returns 0 but UpdateSpaceList is not called and the previous list stays.
+            // UpdateSpaceList is not called, the previous list stays and -1 is returned.
             try
             {
                 List<Space> spacelist = new List<Space>();
@@ -1020,6 +1020,7 @@ namespace DalleVex
             catch (Exception ex)
             {
                 RuntimeLog.WriteLine(RuntimeLog.LogType.Exception, ex.ToString());
+                nRet = -1;
             }
             return nRet;
         }

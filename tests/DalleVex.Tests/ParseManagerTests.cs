@@ -63,6 +63,17 @@ namespace DalleVex.Tests
         }
 
         [Fact]
+        public void SpaceListWithABadFieldFailsAndKeepsTheStoredList()
+        {
+            string strSpace = "{\"id\": 1, \"name\": \"vol1\", \"block\": 4096, \"totalsize\": 1000000, \"usedsize\": {0}, \"snapshot\": 0, \"subarray\": \"SMART_RAID\", \"type\": 4, \"descriptor\": \"\"}";
+            Reply(CmdType.STORAGE, ACTION_TYPE.REPORT_SPACE_INFO, "{\"code\": 0, \"spacelist\": [" + strSpace.Replace("{0}", "2048") + "]}");
+            WorkCmd cmd = Reply(CmdType.STORAGE, ACTION_TYPE.REPORT_SPACE_INFO, "{\"code\": 0, \"spacelist\": [" + strSpace.Replace("{0}", "\"NA\"") + "]}");
+
+            Assert.Equal(ERR_CODE.OPERATION_FAILED, cmd.errType);
+            Assert.Equal(2048, DataInfo.GetSpaceList().Single().GetSpaceUsedSize());
+        }
+
+        [Fact]
         public void CodeZeroAsTheLastFieldIsSuccess()
         {
             Assert.Equal(ERR_CODE.OPERATION_SUCCESS, ParseManager.ParseLogget("{\"code\": 0}"));
