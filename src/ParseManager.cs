@@ -845,7 +845,7 @@ namespace DalleVex
             string strFreeSize = ParseKeyValue("freesize", strInfo, false);
             string strIO = ParseKeyValue("io", strInfo, false);
             string strStatus = ParseKeyValue("status", strInfo, false);
-            string strGroup = ParseKeyValue("group", strInfo, false);
+            string strGroup = ParseKeyValue("\"group\"", strInfo, false);
             string strSPGroup = ParseKeyValue("sp_group", strInfo);
             string strDisklist = ParseKeySection("disklist", strInfo);
             string strSparelist = ParseKeySection("sparelist", strInfo);
@@ -1397,7 +1397,7 @@ namespace DalleVex
                 string strModel = ParseKeyValue("Model", strHttpResult);
                 string strVersion = ParseKeyValue("Version", strHttpResult);
                 string strActive = ParseKeyValue("active", strHttpResult, false);
-                string strUuid = ParseKeyValue("uuid", strHttpResult);
+                string strUuid = ParseKeyValue("\"uuid\"", strHttpResult);
                 string strUuidType = ParseKeyValue("uuid_type", strHttpResult, false);
                 string strMemorySize = ParseKeyValue("MemTotal", strHttpResult, false);
 
@@ -1679,7 +1679,7 @@ namespace DalleVex
             string mask = ParseKeyValue("mask", strInfo);
             string mac = ParseKeyValue("mac", strInfo);
             string mtu = ParseKeyValue("mtu", strInfo, false);
-            string state = ParseKeyValue("state", strInfo, false);
+            string state = ParseKeyValue("\"state\"", strInfo, false);
             string connect_state = ParseKeyValue("connect_state", strInfo, false);
             string speed = ParseKeyValue("speed", strInfo, false);
             string connect_type = ParseKeyValue("connect_type", strInfo);
@@ -2052,7 +2052,7 @@ namespace DalleVex
             string serialNumber = ParseKeyValue("modelsn", strInfo);
             string size = ParseKeyValue("size", strInfo, false);
             string status = ParseKeyValue("status", strInfo, false);
-            string group = ParseKeyValue("group", strInfo, false);
+            string group = ParseKeyValue("\"group\"", strInfo, false);
             string sp_group = ParseKeyValue("sp_group", strInfo);
             string rotation_rate = ParseKeyValue("rotation_rate", strInfo, false);
             string temperature = ParseKeyValue("temperature", strInfo, false);
