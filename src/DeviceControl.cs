@@ -219,6 +219,8 @@ namespace DalleVex
 
                 StreamReader sr = new StreamReader(pResponseStream);
                 string strLine = sr.ReadLine();
+                sr.Close();
+                pResponse.Close();
                 string code = ParseManager.ParseKeyValue("code", strLine);
                 if (!(string.IsNullOrEmpty(code)))
                 {
@@ -792,6 +794,8 @@ namespace DalleVex
 
                 StreamReader sr = new StreamReader(pResponseStream);
                 string strLine = sr.ReadLine();
+                sr.Close();
+                pResponse.Close();
                 string code = ParseManager.ParseKeyValue("code", strLine);
                 if (!(string.IsNullOrEmpty(code)))
                 {
