@@ -333,10 +333,10 @@ namespace DalleVex
         {
             if (m_bUpdate)
             {
-                Instance().RefreshDiskInfo("ALL", ACTION_FROM.FROM_UPDATE);
-                Instance().GetDevState(ACTION_FROM.FROM_UPDATE);
-                Instance().GetSpaceList("ALL", ACTION_FROM.FROM_UPDATE);
-                Instance().GetRAIDInfo("ALL", ACTION_FROM.FROM_UPDATE);
+                this.RefreshDiskInfo("ALL", ACTION_FROM.FROM_UPDATE);
+                this.GetDevState(ACTION_FROM.FROM_UPDATE);
+                this.GetSpaceList("ALL", ACTION_FROM.FROM_UPDATE);
+                this.GetRAIDInfo("ALL", ACTION_FROM.FROM_UPDATE);
             }
         }
 
