@@ -960,6 +960,7 @@ namespace DalleVex
                     }
                     catch (Exception )
                     {
+                        pResponseStream.Close();
                         m_bUpdating = false;
                         return;
                     }
@@ -993,7 +994,8 @@ namespace DalleVex
                             // 3145728 of 10485760 bytes is 30%.
                             downloadsize = total;
                             // The stream ended before Totalsize was reached. The byte count read
-                            // so far becomes the total and reading stops. Fewer than 64 bytes
+                            // so far becomes the total and reading stops; the finish branch below
+                            // closes the file and the stream in this same pass. Fewer than 64 bytes
                             // clears m_bUpdating at once.
                             if (readsize == 0)
                             {
@@ -1010,12 +1012,16 @@ namespace DalleVex
                         {
                             RuntimeLog.WriteLine(RuntimeLog.LogType.Exception, "class [" + System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.FullName + "] -- Funcation : [" + System.Reflection.MethodBase.GetCurrentMethod().Name + e.Message);
                             m_bUpdating = false;
-                            // -1 in downloadsize marks a failed read for progress readers.
+                            // -1 in downloadsize marks a failed read for progress readers. The bytes
+                            // read so far become the total, so the finish branch below closes the
+                            // file and the stream instead of reading again.
                             downloadsize = -1;
+                            totalall = total;
                         }
                         #endregion
                     }
-                    else if (total == totalall)
+                    // Reached, or passed when the device sends more than it announced.
+                    if (total >= totalall)
                     {
                         fs.Close();
                         bRead = false;

@@ -189,6 +189,9 @@ namespace DalleVex.Tests
 					if (dialog != null && strSaveAs != null)
 					{
 						All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = strSaveAs;
+						// The second archive is longer than the size the device announced: the download still ends and closes the file.
+						if (strSaveAs == files[1])
+							DeviceControl.Instance().Settotalsize(DeviceControl.Instance().GetTotalsize() - 512);
 						strSaveAs = null;
 						((Button)dialog.AcceptButton).PerformClick();
 					}
@@ -211,6 +214,8 @@ namespace DalleVex.Tests
 			}
 			foreach (string strFile in files)
 			{
+				// Opens only once the download has closed the file.
+				new FileStream(strFile, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 				Assert.Contains("log/operation.log", Encoding.ASCII.GetString(File.ReadAllBytes(strFile)));
 				File.Delete(strFile);
 			}
