@@ -845,7 +845,7 @@ namespace DalleVex
             string strFreeSize = ParseKeyValue("freesize", strInfo, false);
             string strIO = ParseKeyValue("io", strInfo, false);
             string strStatus = ParseKeyValue("status", strInfo, false);
-            string strGroup = ParseKeyValue("group", strInfo, false);
+            string strGroup = ParseKeyValue("\"group\"", strInfo, false);
             string strSPGroup = ParseKeyValue("sp_group", strInfo);
             string strDisklist = ParseKeySection("disklist", strInfo);
             string strSparelist = ParseKeySection("sparelist", strInfo);
@@ -982,7 +982,7 @@ namespace DalleVex
                 return -1;
 
             // nRet is set to 0 before the loop. A parse exception in one space is caught here, so
-            // the method returns 0 but UpdateSpaceList is not called and the previous list stays.
+            // UpdateSpaceList is not called, the previous list stays and -1 is returned.
             try
             {
                 List<Space> spacelist = new List<Space>();
@@ -1020,6 +1020,7 @@ namespace DalleVex
             catch (Exception ex)
             {
                 RuntimeLog.WriteLine(RuntimeLog.LogType.Exception, ex.ToString());
+                nRet = -1;
             }
             return nRet;
         }
@@ -1146,7 +1147,7 @@ namespace DalleVex
             string strMnt = ParseKeyValue("mnt", strInfo);
             string strFstype = ParseKeyValue("fstype", strInfo);
             string strBlocksize = ParseKeyValue("blocksize", strInfo, false);
-            string size = ParseKeyValue("size", strInfo, false);
+            string size = ParseKeyValue("\"size\"", strInfo, false);
             string vendor = ParseKeyValue("vendor", strInfo);
             string location = ParseKeyValue("location", strInfo);
             string nodeInfo = ParseKeyValue("nodeinfo", strInfo, false);
@@ -1217,7 +1218,7 @@ namespace DalleVex
             }
 
             string strName = ParseKeyValue("name", strInfo);
-            string strSize = ParseKeyValue("size", strInfo, false);
+            string strSize = ParseKeyValue("\"size\"", strInfo, false);
             string strBlockSize = ParseKeyValue("blocksize", strInfo, false);
             string strType = ParseKeyValue("type", strInfo, false);
 
@@ -1396,7 +1397,7 @@ namespace DalleVex
                 string strModel = ParseKeyValue("Model", strHttpResult);
                 string strVersion = ParseKeyValue("Version", strHttpResult);
                 string strActive = ParseKeyValue("active", strHttpResult, false);
-                string strUuid = ParseKeyValue("uuid", strHttpResult);
+                string strUuid = ParseKeyValue("\"uuid\"", strHttpResult);
                 string strUuidType = ParseKeyValue("uuid_type", strHttpResult, false);
                 string strMemorySize = ParseKeyValue("MemTotal", strHttpResult, false);
 
@@ -1678,7 +1679,7 @@ namespace DalleVex
             string mask = ParseKeyValue("mask", strInfo);
             string mac = ParseKeyValue("mac", strInfo);
             string mtu = ParseKeyValue("mtu", strInfo, false);
-            string state = ParseKeyValue("state", strInfo, false);
+            string state = ParseKeyValue("\"state\"", strInfo, false);
             string connect_state = ParseKeyValue("connect_state", strInfo, false);
             string speed = ParseKeyValue("speed", strInfo, false);
             string connect_type = ParseKeyValue("connect_type", strInfo);
@@ -2051,7 +2052,7 @@ namespace DalleVex
             string serialNumber = ParseKeyValue("modelsn", strInfo);
             string size = ParseKeyValue("size", strInfo, false);
             string status = ParseKeyValue("status", strInfo, false);
-            string group = ParseKeyValue("group", strInfo, false);
+            string group = ParseKeyValue("\"group\"", strInfo, false);
             string sp_group = ParseKeyValue("sp_group", strInfo);
             string rotation_rate = ParseKeyValue("rotation_rate", strInfo, false);
             string temperature = ParseKeyValue("temperature", strInfo, false);
@@ -2263,9 +2264,10 @@ namespace DalleVex
                 switch (values[0])
                 {
                     case "\"code\"":
-                        // The single space after the colon is dropped, so only an exact "0" counts
-                        // as success. Any other value or no code field gives OPERATION_FAILED.
-                        values[1] = values[1].Remove(0, 1);
+                        // The single space after the colon is dropped, and so is the closing brace
+                        // when code is the last field, so only an exact "0" counts as success. Any
+                        // other value or no code field gives OPERATION_FAILED.
+                        values[1] = values[1].Remove(0, 1).TrimEnd('}');
                         if (values[1] == "0")
                         {
                             isSuccess = ERR_CODE.OPERATION_SUCCESS;
@@ -2317,8 +2319,8 @@ namespace DalleVex
                 {
                     case "\"code\"":
                         // Success needs a code field whose value is exactly "0" once the one
-                        // leading space is removed.
-                        values[1] = values[1].Remove(0, 1);
+                        // leading space and, for the last field, the closing brace are removed.
+                        values[1] = values[1].Remove(0, 1).TrimEnd('}');
                         if (values[1] == "0")
                         {
                             isSuccess = ERR_CODE.OPERATION_SUCCESS;
