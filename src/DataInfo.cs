@@ -517,7 +517,6 @@ namespace DalleVex
             lock (m_lock) { m_listRAIDConfig = list ?? new List<RAID_Smart_Config>(); }
         }
 
-        // Local addition on branch mainform until core adds it (used by StorageArrayForm).
         public static List<RAID_info> GetRAIDList()
         {
             lock (m_lock) { return m_listRAID; }
