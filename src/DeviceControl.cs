@@ -576,7 +576,7 @@ namespace DalleVex
 
         public void ExtendSpace(string strName, int nId, long size)
         {
-            WorkCmd pCmd = RequestManager.ExternSpace(strName, nId, size);
+            WorkCmd pCmd = RequestManager.ExtendSpace(strName, nId, size);
             AddCmd(pCmd);
         }
 

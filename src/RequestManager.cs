@@ -1071,7 +1071,7 @@ namespace DalleVex
         /// Grows a space to, or by, the given size. The command is tagged EXTEND_LUN, so results
         /// are matched under that type.
         /// </summary>
-        static public WorkCmd ExternSpace(string strName, int nid, long size)
+        static public WorkCmd ExtendSpace(string strName, int nid, long size)
         {
             bool bRes = false;
 
