@@ -262,12 +262,12 @@ namespace DalleVex
                 // account and keeps polling. If no user name is stored, polling stops.
                 if (code == "-1004")
                 {
-                    string loginstas = DataInfo.GetCurrentUserName();
-                    if (loginstas == null)
+                    string strUserName = DataInfo.GetCurrentUserName();
+                    if (strUserName == null)
                     {
                         return;
                     }
-                    RequestManager.Login(loginstas, DataInfo.GetAccountPasswd(), ACTION_FROM.FROM_DEFAULT);
+                    RequestManager.Login(strUserName, DataInfo.GetAccountPasswd(), ACTION_FROM.FROM_DEFAULT);
                 }
                 Thread.Sleep(1000);
                 
@@ -544,9 +544,9 @@ namespace DalleVex
         #endregion
 
         #region Space
-        public void CreateSpace(string strName, long size, int strBlkSize, string strDev, TYPE nType)
+        public void CreateSpace(string strName, long size, int nBlkSize, string strDev, TYPE nType)
         {
-            WorkCmd pCmd = RequestManager.CreateSpace(strName, size, strBlkSize, strDev, (int)nType);
+            WorkCmd pCmd = RequestManager.CreateSpace(strName, size, nBlkSize, strDev, (int)nType);
             AddCmd(pCmd);
         }
 

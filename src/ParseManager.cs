@@ -20,27 +20,27 @@ namespace DalleVex
             string strRetInfo = string.Empty;
             if (strHttpResult.Contains(strKey))
             {
-                int posDisk = strHttpResult.IndexOf(strKey, 0);
-                int posStartDisk = strHttpResult.IndexOf("[", posDisk);
-                if (-1 != posStartDisk)
+                int posKey = strHttpResult.IndexOf(strKey, 0);
+                int posStart = strHttpResult.IndexOf("[", posKey);
+                if (-1 != posStart)
                 {
-                    posStartDisk = strHttpResult.IndexOf("[", posDisk);
-                    if (-1 != posStartDisk)
+                    posStart = strHttpResult.IndexOf("[", posKey);
+                    if (-1 != posStart)
                     {
-                        int posEndDisk = strHttpResult.IndexOf("]", posStartDisk + 1);
+                        int posEnd = strHttpResult.IndexOf("]", posStart + 1);
 
                         // Each pass finds the next "[" after the current one. While that "[" comes
                         // before the current "]", the end moves on to the following "]". The end
                         // then settles on the "]" that closes the section even when elements hold
                         // nested brackets. The loop body stays empty because all the work is done
                         // in the for header.
-                        for (int tmpPos = strHttpResult.IndexOf("[", posStartDisk + 1); tmpPos != -1 && tmpPos < posEndDisk; tmpPos = strHttpResult.IndexOf("[", posEndDisk + 1), posEndDisk = strHttpResult.IndexOf("]", posEndDisk + 1))
+                        for (int tmpPos = strHttpResult.IndexOf("[", posStart + 1); tmpPos != -1 && tmpPos < posEnd; tmpPos = strHttpResult.IndexOf("[", posEnd + 1), posEnd = strHttpResult.IndexOf("]", posEnd + 1))
                         {
                         }
 
                         // The result starts at the opening "[" and stops before the closing "]".
                         // For "disklist:[{a},{b}]" it returns "[{a},{b}".
-                        strRetInfo = strHttpResult.Substring(posStartDisk, posEndDisk - posStartDisk);
+                        strRetInfo = strHttpResult.Substring(posStart, posEnd - posStart);
                     }
                 }
             }

@@ -856,7 +856,7 @@ namespace DalleVex
             return cmd;
         }
         //space
-        static public WorkCmd CreateSpace(string strName, long size, int strBlkSize, string strDev, int nType)
+        static public WorkCmd CreateSpace(string strName, long size, int nBlkSize, string strDev, int nType)
         {
             bool bRes = false;
 
@@ -874,7 +874,7 @@ namespace DalleVex
                 url.urlparams.AddParam("action", "create_space");
                 url.urlparams.AddParam("name", strName);
                 url.urlparams.AddParam("size", size.ToString());
-                url.urlparams.AddParam("block", strBlkSize.ToString());
+                url.urlparams.AddParam("block", nBlkSize.ToString());
                 url.urlparams.AddParam("dev", strDev);
                 url.urlparams.AddParam("type", nType.ToString());
 
@@ -1686,7 +1686,7 @@ namespace DalleVex
             // The soft version of the logged-in device is read before the login check below. It
             // decides whether the DNS fields are sent.
             string tsVersion = DataInfo.GetLoginDevice().m_strDeviceSoftVersion;
-            bool bControlLight = DataInfo.Getversion(tsVersion);
+            bool bNewVersion = DataInfo.Getversion(tsVersion);
             if (DataInfo.GetAccountStatus() == ACCOUNT_STATUS.LOGIN)
             {
                 url.strFile = "config";
@@ -1703,7 +1703,7 @@ namespace DalleVex
                 // device type is exactly "H304". The comparison is ordinal and case-sensitive. For
                 // every other device the DNS1, DNS2 and peerdns arguments are accepted but never
                 // sent.
-                if(bControlLight && DeviceControl.Instance().m_Devicetype.devtype == "H304")
+                if(bNewVersion && DeviceControl.Instance().m_Devicetype.devtype == "H304")
                 {
                     param.AddParam("peerdns", peerdns);
                     param.AddParam("dns1",DNS1);

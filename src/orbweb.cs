@@ -257,9 +257,9 @@ namespace DalleVex
         }
 
         /// <summary>
-        /// 检测orbweb是否已经启动
+        /// 停止已经启动的orbweb进程
         /// </summary>
-        private void CheckOrbwebIsAlive()
+        private void KillOrbwebProcesses()
         {
             try
             {
