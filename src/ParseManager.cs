@@ -50,7 +50,7 @@ namespace DalleVex
         //分割列表元素  dev{},dev{}...
         public static string[] ParseSection(string strSections)
         {
-            List<string> listSupperSection = new List<string>();
+            List<string> listSection = new List<string>();
 
             string strSection = string.Empty;
 
@@ -75,7 +75,7 @@ namespace DalleVex
                     // "{dev:a},{dev:b}" the results are "{dev:a" and "{dev:b". ParseKeyValue does
                     // not need the closing brace.
                     strSection = strSections.Substring(posSelfSt, posSelfEnd - posSelfSt);
-                    listSupperSection.Add(strSection);
+                    listSection.Add(strSection);
                 }
                 else
                 {
@@ -86,7 +86,7 @@ namespace DalleVex
                 // skipped. No "{" left ends the loop through the break above.
                 posSelfSt = strSections.IndexOf("{", posSelfEnd + 1);
             }
-            return listSupperSection.ToArray();
+            return listSection.ToArray();
         }
 
         //分割键值  key:value
@@ -1849,7 +1849,7 @@ namespace DalleVex
                 nRet = 0;
                 foreach (string text in routelists)
                 {
-                    Route_Info info = ParseSingRouteInfo(text);
+                    Route_Info info = ParseSingleRouteInfo(text);
                     if (null != info)
                     {
                         routelist.Add(info);
@@ -1871,7 +1871,7 @@ namespace DalleVex
             return nRet;
         }
 
-        private static Route_Info ParseSingRouteInfo(string strInfo)
+        private static Route_Info ParseSingleRouteInfo(string strInfo)
         {
             Route_Info info = null;
 
