@@ -844,9 +844,9 @@ namespace DalleVex
             {
                 WorkCmd cmd = new WorkCmd();
                 STR_URL pURL = new STR_URL();
-                PARAMS params1 = new PARAMS();
+                PARAMS param = new PARAMS();
                 pURL.Clear();
-                params1.Clear();
+                param.Clear();
                 if (ACCOUNT_STATUS.LOGIN == DataInfo.GetAccountStatus())
                 {
                     pURL.strFile = "file";
@@ -940,7 +940,7 @@ namespace DalleVex
                 TimeSpan ts2 = DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
                 long temptime1 = (long)ts1.TotalMilliseconds;
                 long temptime = temptime1;
-                long temp = 0;
+                long nLeft = 0;
 
                 long nFileTag = 0;
                 long readsize = 0;
@@ -976,7 +976,7 @@ namespace DalleVex
                     ts2 = DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
                     long temptime2 = (long)ts2.TotalMilliseconds;
                     // Copying starts now that the response stream and file are open.
-                    temp = totalall - total;
+                    nLeft = totalall - total;
                     if (total < totalall)
                     {
                         

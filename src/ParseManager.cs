@@ -613,7 +613,7 @@ namespace DalleVex
                             }
                             // The path parameter is read from the request text. It comes back as
                             // "" when absent.
-                            string p = ParseGetHttpUrlParam(cmd.strParam, "path");
+                            string strPath = ParseGetHttpUrlParam(cmd.strParam, "path");
                         }
                         if (ACTION_TYPE.GET_INFO == cmd.actionType)
                         {
