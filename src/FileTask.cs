@@ -229,12 +229,12 @@ namespace DalleVex
             else if (m_nSpeed < 1024 * 1024)
             {
                 //KBytes Humen readable
-                strSpeed = String.Format("{0:###.##}", ((float)m_nSpeed / 1024f)) + "KB/s";
+                strSpeed = String.Format("{0:###.##}", (m_nSpeed / 1024f)) + "KB/s";
             }
             else
             {
                 //MBytes
-                strSpeed = String.Format("{0:###.##}", ((float)m_nSpeed / 1024f / 1024f)) + "MB/s";
+                strSpeed = String.Format("{0:###.##}", (m_nSpeed / 1024f / 1024f)) + "MB/s";
             }
             return strSpeed;
         }

@@ -107,7 +107,7 @@ namespace DalleVex
                 try
                 {
                     m_fileStream = new FileStream(m_strPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    m_fileStream.Position = (long)m_nTransmitLen;
+                    m_fileStream.Position = m_nTransmitLen;
                 }
                 catch (Exception e)
                 {
@@ -120,7 +120,7 @@ namespace DalleVex
             }
             else
             {
-                m_fileStream.Position = (long)m_nTransmitLen;
+                m_fileStream.Position = m_nTransmitLen;
             }
         }
 
@@ -193,7 +193,7 @@ namespace DalleVex
                         newTs = DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
                         newTime = (long)newTs.TotalMilliseconds;
 
-                        long nLeft = (long)m_nTotalSize - m_nTransmitLen;
+                        long nLeft = m_nTotalSize - m_nTransmitLen;
                         if (nLeft >= m_nTmpFileSize)
                         {
                             m_fileBuffer = new byte[m_nTmpFileSize];
@@ -201,8 +201,8 @@ namespace DalleVex
                             {
                                 // The return value of Read is ignored, so a short read still sends
                                 // and counts a full chunk.
-                                m_fileStream.Read(m_fileBuffer, 0, (Int32)m_nTmpFileSize);
-                                m_HttpStream.Write(m_fileBuffer, 0, (Int32)m_nTmpFileSize);
+                                m_fileStream.Read(m_fileBuffer, 0, m_nTmpFileSize);
+                                m_HttpStream.Write(m_fileBuffer, 0, m_nTmpFileSize);
                                 m_nTransmitLen += m_nTmpFileSize;
                              
                                 RuntimeLog.WriteLine(RuntimeLog.LogType.Normal, m_strPath+" Send : " + m_nTransmitLen/1024/1024+"MB");
@@ -261,7 +261,7 @@ namespace DalleVex
                         else
                         {
                             if (newTime - fT > 0)
-                                m_nSpeed = (int)((long)m_nTmpFileSize * (long)(vIndex + 1) * (long)1000 / (newTime - fT));
+                                m_nSpeed = (int)((long)m_nTmpFileSize * (vIndex + 1) * 1000 / (newTime - fT));
                             RuntimeLog.WriteLine(RuntimeLog.LogType.Normal,"Speed: " + m_nSpeed / 1024+"KB/s");
                             fT = newTime;
                             vIndex = 0;

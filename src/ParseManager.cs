@@ -639,7 +639,7 @@ namespace DalleVex
                         {
                             if (!string.IsNullOrEmpty(cmd.strRet))
                             {
-                                cmd.errType = (ERR_CODE)ParseFileMoveInfo(cmd.strRet);
+                                cmd.errType = ParseFileMoveInfo(cmd.strRet);
                             }
                         }
                         if (ACTION_TYPE.COPY == cmd.actionType)
