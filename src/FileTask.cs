@@ -75,8 +75,7 @@ namespace DalleVex
         {
            
 
-            bool bOpen = false;
-            return bOpen;
+            return false;
         }
 
         public void Dispose()
@@ -240,9 +239,7 @@ namespace DalleVex
         }
         public long GetTransmitLength()
         {
-            long nRet = 0;
-            nRet = m_nTransmitLen;
-            return nRet;
+            return m_nTransmitLen;
         }
     }
 

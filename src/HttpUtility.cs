@@ -164,7 +164,6 @@ namespace DalleVex
         /// <returns></returns>
         public static bool RequestMaker(ref HttpWebRequest request, string strUrl, bool bHttps = false)
         {
-            bool bRet = true;
             if (string.IsNullOrEmpty(strUrl) || string.IsNullOrEmpty(m_strServerIP))
                 return false;
             if (bHttps)
@@ -177,7 +176,7 @@ namespace DalleVex
             }
             UrlCheck(ref strUrl, bHttps);
             request = WebRequest.Create(strUrl) as HttpWebRequest;
-            return bRet;
+            return true;
         }
 
         /// <summary>
@@ -245,12 +244,11 @@ namespace DalleVex
 
         public static bool ColseAlive(int nID)
         {
-            bool bRet = false;
             if (m_liveRequest.ContainsKey(nID))
             {
                 m_liveRequest.Remove(nID);
             }
-            return bRet;
+            return false;
         }
 
         public static bool CheckValidationResult(object sender, X509Certificate certificate, X509Chain chain, System.Net.Security.SslPolicyErrors errors)

@@ -1507,7 +1507,6 @@ namespace DalleVex
         }
         public static long ParseTime(string strtime)
         {
-            long ticktime = 0;
             int iLen = strtime.Length;        
             // The last four characters of the device text are dropped before parsing. The Chinese
             // year, month and day markers then become "-", "-" and a space, giving a form
@@ -1519,8 +1518,7 @@ namespace DalleVex
             DateTime dtime = Convert.ToDateTime(strtime1);            
             // The result is seconds from local midnight of 1970-01-01 to the parsed local time.
             // The time-zone offset is therefore not part of the count.
-            ticktime = (long)(dtime - TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1))).TotalSeconds;
-            return ticktime;
+            return (long)(dtime - TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1))).TotalSeconds;
         }
         public static int ParseNtpState(WorkCmd cmd)
         {
