@@ -125,11 +125,6 @@ namespace DalleVex
             return m_nTotalSize;
         }
 
-        public string GetDestPath()
-        {
-            return m_strPathDest;
-        }
-
         public TaskStatus GetTaskStatus()
         {
             return m_taskStatus;

@@ -315,7 +315,7 @@ namespace DalleVex
                         {
                             if (!string.IsNullOrEmpty(cmd.strRet))
                             {
-                                cmd.errType = (ERR_CODE)ParseReportTestRunning(cmd);
+                                cmd.errType = (ERR_CODE)ParseKeyBynameNode(cmd);
                             }
                         }
                         else if (ACTION_TYPE.LOCATE_DISK == cmd.actionType)
@@ -1088,10 +1088,6 @@ namespace DalleVex
             return nRet;
         }
 
-        public static int ParseReportTestRunning(WorkCmd cmd)
-        {
-            return ParseKeyBynameNode(cmd);
-        }
         public static int ParseUsbDeviceInfo(WorkCmd cmd)
         {
             int nRet = -1;
