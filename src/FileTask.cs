@@ -38,7 +38,7 @@ namespace DalleVex
         /// Chunk size per read and write; SpeedLimitDelay changes it, so it is not fixed after
         /// construction.
         /// </summary>
-        protected int m_nTmpFileSize = 1024 * 1024;  //每次传送字节
+        protected int m_nChunkSize = 1024 * 1024;  //每次传送字节
         protected long m_nTransmitLen = 0;   //已传输
 
         protected FileTask.TaskStatus m_taskStatus; //任务当前状态
@@ -145,10 +145,10 @@ namespace DalleVex
             {
                 if ((m_nSpeed - m_nLimitSpeed) > 1048576)
                 {
-                    m_nTmpFileSize = (m_nTmpFileSize - 1024 * 10);
-                    if (m_nTmpFileSize < 1024)
+                    m_nChunkSize = (m_nChunkSize - 1024 * 10);
+                    if (m_nChunkSize < 1024)
                     {
-                        m_nTmpFileSize = 1024;
+                        m_nChunkSize = 1024;
                     }
                 }
                 m_nSleepCount++;
@@ -164,10 +164,10 @@ namespace DalleVex
                 // KB, up to 1 MB, only when more than 1 MB/s below.
                 if (m_nLimitSpeed - m_nSpeed > 1048576)
                 {
-                    m_nTmpFileSize = (m_nTmpFileSize + 1024 * 10);
-                    if (m_nTmpFileSize > 1024 * 1024)
+                    m_nChunkSize = (m_nChunkSize + 1024 * 10);
+                    if (m_nChunkSize > 1024 * 1024)
                     {
-                        m_nTmpFileSize = 1024 * 1024;
+                        m_nChunkSize = 1024 * 1024;
                     }
                 }
                 m_nSleepCount--;
@@ -178,7 +178,7 @@ namespace DalleVex
             else if (m_nLimitSpeed == 0)
             {
                 m_nSleepCount = 0;
-                m_nTmpFileSize = 1024 * 1024;
+                m_nChunkSize = 1024 * 1024;
             }
         }
 

@@ -133,9 +133,9 @@ namespace DalleVex
             TimeSpan newTs = DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
             long oldTime = (long)(oldTs.TotalMilliseconds);
             long newTime = oldTime;
-            long fT = newTime;
-            int vIndex = 0;
-            m_fileBuffer = new byte[m_nTmpFileSize];  //每次传送字节
+            long nSpeedStartTime = newTime;
+            int nSpeedChunks = 0;
+            m_fileBuffer = new byte[m_nChunkSize];  //每次传送字节
             // Always starts from zero, so the -1 and "already complete" branches below are reached
             // only through the checks that follow.
             m_nTransmitLen = 0;//上传文件大小为0
@@ -194,16 +194,16 @@ namespace DalleVex
                         newTime = (long)newTs.TotalMilliseconds;
 
                         long nLeft = m_nTotalSize - m_nTransmitLen;
-                        if (nLeft >= m_nTmpFileSize)
+                        if (nLeft >= m_nChunkSize)
                         {
-                            m_fileBuffer = new byte[m_nTmpFileSize];
+                            m_fileBuffer = new byte[m_nChunkSize];
                             try
                             {
                                 // The return value of Read is ignored, so a short read still sends
                                 // and counts a full chunk.
-                                m_fileStream.Read(m_fileBuffer, 0, m_nTmpFileSize);
-                                m_HttpStream.Write(m_fileBuffer, 0, m_nTmpFileSize);
-                                m_nTransmitLen += m_nTmpFileSize;
+                                m_fileStream.Read(m_fileBuffer, 0, m_nChunkSize);
+                                m_HttpStream.Write(m_fileBuffer, 0, m_nChunkSize);
+                                m_nTransmitLen += m_nChunkSize;
                              
                                 RuntimeLog.WriteLine(RuntimeLog.LogType.Normal, m_strPath+" Send : " + m_nTransmitLen/1024/1024+"MB");
                                 m_nStreamException = 0;//重置重试
@@ -254,17 +254,17 @@ namespace DalleVex
                         // Integer percentage; with m_nTotalSize zero this division throws.
                         m_nProgress = (Int32)(m_nTransmitLen * 100 / m_nTotalSize);
                         //计算数据传送速度
-                        if (!(500 < newTime - fT))
+                        if (!(500 < newTime - nSpeedStartTime))
                         {
-                            vIndex++;
+                            nSpeedChunks++;
                         }
                         else
                         {
-                            if (newTime - fT > 0)
-                                m_nSpeed = (int)((long)m_nTmpFileSize * (vIndex + 1) * 1000 / (newTime - fT));
+                            if (newTime - nSpeedStartTime > 0)
+                                m_nSpeed = (int)((long)m_nChunkSize * (nSpeedChunks + 1) * 1000 / (newTime - nSpeedStartTime));
                             RuntimeLog.WriteLine(RuntimeLog.LogType.Normal,"Speed: " + m_nSpeed / 1024+"KB/s");
-                            fT = newTime;
-                            vIndex = 0;
+                            nSpeedStartTime = newTime;
+                            nSpeedChunks = 0;
                         }
                         SpeedLimitDelay();
                     }
