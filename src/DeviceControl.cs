@@ -262,12 +262,12 @@ namespace DalleVex
                 // account and keeps polling. If no user name is stored, polling stops.
                 if (code == "-1004")
                 {
-                    string loginstas = DataInfo.GetCurrentUserName();
-                    if (loginstas == null)
+                    string strUserName = DataInfo.GetCurrentUserName();
+                    if (strUserName == null)
                     {
                         return;
                     }
-                    RequestManager.Login(loginstas, DataInfo.GetAccountPasswd(), ACTION_FROM.FROM_DEFAULT);
+                    RequestManager.Login(strUserName, DataInfo.GetAccountPasswd(), ACTION_FROM.FROM_DEFAULT);
                 }
                 Thread.Sleep(1000);
                 
@@ -544,9 +544,9 @@ namespace DalleVex
         #endregion
 
         #region Space
-        public void CreateSpace(string strName, long size, int strBlkSize, string strDev, TYPE nType)
+        public void CreateSpace(string strName, long size, int nBlkSize, string strDev, TYPE nType)
         {
-            WorkCmd pCmd = RequestManager.CreateSpace(strName, size, strBlkSize, strDev, (int)nType);
+            WorkCmd pCmd = RequestManager.CreateSpace(strName, size, nBlkSize, strDev, (int)nType);
             AddCmd(pCmd);
         }
 
@@ -576,7 +576,7 @@ namespace DalleVex
 
         public void ExtendSpace(string strName, int nId, long size)
         {
-            WorkCmd pCmd = RequestManager.ExternSpace(strName, nId, size);
+            WorkCmd pCmd = RequestManager.ExtendSpace(strName, nId, size);
             AddCmd(pCmd);
         }
 
@@ -844,9 +844,9 @@ namespace DalleVex
             {
                 WorkCmd cmd = new WorkCmd();
                 STR_URL pURL = new STR_URL();
-                PARAMS params1 = new PARAMS();
+                PARAMS param = new PARAMS();
                 pURL.Clear();
-                params1.Clear();
+                param.Clear();
                 if (ACCOUNT_STATUS.LOGIN == DataInfo.GetAccountStatus())
                 {
                     pURL.strFile = "file";
@@ -940,7 +940,7 @@ namespace DalleVex
                 TimeSpan ts2 = DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
                 long temptime1 = (long)ts1.TotalMilliseconds;
                 long temptime = temptime1;
-                long temp = 0;
+                long nLeft = 0;
 
                 long nFileTag = 0;
                 long readsize = 0;
@@ -976,7 +976,7 @@ namespace DalleVex
                     ts2 = DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1, 0, 0, 0, 0));
                     long temptime2 = (long)ts2.TotalMilliseconds;
                     // Copying starts now that the response stream and file are open.
-                    temp = totalall - total;
+                    nLeft = totalall - total;
                     if (total < totalall)
                     {
                         

@@ -38,7 +38,7 @@ namespace DalleVex
         /// Chunk size per read and write; SpeedLimitDelay changes it, so it is not fixed after
         /// construction.
         /// </summary>
-        protected int m_nTmpFileSize = 1024 * 1024;  //每次传送字节
+        protected int m_nChunkSize = 1024 * 1024;  //每次传送字节
         protected long m_nTransmitLen = 0;   //已传输
 
         protected FileTask.TaskStatus m_taskStatus; //任务当前状态
@@ -75,8 +75,7 @@ namespace DalleVex
         {
            
 
-            bool bOpen = false;
-            return bOpen;
+            return false;
         }
 
         public void Dispose()
@@ -126,11 +125,6 @@ namespace DalleVex
             return m_nTotalSize;
         }
 
-        public string GetDestPath()
-        {
-            return m_strPathDest;
-        }
-
         public TaskStatus GetTaskStatus()
         {
             return m_taskStatus;
@@ -151,10 +145,10 @@ namespace DalleVex
             {
                 if ((m_nSpeed - m_nLimitSpeed) > 1048576)
                 {
-                    m_nTmpFileSize = (m_nTmpFileSize - 1024 * 10);
-                    if (m_nTmpFileSize < 1024)
+                    m_nChunkSize = (m_nChunkSize - 1024 * 10);
+                    if (m_nChunkSize < 1024)
                     {
-                        m_nTmpFileSize = 1024;
+                        m_nChunkSize = 1024;
                     }
                 }
                 m_nSleepCount++;
@@ -170,10 +164,10 @@ namespace DalleVex
                 // KB, up to 1 MB, only when more than 1 MB/s below.
                 if (m_nLimitSpeed - m_nSpeed > 1048576)
                 {
-                    m_nTmpFileSize = (m_nTmpFileSize + 1024 * 10);
-                    if (m_nTmpFileSize > 1024 * 1024)
+                    m_nChunkSize = (m_nChunkSize + 1024 * 10);
+                    if (m_nChunkSize > 1024 * 1024)
                     {
-                        m_nTmpFileSize = 1024 * 1024;
+                        m_nChunkSize = 1024 * 1024;
                     }
                 }
                 m_nSleepCount--;
@@ -184,7 +178,7 @@ namespace DalleVex
             else if (m_nLimitSpeed == 0)
             {
                 m_nSleepCount = 0;
-                m_nTmpFileSize = 1024 * 1024;
+                m_nChunkSize = 1024 * 1024;
             }
         }
 
@@ -229,20 +223,18 @@ namespace DalleVex
             else if (m_nSpeed < 1024 * 1024)
             {
                 //KBytes Humen readable
-                strSpeed = String.Format("{0:###.##}", ((float)m_nSpeed / 1024f)) + "KB/s";
+                strSpeed = String.Format("{0:###.##}", (m_nSpeed / 1024f)) + "KB/s";
             }
             else
             {
                 //MBytes
-                strSpeed = String.Format("{0:###.##}", ((float)m_nSpeed / 1024f / 1024f)) + "MB/s";
+                strSpeed = String.Format("{0:###.##}", (m_nSpeed / 1024f / 1024f)) + "MB/s";
             }
             return strSpeed;
         }
         public long GetTransmitLength()
         {
-            long nRet = 0;
-            nRet = m_nTransmitLen;
-            return nRet;
+            return m_nTransmitLen;
         }
     }
 

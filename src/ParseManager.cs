@@ -20,27 +20,27 @@ namespace DalleVex
             string strRetInfo = string.Empty;
             if (strHttpResult.Contains(strKey))
             {
-                int posDisk = strHttpResult.IndexOf(strKey, 0);
-                int posStartDisk = strHttpResult.IndexOf("[", posDisk);
-                if (-1 != posStartDisk)
+                int posKey = strHttpResult.IndexOf(strKey, 0);
+                int posStart = strHttpResult.IndexOf("[", posKey);
+                if (-1 != posStart)
                 {
-                    posStartDisk = strHttpResult.IndexOf("[", posDisk);
-                    if (-1 != posStartDisk)
+                    posStart = strHttpResult.IndexOf("[", posKey);
+                    if (-1 != posStart)
                     {
-                        int posEndDisk = strHttpResult.IndexOf("]", posStartDisk + 1);
+                        int posEnd = strHttpResult.IndexOf("]", posStart + 1);
 
                         // Each pass finds the next "[" after the current one. While that "[" comes
                         // before the current "]", the end moves on to the following "]". The end
                         // then settles on the "]" that closes the section even when elements hold
                         // nested brackets. The loop body stays empty because all the work is done
                         // in the for header.
-                        for (int tmpPos = strHttpResult.IndexOf("[", posStartDisk + 1); tmpPos != -1 && tmpPos < posEndDisk; tmpPos = strHttpResult.IndexOf("[", posEndDisk + 1), posEndDisk = strHttpResult.IndexOf("]", posEndDisk + 1))
+                        for (int tmpPos = strHttpResult.IndexOf("[", posStart + 1); tmpPos != -1 && tmpPos < posEnd; tmpPos = strHttpResult.IndexOf("[", posEnd + 1), posEnd = strHttpResult.IndexOf("]", posEnd + 1))
                         {
                         }
 
                         // The result starts at the opening "[" and stops before the closing "]".
                         // For "disklist:[{a},{b}]" it returns "[{a},{b}".
-                        strRetInfo = strHttpResult.Substring(posStartDisk, posEndDisk - posStartDisk);
+                        strRetInfo = strHttpResult.Substring(posStart, posEnd - posStart);
                     }
                 }
             }
@@ -50,7 +50,7 @@ namespace DalleVex
         //分割列表元素  dev{},dev{}...
         public static string[] ParseSection(string strSections)
         {
-            List<string> listSupperSection = new List<string>();
+            List<string> listSection = new List<string>();
 
             string strSection = string.Empty;
 
@@ -75,7 +75,7 @@ namespace DalleVex
                     // "{dev:a},{dev:b}" the results are "{dev:a" and "{dev:b". ParseKeyValue does
                     // not need the closing brace.
                     strSection = strSections.Substring(posSelfSt, posSelfEnd - posSelfSt);
-                    listSupperSection.Add(strSection);
+                    listSection.Add(strSection);
                 }
                 else
                 {
@@ -86,7 +86,7 @@ namespace DalleVex
                 // skipped. No "{" left ends the loop through the break above.
                 posSelfSt = strSections.IndexOf("{", posSelfEnd + 1);
             }
-            return listSupperSection.ToArray();
+            return listSection.ToArray();
         }
 
         //分割键值  key:value
@@ -315,7 +315,7 @@ namespace DalleVex
                         {
                             if (!string.IsNullOrEmpty(cmd.strRet))
                             {
-                                cmd.errType = (ERR_CODE)ParseReportTestRunning(cmd);
+                                cmd.errType = (ERR_CODE)ParseKeyBynameNode(cmd);
                             }
                         }
                         else if (ACTION_TYPE.LOCATE_DISK == cmd.actionType)
@@ -613,7 +613,7 @@ namespace DalleVex
                             }
                             // The path parameter is read from the request text. It comes back as
                             // "" when absent.
-                            string p = ParseGetHttpUrlParam(cmd.strParam, "path");
+                            string strPath = ParseGetHttpUrlParam(cmd.strParam, "path");
                         }
                         if (ACTION_TYPE.GET_INFO == cmd.actionType)
                         {
@@ -639,7 +639,7 @@ namespace DalleVex
                         {
                             if (!string.IsNullOrEmpty(cmd.strRet))
                             {
-                                cmd.errType = (ERR_CODE)ParseFileMoveInfo(cmd.strRet);
+                                cmd.errType = ParseFileMoveInfo(cmd.strRet);
                             }
                         }
                         if (ACTION_TYPE.COPY == cmd.actionType)
@@ -1088,10 +1088,6 @@ namespace DalleVex
             return nRet;
         }
 
-        public static int ParseReportTestRunning(WorkCmd cmd)
-        {
-            return ParseKeyBynameNode(cmd);
-        }
         public static int ParseUsbDeviceInfo(WorkCmd cmd)
         {
             int nRet = -1;
@@ -1507,7 +1503,6 @@ namespace DalleVex
         }
         public static long ParseTime(string strtime)
         {
-            long ticktime = 0;
             int iLen = strtime.Length;        
             // The last four characters of the device text are dropped before parsing. The Chinese
             // year, month and day markers then become "-", "-" and a space, giving a form
@@ -1519,8 +1514,7 @@ namespace DalleVex
             DateTime dtime = Convert.ToDateTime(strtime1);            
             // The result is seconds from local midnight of 1970-01-01 to the parsed local time.
             // The time-zone offset is therefore not part of the count.
-            ticktime = (long)(dtime - TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1))).TotalSeconds;
-            return ticktime;
+            return (long)(dtime - TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1))).TotalSeconds;
         }
         public static int ParseNtpState(WorkCmd cmd)
         {
@@ -1849,7 +1843,7 @@ namespace DalleVex
                 nRet = 0;
                 foreach (string text in routelists)
                 {
-                    Route_Info info = ParseSingRouteInfo(text);
+                    Route_Info info = ParseSingleRouteInfo(text);
                     if (null != info)
                     {
                         routelist.Add(info);
@@ -1871,7 +1865,7 @@ namespace DalleVex
             return nRet;
         }
 
-        private static Route_Info ParseSingRouteInfo(string strInfo)
+        private static Route_Info ParseSingleRouteInfo(string strInfo)
         {
             Route_Info info = null;
 
