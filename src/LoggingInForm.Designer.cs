@@ -21,7 +21,7 @@ namespace DalleVex
             this.labelHellow = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.lableUserName = new System.Windows.Forms.Label();
-            this.btnCancerLogin = new DalleVex.Controls.DorderixButton();
+            this.btnCancelLogin = new DalleVex.Controls.DorderixButton();
             this.loadingCircle2 = new CNPOPSOFT.Controls.LoadingCircle();
             this.SuspendLayout();
             // 
@@ -58,51 +58,51 @@ namespace DalleVex
             this.lableUserName.TabIndex = 5;
             this.lableUserName.Text = "admin";
             // 
-            // btnCancerLogin
+            // btnCancelLogin
             // 
-            this.btnCancerLogin.BackColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.btnCancerLogin.BorderBackColor = System.Drawing.Color.FromArgb(193, 211, 255);
-            this.btnCancerLogin.BorderBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.BorderMouseDownBackColor = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.BorderMouseDownBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.BorderMouseOverBackColor = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.BorderMouseOverBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.ButtonBackColor = System.Drawing.Color.FromArgb(193, 211, 255);
-            this.btnCancerLogin.ButtonBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.ButtonbackImage = null;
-            this.btnCancerLogin.ButtonImagePosition = new System.Drawing.Point(0, 0);
-            this.btnCancerLogin.ButtonImageSize = new System.Drawing.Size(25, 25);
-            this.btnCancerLogin.ButtonMouseDownBackColor = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.ButtonMouseDownBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.ButtonMouseDownImage = null;
-            this.btnCancerLogin.ButtonMouseOverBackColor = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.ButtonMouseOverBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
-            this.btnCancerLogin.ButtonMouseOverImage = null;
-            this.btnCancerLogin.ColorThick = System.Drawing.Color.FromArgb(128, 128, 128);
-            this.btnCancerLogin.EnableBackColor = System.Drawing.Color.FromArgb(204, 206, 219);
-            this.btnCancerLogin.EnableBackColorLeft = System.Drawing.Color.FromArgb(53, 53, 53);
-            this.btnCancerLogin.EnableBorderColor = System.Drawing.Color.FromArgb(204, 206, 219);
-            this.btnCancerLogin.EnableBorderColorLeft = System.Drawing.Color.FromArgb(53, 53, 53);
-            this.btnCancerLogin.EnableForColor = System.Drawing.Color.White;
-            this.btnCancerLogin.EnableImage = null;
-            this.btnCancerLogin.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnCancerLogin.ForBackColor = System.Drawing.Color.White;
-            this.btnCancerLogin.ForMouseDownBackColor = System.Drawing.Color.White;
-            this.btnCancerLogin.ForMouseOverBackColor = System.Drawing.Color.White;
-            this.btnCancerLogin.ForText = "取消";
-            this.btnCancerLogin.ForTextPosition = new System.Drawing.Point(139, 12);
-            this.btnCancerLogin.HasBorder = true;
-            this.btnCancerLogin.HasThick = false;
-            this.btnCancerLogin.Highlight = false;
-            this.btnCancerLogin.IsChangingColor = false;
-            this.btnCancerLogin.IsRoundRect = true;
-            this.btnCancerLogin.Location = new System.Drawing.Point(20, 300);
-            this.btnCancerLogin.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
-            this.btnCancerLogin.Name = "btnCancerLogin";
-            this.btnCancerLogin.Radius = 2;
-            this.btnCancerLogin.Size = new System.Drawing.Size(320, 46);
-            this.btnCancerLogin.TabIndex = 1;
-            this.btnCancerLogin.Click += new System.EventHandler(this.OnBtnCancerLoginClick);
+            this.btnCancelLogin.BackColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.btnCancelLogin.BorderBackColor = System.Drawing.Color.FromArgb(193, 211, 255);
+            this.btnCancelLogin.BorderBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.BorderMouseDownBackColor = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.BorderMouseDownBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.BorderMouseOverBackColor = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.BorderMouseOverBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.ButtonBackColor = System.Drawing.Color.FromArgb(193, 211, 255);
+            this.btnCancelLogin.ButtonBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.ButtonbackImage = null;
+            this.btnCancelLogin.ButtonImagePosition = new System.Drawing.Point(0, 0);
+            this.btnCancelLogin.ButtonImageSize = new System.Drawing.Size(25, 25);
+            this.btnCancelLogin.ButtonMouseDownBackColor = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.ButtonMouseDownBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.ButtonMouseDownImage = null;
+            this.btnCancelLogin.ButtonMouseOverBackColor = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.ButtonMouseOverBackColorLeft = System.Drawing.Color.FromArgb(101, 146, 255);
+            this.btnCancelLogin.ButtonMouseOverImage = null;
+            this.btnCancelLogin.ColorThick = System.Drawing.Color.FromArgb(128, 128, 128);
+            this.btnCancelLogin.EnableBackColor = System.Drawing.Color.FromArgb(204, 206, 219);
+            this.btnCancelLogin.EnableBackColorLeft = System.Drawing.Color.FromArgb(53, 53, 53);
+            this.btnCancelLogin.EnableBorderColor = System.Drawing.Color.FromArgb(204, 206, 219);
+            this.btnCancelLogin.EnableBorderColorLeft = System.Drawing.Color.FromArgb(53, 53, 53);
+            this.btnCancelLogin.EnableForColor = System.Drawing.Color.White;
+            this.btnCancelLogin.EnableImage = null;
+            this.btnCancelLogin.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnCancelLogin.ForBackColor = System.Drawing.Color.White;
+            this.btnCancelLogin.ForMouseDownBackColor = System.Drawing.Color.White;
+            this.btnCancelLogin.ForMouseOverBackColor = System.Drawing.Color.White;
+            this.btnCancelLogin.ForText = "取消";
+            this.btnCancelLogin.ForTextPosition = new System.Drawing.Point(139, 12);
+            this.btnCancelLogin.HasBorder = true;
+            this.btnCancelLogin.HasThick = false;
+            this.btnCancelLogin.Highlight = false;
+            this.btnCancelLogin.IsChangingColor = false;
+            this.btnCancelLogin.IsRoundRect = true;
+            this.btnCancelLogin.Location = new System.Drawing.Point(20, 300);
+            this.btnCancelLogin.Margin = new System.Windows.Forms.Padding(5, 6, 5, 6);
+            this.btnCancelLogin.Name = "btnCancelLogin";
+            this.btnCancelLogin.Radius = 2;
+            this.btnCancelLogin.Size = new System.Drawing.Size(320, 46);
+            this.btnCancelLogin.TabIndex = 1;
+            this.btnCancelLogin.Click += new System.EventHandler(this.OnBtnCancelLoginClick);
             // 
             // loadingCircle2
             // 
@@ -129,7 +129,7 @@ namespace DalleVex
             this.Controls.Add(this.lableUserName);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.labelHellow);
-            this.Controls.Add(this.btnCancerLogin);
+            this.Controls.Add(this.btnCancelLogin);
             this.Font = new System.Drawing.Font("Microsoft YaHei", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.IsRound = true;
@@ -147,7 +147,7 @@ namespace DalleVex
 
         #endregion
 
-        private DalleVex.Controls.DorderixButton btnCancerLogin;
+        private DalleVex.Controls.DorderixButton btnCancelLogin;
         private System.Windows.Forms.Label labelHellow;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label lableUserName;

@@ -18,7 +18,7 @@ namespace DalleVex
             InitializeComponent();
         }
         #region 界面內部事件
-        private void OnBtnCancerLoginClick(object sender, EventArgs e)
+        private void OnBtnCancelLoginClick(object sender, EventArgs e)
         {
             if(BtnCancelLoginClick != null)
             {
@@ -32,7 +32,7 @@ namespace DalleVex
         #region 对外方法
         public void SetButtonEnable(bool enable)
         {
-            btnCancerLogin.Enabled = enable;
+            btnCancelLogin.Enabled = enable;
         }
         public void SetUserName(string userName)
         {
