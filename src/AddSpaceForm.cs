@@ -51,14 +51,14 @@ namespace DalleVex
             comBoxUse.SelectedIndex = 0;
 
             // Suggests an unused default name: SPACE, SPACE1, SPACE2 ...
-            string text = "SPACE";
-            int num = 1;
-            while (SpaceExists(text))
+            string spaceName = "SPACE";
+            int suffix = 1;
+            while (SpaceExists(spaceName))
             {
-                text = "SPACE" + num;
-                num++;
+                spaceName = "SPACE" + suffix;
+                suffix++;
             }
-            textBoxSpaceName.SetText(text);
+            textBoxSpaceName.SetText(spaceName);
         }
 
         private static bool SpaceExists(string name)

@@ -222,14 +222,14 @@ namespace DalleVex
             this.diskInfoBox.SelectAll();
             // Suggests a unique default name: SMART_RAID, then SMART_RAID1, SMART_RAID2 and so on,
             // until DataInfo reports no array with that name.
-            string text = "SMART_RAID";
-            int num = 1;
-            while (DataInfo.RAIDExists(text))
+            string arrayName = "SMART_RAID";
+            int suffix = 1;
+            while (DataInfo.RAIDExists(arrayName))
             {
-                text = "SMART_RAID" + num;
-                num++;
+                arrayName = "SMART_RAID" + suffix;
+                suffix++;
             }
-            this.textBoxArrayName.SetText(text);
+            this.textBoxArrayName.SetText(arrayName);
             Refresh();
         }
         private void radioBtnCheckedChanged(object sender, System.EventArgs e)
@@ -368,45 +368,45 @@ namespace DalleVex
             {
                 return;
             }
-            string text = this.textBoxArrayName.GetText();
-            int num = (int)InfoTable.Instance().RAIDLevel(this.comBoxRAIDType.Text);
-            int num2 = int.Parse(this.comBoxBlockSize.Text);
-            int num3 = (int)InfoTable.Instance().RAIDIO(this.comBoxReadStrategy.Text);
+            string arrayName = this.textBoxArrayName.GetText();
+            int level = (int)InfoTable.Instance().RAIDLevel(this.comBoxRAIDType.Text);
+            int blocksize = int.Parse(this.comBoxBlockSize.Text);
+            int readStrategy = (int)InfoTable.Instance().RAIDIO(this.comBoxReadStrategy.Text);
             List<int> selectInfoBox = this.diskInfoBox.GetSelectInfoBox();
-            string text2 = string.Empty;
-            foreach (int num4 in selectInfoBox)
+            string diskNames = string.Empty;
+            foreach (int boxIndex in selectInfoBox)
             {
                 dev_disk dev_disk = null;
                 // This reverses the H202 bay swap used when the boxes were filled: box 1 maps to
                 // location 1 and box 0 maps to location 2.
                 if (DeviceControl.Instance().m_Devicetype.devtype == "H202")
                 {
-                    int num5 = 0;
-                    if (num4 == 1)
-                        num5 = 0;
+                    int locationIndex = 0;
+                    if (boxIndex == 1)
+                        locationIndex = 0;
                     else
                     {
-                        if (num4 == 0)
-                            num5 = 1;
+                        if (boxIndex == 0)
+                            locationIndex = 1;
                     }
-                    dev_disk = DataInfo.GetDiskByLocation(num5 + 1);
+                    dev_disk = DataInfo.GetDiskByLocation(locationIndex + 1);
                 }
                 else
-                    dev_disk = DataInfo.GetDiskByLocation(num4 + 1);
+                    dev_disk = DataInfo.GetDiskByLocation(boxIndex + 1);
                 if (dev_disk != null)
                 {
                     // Disk names are joined with commas. The trailing comma is removed below, so
                     // two disks produce "a,b".
-                    text2 = text2 + dev_disk.GetDiskName() + ",";
+                    diskNames = diskNames + dev_disk.GetDiskName() + ",";
                 }
             }
-            if (text2.Length > 0)
+            if (diskNames.Length > 0)
             {
-                text2 = text2.Remove(text2.Length - 1, 1);
+                diskNames = diskNames.Remove(diskNames.Length - 1, 1);
             }
             // The count passed is the number of selected boxes. SetLoadCicle(true) stays on until
             // SetCreateSuccess or SetCreateFailed turns it off.
-            DeviceControl.Instance().CreateArray(text, num, num2, num3, selectInfoBox.Count, text2);
+            DeviceControl.Instance().CreateArray(arrayName, level, blocksize, readStrategy, selectInfoBox.Count, diskNames);
             DataInfo.SetLoadCicle(true);
             this.m_nCreateSuccess = CREATE_STA.WAIT_RESAULT;
         }
@@ -421,10 +421,10 @@ namespace DalleVex
         private bool CheckRAID()
         {
             bool result = true;
-            string text = this.textBoxArrayName.GetText();
-            int num = (int)InfoTable.Instance().RAIDLevel(this.comBoxRAIDType.Text);
-            int num2 = int.Parse(this.comBoxBlockSize.Text);
-            int num3 = (int)InfoTable.Instance().RAIDIO(this.comBoxReadStrategy.Text);
+            string arrayName = this.textBoxArrayName.GetText();
+            int level = (int)InfoTable.Instance().RAIDLevel(this.comBoxRAIDType.Text);
+            int blocksize = int.Parse(this.comBoxBlockSize.Text);
+            int readStrategy = (int)InfoTable.Instance().RAIDIO(this.comBoxReadStrategy.Text);
             List<int> selectInfoBox = this.diskInfoBox.GetSelectInfoBox();
             if (selectInfoBox.Count == 0)
             {
@@ -436,7 +436,7 @@ namespace DalleVex
                 // The cases follow the messages: RAID0 needs at least 2 disks, RAID1 exactly 2,
                 // RAID5 at least 3, RAID6 at least 4, and basic (11) exactly 1. Any other level
                 // passes with one or more disks.
-                switch (num)
+                switch (level)
                 {
                     case 0:
                         if (selectInfoBox.Count < 2)
@@ -491,21 +491,21 @@ namespace DalleVex
         /// </summary>
         private void OnDiskMouseDown(object sender, System.EventArgs e)
         {
-            int num = (int)sender;
+            int selIndex = (int)sender;
             List<dev_disk> diskList = DataInfo.GetDiskList();
             string text = string.Empty;
             // Same H202 swap as above. The sender carries the clicked box index as a boxed int.
             if (DeviceControl.Instance().m_Devicetype.devtype == "H202")
             {
-                if (num == 0)
-                    num = 1;
+                if (selIndex == 0)
+                    selIndex = 1;
                 else
                 {
-                    if (num == 1)
-                        num = 0;
+                    if (selIndex == 1)
+                        selIndex = 0;
                 }
             }
-            this.m_disk = DataInfo.GetDiskByLocation(num + 1);
+            this.m_disk = DataInfo.GetDiskByLocation(selIndex + 1);
             if (this.m_disk != null)
             {
                 if (this.m_disk.DiskGroup() == DISK_GROUP.FREE)
@@ -585,16 +585,16 @@ namespace DalleVex
         }
         private void textBoxArrayName_MouseLeave(object sender, System.EventArgs e)
         {
-            string text = this.textBoxArrayName.GetText();
+            string arrayName = this.textBoxArrayName.GetText();
             // Names are cut to their first 20 characters. A 25-character name loses its last 5.
-            if (text.Length > 20)
+            if (arrayName.Length > 20)
             {
-                int num = text.Length - 20;
+                int excess = arrayName.Length - 20;
                 DorderixMessageBox.ShowWarningMessageBox("创建阵列名称长度应小于20个字符", "创建存储阵列", DorderixMessageBoxButtons.OK);
-                text = text.Remove(text.Length - num, num);
-                this.textBoxArrayName.SetText(text);
+                arrayName = arrayName.Remove(arrayName.Length - excess, excess);
+                this.textBoxArrayName.SetText(arrayName);
             }
-            if (WinApi.CheckTextIllegal(text))
+            if (WinApi.CheckTextIllegal(arrayName))
             {
                 DorderixMessageBox.ShowWarningMessageBox("阵列名称不能含有非法字符！", "创建存储阵列", DorderixMessageBoxButtons.OK);
                 this.textBoxArrayName.SetText("");
