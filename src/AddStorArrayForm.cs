@@ -213,9 +213,9 @@ namespace DalleVex
                         this.m_arrayStrTexts[0] = "使用中";
                     }
                 }
-                // The size is cast to long before scaling so the product cannot overflow 32 bits.
+                // The size is a long, so the product cannot overflow 32 bits.
                 // For example, 4096 × 1024 × 1024 = 4,294,967,296, which is above int.MaxValue.
-                this.m_arrayStrTexts[1] = WinApi.CapacityToString((long)current.GetDiskSize() * 1024L * 1024L, false);
+                this.m_arrayStrTexts[1] = WinApi.CapacityToString(current.GetDiskSize() * 1024L * 1024L, false);
                 this.diskInfoBox.ModifyTextByIndex(diskLocationNum - 1, 0, this.m_arrayStrTexts[0]);
                 this.diskInfoBox.ModifyTextByIndex(diskLocationNum - 1, 1, this.m_arrayStrTexts[1]);
             }
@@ -369,9 +369,9 @@ namespace DalleVex
                 return;
             }
             string arrayName = this.textBoxArrayName.GetText();
-            int level = (int)InfoTable.Instance().RAIDLevel(this.comBoxRAIDType.Text);
+            int level = InfoTable.Instance().RAIDLevel(this.comBoxRAIDType.Text);
             int blocksize = int.Parse(this.comBoxBlockSize.Text);
-            int readStrategy = (int)InfoTable.Instance().RAIDIO(this.comBoxReadStrategy.Text);
+            int readStrategy = InfoTable.Instance().RAIDIO(this.comBoxReadStrategy.Text);
             List<int> selectInfoBox = this.diskInfoBox.GetSelectInfoBox();
             string diskNames = string.Empty;
             foreach (int boxIndex in selectInfoBox)
@@ -422,9 +422,9 @@ namespace DalleVex
         {
             bool result = true;
             string arrayName = this.textBoxArrayName.GetText();
-            int level = (int)InfoTable.Instance().RAIDLevel(this.comBoxRAIDType.Text);
+            int level = InfoTable.Instance().RAIDLevel(this.comBoxRAIDType.Text);
             int blocksize = int.Parse(this.comBoxBlockSize.Text);
-            int readStrategy = (int)InfoTable.Instance().RAIDIO(this.comBoxReadStrategy.Text);
+            int readStrategy = InfoTable.Instance().RAIDIO(this.comBoxReadStrategy.Text);
             List<int> selectInfoBox = this.diskInfoBox.GetSelectInfoBox();
             if (selectInfoBox.Count == 0)
             {

@@ -506,7 +506,7 @@ namespace DalleVex
                     IBarcodeReader reader = new BarcodeReader();
                     using Bitmap bitmapToRead = new Bitmap(filename);
 
-                    fRatio = (float)((float)bitmapToRead.Height / (float)bitmapToRead.Width);
+                    fRatio = (float)bitmapToRead.Height / (float)bitmapToRead.Width;
 
                     if (fRatio > 1.77 && fRatio < 1.78) // 如果是16:9的图片，剪切掉二维码正上面的提示文字，方便识别
                     {

@@ -784,8 +784,8 @@ namespace DalleVex
                 // disappear as polling results arrive.
                 if (ethInfoList.Count > 0)
                 {
-                    EthInfoList.SetListItemCount((int)ethInfoList.Count);
-                    for (int index = 0; index < (int)ethInfoList.Count; index++)
+                    EthInfoList.SetListItemCount(ethInfoList.Count);
+                    for (int index = 0; index < ethInfoList.Count; index++)
                     {
                         EthInfoList.EnableCellEdit(index, 8, true);
                     }
@@ -805,8 +805,8 @@ namespace DalleVex
 
                 if (nicBondList.Count > 0)
                 {
-                    NetBondList.SetListItemCount((int)nicBondList.Count);
-                    for (int index = 0; index < (int)nicBondList.Count; index++)
+                    NetBondList.SetListItemCount(nicBondList.Count);
+                    for (int index = 0; index < nicBondList.Count; index++)
                     {
                         NetBondList.EnableCellEdit(index, 8, true);
                     }
@@ -826,8 +826,8 @@ namespace DalleVex
 
                 if (routeInfoList.Count > 0)
                 {
-                    RouteInfoList.SetListItemCount((int)routeInfoList.Count);
-                    for (int index = 0; index < (int)routeInfoList.Count; index++)
+                    RouteInfoList.SetListItemCount(routeInfoList.Count);
+                    for (int index = 0; index < routeInfoList.Count; index++)
                     {
                         RouteInfoList.EnableCellEdit(index, 4, true);
                     }
