@@ -430,7 +430,7 @@ namespace DalleVex.LANScanForm
                             // Only a successful login this form started with FROM_NONE moves the
                             // chain on. A LOGIN reply from any other source shows the failure
                             // text.
-                            if ((int)msg.errCode == 0 && msg.from == ACTION_FROM.FROM_NONE)
+                            if (msg.errCode == ERR_CODE.OPERATION_SUCCESS && msg.from == ACTION_FROM.FROM_NONE)
                             {
                                 // 获取RAID信息
                                 DeviceControl.Instance().GetRAIDInfo("ALL", ACTION_FROM.FROM_DEFAULT);
