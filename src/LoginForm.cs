@@ -153,7 +153,7 @@ namespace DalleVex
                     string strExit =
                     DataInfo.IniReadValue("LoginDetial", "exitautologin");
 
-                    string strINIClearSDCard =
+                    string strINIAutoLogin =
                         DataInfo.IniReadValue("LoginDetial", "autologin");
 
                     if (strINIPersevePassword == "")
@@ -190,13 +190,13 @@ namespace DalleVex
                     {
                         DeviceControl.exitAutologin = bool.Parse(strExit);
                     }
-                    if (strINIClearSDCard == "")
+                    if (strINIAutoLogin == "")
                     {
                     }
                     else
                     {
-                        ActiveLogin = bool.Parse(strINIClearSDCard);
-                        checkBoxAutologin.Checked = bool.Parse(strINIClearSDCard);
+                        ActiveLogin = bool.Parse(strINIAutoLogin);
+                        checkBoxAutologin.Checked = bool.Parse(strINIAutoLogin);
                     }
                 }
                    
@@ -510,10 +510,10 @@ namespace DalleVex
 
                     if (fRatio > 1.77 && fRatio < 1.78) // 如果是16:9的图片，剪切掉二维码正上面的提示文字，方便识别
                     {
-                        Int32 width = (Int32)(0.28 * bitmapToRead.Width);
-                        Int32 height = (Int32)(0.2 * bitmapToRead.Height);
-                        Int32 weight = (Int32)(0.44 * bitmapToRead.Width);
-                        using Bitmap bmp = WinApi.img_tailor(bitmapToRead, new Rectangle(width, height, weight, weight));
+                        Int32 left = (Int32)(0.28 * bitmapToRead.Width);
+                        Int32 top = (Int32)(0.2 * bitmapToRead.Height);
+                        Int32 side = (Int32)(0.44 * bitmapToRead.Width);
+                        using Bitmap bmp = WinApi.img_tailor(bitmapToRead, new Rectangle(left, top, side, side));
                         result = reader.Decode(bmp);
                     }
                 }
