@@ -440,13 +440,13 @@ namespace DalleVex.LANScanForm
                 _arrayStrTexts[1] = "空槽位";
                 diskInfoBox.AddInfoBox(_arrayStrTexts, boxSize, i, _arrayTextPositions, null, null, null, null, null, null);
 
-                for(int timase=0;timase< DeviceControl.Instance().m_Devicetype.picturenums;timase++)
+                for(int j=0;j< DeviceControl.Instance().m_Devicetype.picturenums;j++)
                 {
-                    if(DeviceControl.Instance().m_Devicetype.m_arrayImage[i][timase]!=null)
+                    if(DeviceControl.Instance().m_Devicetype.m_arrayImage[i][j]!=null)
                     {
-                        Image imagetimase= DeviceControl.Instance().m_Devicetype.m_arrayImage[i][timase];
+                        Image image= DeviceControl.Instance().m_Devicetype.m_arrayImage[i][j];
                         // Index GetInfoCount() - 1 is the box AddInfoBox just appended.
-                        diskInfoBox.ModifyImageByIndex(diskInfoBox.GetInfoCount() - 1, timase, imagetimase);
+                        diskInfoBox.ModifyImageByIndex(diskInfoBox.GetInfoCount() - 1, j, image);
 
                     }
 
@@ -461,7 +461,7 @@ namespace DalleVex.LANScanForm
             //显示磁盘信息
             foreach (dev_disk disk in listDisk)
             {
-                int num = disk.GetDiskLocationNum();
+                int locationNum = disk.GetDiskLocationNum();
                 if (DeviceControl.Instance().m_Devicetype.devtype == "H202")
                 {
                     _arrayStrTexts[0] = "";
@@ -476,8 +476,8 @@ namespace DalleVex.LANScanForm
 
                     // H202 crosses boxes and slots: location 1 goes to box index 1 and any other
                     // location to box index 0.
-                    if (num == 1) num = 2;
-                    else num = 1;
+                    if (locationNum == 1) locationNum = 2;
+                    else locationNum = 1;
                 }
                 else
                 {
@@ -489,15 +489,15 @@ namespace DalleVex.LANScanForm
                             1024L, false);
 
                 }
-                diskInfoBox.ModifyTextByIndex(num - 1, 0,
+                diskInfoBox.ModifyTextByIndex(locationNum - 1, 0,
                     _arrayStrTexts[0]);
-                diskInfoBox.ModifyTextByIndex(num - 1, 1,
+                diskInfoBox.ModifyTextByIndex(locationNum - 1, 1,
                     _arrayStrTexts[1]);
 
 
                 if (disk.DiskGroup() == DISK_GROUP.FREE || disk.DiskGroup() == DISK_GROUP.UNINIT)
                 {
-                    diskInfoBox.SetInfoBoxEnableByIndex(num - 1, true);
+                    diskInfoBox.SetInfoBoxEnableByIndex(locationNum - 1, true);
                 }
             }
 
@@ -721,17 +721,17 @@ namespace DalleVex.LANScanForm
         {
             // The box index arrives boxed in sender; any other sender type throws
             // InvalidCastException.
-            int num = (int) sender;
+            int selIndex = (int) sender;
             List<dev_disk> listDisk = DataInfo.GetDiskList();
             string strMsg = string.Empty;
             if (DeviceControl.Instance().m_Devicetype.devtype == "H202")
             {
                 // Same H202 crossing as in InitDisk: box 0 is slot location 2 and box 1 is
                 // location 1.
-                if (num == 0) num = 1;
-                else if (num == 1) num = 0;
+                if (selIndex == 0) selIndex = 1;
+                else if (selIndex == 1) selIndex = 0;
             }
-            m_disk = DataInfo.GetDiskByLocation(num + 1);
+            m_disk = DataInfo.GetDiskByLocation(selIndex + 1);
             if (m_disk != null)
             {
                 if (m_disk.DiskGroup() == DISK_GROUP.FREE)
