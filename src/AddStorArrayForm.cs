@@ -428,7 +428,7 @@ namespace DalleVex
             List<int> selectInfoBox = this.diskInfoBox.GetSelectInfoBox();
             if (selectInfoBox.Count == 0)
             {
-                DorderixDialogResult dorderixDialogResult = DorderixMessageBox.ShowWarningMessageBox("未选中硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
+                DorderixMessageBox.ShowWarningMessageBox("未选中硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
                 result = false;
             }
             else
@@ -441,35 +441,35 @@ namespace DalleVex
                     case 0:
                         if (selectInfoBox.Count < 2)
                         {
-                            DorderixDialogResult dorderixDialogResult2 = DorderixMessageBox.ShowWarningMessageBox("RAID0 至少需要2块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
+                            DorderixMessageBox.ShowWarningMessageBox("RAID0 至少需要2块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
                             result = false;
                         }
                         break;
                     case 1:
                         if (selectInfoBox.Count != 2)
                         {
-                            DorderixDialogResult dorderixDialogResult3 = DorderixMessageBox.ShowWarningMessageBox("组建RAID1 需要2块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
+                            DorderixMessageBox.ShowWarningMessageBox("组建RAID1 需要2块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
                             result = false;
                         }
                         break;
                     case 5:
                         if (selectInfoBox.Count < 3)
                         {
-                            DorderixDialogResult dorderixDialogResult4 = DorderixMessageBox.ShowWarningMessageBox("RAID5 至少需要3块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
+                            DorderixMessageBox.ShowWarningMessageBox("RAID5 至少需要3块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
                             result = false;
                         }
                         break;
                     case 6:
                         if (selectInfoBox.Count < 4)
                         {
-                            DorderixDialogResult dorderixDialogResult5 = DorderixMessageBox.ShowWarningMessageBox("RAID6 至少需要4块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
+                            DorderixMessageBox.ShowWarningMessageBox("RAID6 至少需要4块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
                             result = false;
                         }
                         break;
                     case 11:
                         if (selectInfoBox.Count != 1)
                         {
-                            DorderixDialogResult dorderixDialogResult6 = DorderixMessageBox.ShowWarningMessageBox("basic 只需一块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
+                            DorderixMessageBox.ShowWarningMessageBox("basic 只需一块硬盘!", "创建存储阵列", DorderixMessageBoxButtons.OK);
                             result = false;
                         }
                         break;

@@ -1014,7 +1014,6 @@ namespace DalleVex
 
         private void OnTextBoxDeviceNoKeyPress(object sender, KeyPressEventArgs e)
         {
-            string strSerialsNo = textBoxDeviceNo.GetText();
             if (WinApi.CheckTextIllegal(e.KeyChar.ToString())&&
                 (e.KeyChar!=8))
             {

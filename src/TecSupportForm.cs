@@ -192,9 +192,7 @@ namespace DalleVex
         /// <returns></returns>
         public ERR_CODE Applylog()
         {
-            ERR_CODE code = ERR_CODE.OPERATION_FAILED;
-            code = DeviceControl.Instance().GetLogget();
-            return code;
+            return DeviceControl.Instance().GetLogget();
         }
 
         /// <summary>

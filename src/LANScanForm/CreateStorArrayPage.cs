@@ -399,7 +399,7 @@ namespace DalleVex.LANScanForm
             else
             {
                 DataInfo.SetLoadCicle(false);
-                DorderixDialogResult ret = DorderixMessageBox.ShowWarningMessageBox("阵列名称不能为空!", "创建存储阵列", DorderixMessageBoxButtons.OK);
+                DorderixMessageBox.ShowWarningMessageBox("阵列名称不能为空!", "创建存储阵列", DorderixMessageBoxButtons.OK);
             }
             return m_RAIDName;
         }
@@ -598,7 +598,7 @@ namespace DalleVex.LANScanForm
             // count.
             if (diskIndex.Count == 0)
             {
-                DorderixDialogResult ret =  DorderixMessageBox.ShowWarningMessageBox("未选中硬盘!",
+                DorderixMessageBox.ShowWarningMessageBox("未选中硬盘!",
                             "创建存储阵列", DorderixMessageBoxButtons.OK);
                 bRet = false;
             }
@@ -609,7 +609,7 @@ namespace DalleVex.LANScanForm
                     case 0:
                         if (diskIndex.Count < 2)
                         {
-                            DorderixDialogResult ret =  DorderixMessageBox.ShowWarningMessageBox("RAID0 至少需要2块硬盘!",
+                            DorderixMessageBox.ShowWarningMessageBox("RAID0 至少需要2块硬盘!",
                                         "创建存储阵列", DorderixMessageBoxButtons.OK);
                             bRet = false;
                         }
@@ -617,7 +617,7 @@ namespace DalleVex.LANScanForm
                     case 1:
                         if (diskIndex.Count != 2)
                         {
-                            DorderixDialogResult ret =  DorderixMessageBox.ShowWarningMessageBox("组建RAID1 需要2块硬盘!",
+                            DorderixMessageBox.ShowWarningMessageBox("组建RAID1 需要2块硬盘!",
                                         "创建存储阵列", DorderixMessageBoxButtons.OK);
                             bRet = false;
                         }
@@ -625,7 +625,7 @@ namespace DalleVex.LANScanForm
                     case 5:
                         if (diskIndex.Count < 3)
                         {
-                            DorderixDialogResult ret =  DorderixMessageBox.ShowWarningMessageBox("RAID5 至少需要3块硬盘!",
+                            DorderixMessageBox.ShowWarningMessageBox("RAID5 至少需要3块硬盘!",
                                         "创建存储阵列", DorderixMessageBoxButtons.OK);
                             bRet = false;
                         }
@@ -633,7 +633,7 @@ namespace DalleVex.LANScanForm
                     case 6:
                         if (diskIndex.Count < 4)
                         {
-                            DorderixDialogResult ret =  DorderixMessageBox.ShowWarningMessageBox("RAID6 至少需要4块硬盘!",
+                            DorderixMessageBox.ShowWarningMessageBox("RAID6 至少需要4块硬盘!",
                                         "创建存储阵列", DorderixMessageBoxButtons.OK);
                             bRet = false;
                         }
@@ -641,7 +641,7 @@ namespace DalleVex.LANScanForm
                     case 11:
                         if (diskIndex.Count != 1)
                         {
-                            DorderixDialogResult ret =  DorderixMessageBox.ShowWarningMessageBox("basic 只需一块硬盘!",
+                            DorderixMessageBox.ShowWarningMessageBox("basic 只需一块硬盘!",
                                         "创建存储阵列", DorderixMessageBoxButtons.OK);
                             bRet = false;
                         }
