@@ -321,7 +321,7 @@ namespace DalleVex
             this.btnClose.Radius = 3;
             this.btnClose.Size = new System.Drawing.Size(32, 32);
             this.btnClose.TabIndex = 6;
-            this.btnClose.Click += new System.EventHandler(this.OnBtnCloseClick);
+            this.btnClose.Click += new System.EventHandler(this.OnMenuExitClick);
             // 
             // panelNav
             // 

@@ -528,11 +528,6 @@ namespace DalleVex
             this.WindowState = this.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
         }
 
-        private void OnBtnCloseClick(object sender, EventArgs e)
-        {
-            OnMenuExitClick(sender, e);
-        }
-
         private void OnTitleMouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
