@@ -96,10 +96,10 @@ namespace DalleVex
                     // image that InitBaseInfo set.
                     if (DeviceControl.Instance().m_Devicetype.m_arrayImage[i][n] != null)
                     {
-                        Image mm;
-                        mm = DeviceControl.Instance().m_Devicetype.m_arrayImage[i][n];
+                        Image image;
+                        image = DeviceControl.Instance().m_Devicetype.m_arrayImage[i][n];
                         // The index GetInfoCount() - 1 points at the last box in the control.
-                        diskInfoBox.ModifyImageByIndex(diskInfoBox.GetInfoCount() - 1, n, mm);
+                        diskInfoBox.ModifyImageByIndex(diskInfoBox.GetInfoCount() - 1, n, image);
                     }
                 }
                 diskInfoBox.SetInfoBoxEnableByIndex(i, false);

@@ -1185,10 +1185,10 @@ namespace DalleVex
         {
             lanscanForm = new LANScanMainForm();
             lanscanForm.SetActiveFlag(false);
-            string strtmp = GetDeviceSerialsNo();
-            if (CheckIPAddress(strtmp))
+            string strIP = GetDeviceSerialsNo();
+            if (CheckIPAddress(strIP))
             {
-                lanscanForm.activeIP = strtmp;
+                lanscanForm.activeIP = strIP;
                 lanscanForm.ExperientClick += OnBtnExperientClick;
                 lanscanForm.TransInfoClick += OnBtnTransInfoClick;
                 lanscanForm.ShowDialog();

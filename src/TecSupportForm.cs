@@ -133,8 +133,8 @@ namespace DalleVex
             // This is set only after the request returns, so no status is polled while the request
             // runs.
             applyforlog = true;
-            Thread thread2 = new Thread(exportstatusthread);
-            thread2.Start();
+            Thread statusThread = new Thread(exportstatusthread);
+            statusThread.Start();
             // The status thread starts even when the request fails. The VERSION_ERR status set
             // below makes its next updateUI show the failure view.
             if (code == ERR_CODE.OPERATION_SUCCESS)
@@ -248,9 +248,9 @@ namespace DalleVex
                     else
                     {
                         filename = strPath.Trim();
-                        Thread thread1 = new Thread(download);
-                        thread1.IsBackground = true;
-                        thread1.Start();
+                        Thread downloadThread = new Thread(download);
+                        downloadThread.IsBackground = true;
+                        downloadThread.Start();
                         // This is set before updateUI returns. The status thread is still blocked
                         // in Invoke, so when it leaves its first loop it sees true and enters the
                         // download loop. Setting it any later would skip progress polling.
