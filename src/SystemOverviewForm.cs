@@ -129,18 +129,15 @@ namespace DalleVex
             DorderixRoundProgressBar spaceCircle = new DorderixRoundProgressBar();
             spaceCircle.Size = new Size(80, 280);
             spaceCircle.Name = spaceName;
-            string strSpaceName = spaceName;
             // List texts are added in a fixed order: 0 name, 1 used, 2 total. Center texts are 0
             // percentage and 1 "%". ModifySpaceCircleExpendText rewrites them by these indexes.
-            ExpendString spaceNameS = new ExpendString(strSpaceName, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 0);
+            ExpendString spaceNameS = new ExpendString(spaceName, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 0);
             spaceCircle.AddlistString(spaceNameS);
 
-            string strUse = useSpace;
-            ExpendString useSpaceS = new ExpendString(strUse, Color.FromArgb(112, 153, 51), new Font("微软雅黑", 9.5f), 1);
+            ExpendString useSpaceS = new ExpendString(useSpace, Color.FromArgb(112, 153, 51), new Font("微软雅黑", 9.5f), 1);
             spaceCircle.AddlistString(useSpaceS);
 
-            string strTotal = totalSpace;
-            ExpendString totalSpaceS = new ExpendString(strTotal, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 1);
+            ExpendString totalSpaceS = new ExpendString(totalSpace, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 1);
             spaceCircle.AddlistString(totalSpaceS);
 
             spaceCircle.setCurStep(nStep);
@@ -358,28 +355,25 @@ namespace DalleVex
             DorderixRoundProgressBar spaceCircle = new DorderixRoundProgressBar();
             spaceCircle.Size = new Size(80, 280);
             spaceCircle.Name = circleName;
-            string strCircleName = circleName;
 
             // Empty name, label or value strings are skipped, which moves every later list text
             // down one index. The refresh code addresses these texts by fixed position (for
             // example index 2 for the memory total).
-            if (!String.IsNullOrEmpty(strCircleName))
+            if (!String.IsNullOrEmpty(circleName))
             {
-                ExpendString spaceNameS = new ExpendString(strCircleName, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 0);
+                ExpendString spaceNameS = new ExpendString(circleName, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 0);
                 spaceCircle.AddlistString(spaceNameS);
             }
 
             if (!String.IsNullOrEmpty(strThreshold))
             {
-                string strUse = strThreshold;
-                ExpendString useSpaceS = new ExpendString(strUse, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 1);
+                ExpendString useSpaceS = new ExpendString(strThreshold, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 1);
                 spaceCircle.AddlistString(useSpaceS);
             }
    
             if (!String.IsNullOrEmpty(strThresholdValue))
             {
-                string strTotal = strThresholdValue;
-                ExpendString totalSpaceS = new ExpendString(strTotal, Color.FromArgb(112, 153, 51), new Font("微软雅黑", 9.5f), 1); 
+                ExpendString totalSpaceS = new ExpendString(strThresholdValue, Color.FromArgb(112, 153, 51), new Font("微软雅黑", 9.5f), 1); 
                 spaceCircle.AddlistString(totalSpaceS);
             }
 
@@ -415,11 +409,10 @@ namespace DalleVex
             DorderixRoundProgressBar spaceCircle = new DorderixRoundProgressBar();
             spaceCircle.Size = new Size(80, 280);
             spaceCircle.Name = circleName;
-            string strCircleName = circleName;
 
-            if (!String.IsNullOrEmpty(strCircleName))
+            if (!String.IsNullOrEmpty(circleName))
             {
-                ExpendString spaceNameS = new ExpendString(strCircleName, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 0);
+                ExpendString spaceNameS = new ExpendString(circleName, Color.FromArgb(0, 0, 0), new Font("微软雅黑", 9.5f), 0);
                 spaceCircle.AddlistString(spaceNameS);
             }
   
