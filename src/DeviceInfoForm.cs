@@ -16,7 +16,7 @@ namespace DalleVex
         private Label label6;
         private Label labelSN;
         private Label labelIP;
-        private Label labelMac;
+        private Label labelBios;
         private Label labelVersion;
         private DorderixButton btnShowQrCode;
         /// <summary>
@@ -38,8 +38,7 @@ namespace DalleVex
             labelVersion.Text = this.m_DevInfo.GetVersion();
             // The IP comes from the logged-in device record, not from Dev_Info.
             labelIP.Text = DataInfo.GetLoginDevice().m_strIPv4Address;
-            // labelMac sits beside the "BIOS:" caption, so it shows the BIOS string.
-            labelMac.Text = this.m_DevInfo.GetBios();
+            labelBios.Text = this.m_DevInfo.GetBios();
         }
 
         //显示二维码
@@ -105,7 +104,7 @@ namespace DalleVex
             this.label6 = new Label();
             this.labelSN = new Label();
             this.labelIP = new Label();
-            this.labelMac = new Label();
+            this.labelBios = new Label();
             this.labelVersion = new Label();
             this.btnShowQrCode = new DorderixButton();
             this.SuspendLayout();
@@ -185,15 +184,15 @@ namespace DalleVex
             this.labelIP.TabIndex = 2;
             this.labelIP.Text = "label7";
             // 
-            // labelMac
+            // labelBios
             // 
-            this.labelMac.AutoSize = true;
-            this.labelMac.ForeColor = SystemColors.AppWorkspace;
-            this.labelMac.Location = new Point(322, 173);
-            this.labelMac.Name = "labelMac";
-            this.labelMac.Size = new Size(41, 12);
-            this.labelMac.TabIndex = 2;
-            this.labelMac.Text = "label7";
+            this.labelBios.AutoSize = true;
+            this.labelBios.ForeColor = SystemColors.AppWorkspace;
+            this.labelBios.Location = new Point(322, 173);
+            this.labelBios.Name = "labelBios";
+            this.labelBios.Size = new Size(41, 12);
+            this.labelBios.TabIndex = 2;
+            this.labelBios.Text = "label7";
             // 
             // labelVersion
             // 
@@ -260,7 +259,7 @@ namespace DalleVex
             this.ClientSize = new Size(508, 342);
             this.Controls.Add(this.btnShowQrCode);
             this.Controls.Add(this.labelVersion);
-            this.Controls.Add(this.labelMac);
+            this.Controls.Add(this.labelBios);
             this.Controls.Add(this.labelIP);
             this.Controls.Add(this.labelSN);
             this.Controls.Add(this.label6);
