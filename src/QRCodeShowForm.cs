@@ -9,7 +9,7 @@ namespace DalleVex
     public class QRCodeShowForm : DalleVex.BaseForms.DorderixBaseForm
     {
         private DalleVex.Controls.QRcodeControl qRcodeControl;
-        private DalleVex.Controls.DorderixButton btnLogin;
+        private DalleVex.Controls.DorderixButton btnSaveQRCode;
         /// <summary> 
         /// 必需的设计器变量。
         /// </summary>
@@ -68,7 +68,7 @@ namespace DalleVex
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DalleVex.QRCodeShowForm));
             this.qRcodeControl = new DalleVex.Controls.QRcodeControl();
-            this.btnLogin = new DalleVex.Controls.DorderixButton();
+            this.btnSaveQRCode = new DalleVex.Controls.DorderixButton();
             this.SuspendLayout();
             // 
             // qRcodeControl
@@ -79,58 +79,58 @@ namespace DalleVex
             this.qRcodeControl.Size = new System.Drawing.Size(446, 370);
             this.qRcodeControl.TabIndex = 0;
             // 
-            // btnLogin
+            // btnSaveQRCode
             // 
-            this.btnLogin.BackColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.btnLogin.BorderBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
-            this.btnLogin.BorderBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
-            this.btnLogin.BorderMouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(126)))), ((int)(((byte)(226)))));
-            this.btnLogin.BorderMouseDownBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
-            this.btnLogin.BorderMouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(126)))), ((int)(((byte)(162)))), ((int)(((byte)(252)))));
-            this.btnLogin.BorderMouseOverBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
-            this.btnLogin.ButtonBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
-            this.btnLogin.ButtonBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
-            this.btnLogin.ButtonbackImage = null;
-            this.btnLogin.ButtonImagePosition = new System.Drawing.Point(0, 0);
-            this.btnLogin.ButtonImageSize = new System.Drawing.Size(25, 25);
-            this.btnLogin.ButtonMouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(126)))), ((int)(((byte)(226)))));
-            this.btnLogin.ButtonMouseDownBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
-            this.btnLogin.ButtonMouseDownImage = null;
-            this.btnLogin.ButtonMouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(126)))), ((int)(((byte)(162)))), ((int)(((byte)(252)))));
-            this.btnLogin.ButtonMouseOverBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
-            this.btnLogin.ButtonMouseOverImage = null;
-            this.btnLogin.ColorThick = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
-            this.btnLogin.EnableBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.btnLogin.EnableBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(53)))), ((int)(((byte)(53)))), ((int)(((byte)(53)))));
-            this.btnLogin.EnableBorderColor = System.Drawing.Color.Silver;
-            this.btnLogin.EnableBorderColorLeft = System.Drawing.Color.Silver;
-            this.btnLogin.EnableForColor = System.Drawing.Color.DimGray;
-            this.btnLogin.EnableImage = null;
-            this.btnLogin.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.btnLogin.ForBackColor = System.Drawing.Color.White;
-            this.btnLogin.ForMouseDownBackColor = System.Drawing.Color.White;
-            this.btnLogin.ForMouseOverBackColor = System.Drawing.Color.White;
-            this.btnLogin.ForText = "保存二维码";
-            this.btnLogin.ForTextPosition = new System.Drawing.Point(36, 12);
-            this.btnLogin.HasBorder = false;
-            this.btnLogin.HasThick = false;
-            this.btnLogin.Highlight = false;
-            this.btnLogin.IsChangingColor = false;
-            this.btnLogin.IsRoundRect = false;
-            this.btnLogin.Location = new System.Drawing.Point(152, 423);
-            this.btnLogin.Margin = new System.Windows.Forms.Padding(5);
-            this.btnLogin.Name = "btnLogin";
-            this.btnLogin.Radius = 3;
-            this.btnLogin.Size = new System.Drawing.Size(163, 46);
-            this.btnLogin.TabIndex = 1;
-            this.btnLogin.Click += new System.EventHandler(this.OnBtnSaveQRCodeClicked);
+            this.btnSaveQRCode.BackColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.btnSaveQRCode.BorderBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnSaveQRCode.BorderBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnSaveQRCode.BorderMouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(126)))), ((int)(((byte)(226)))));
+            this.btnSaveQRCode.BorderMouseDownBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnSaveQRCode.BorderMouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(126)))), ((int)(((byte)(162)))), ((int)(((byte)(252)))));
+            this.btnSaveQRCode.BorderMouseOverBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnSaveQRCode.ButtonBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(101)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+            this.btnSaveQRCode.ButtonBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnSaveQRCode.ButtonbackImage = null;
+            this.btnSaveQRCode.ButtonImagePosition = new System.Drawing.Point(0, 0);
+            this.btnSaveQRCode.ButtonImageSize = new System.Drawing.Size(25, 25);
+            this.btnSaveQRCode.ButtonMouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(85)))), ((int)(((byte)(126)))), ((int)(((byte)(226)))));
+            this.btnSaveQRCode.ButtonMouseDownBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnSaveQRCode.ButtonMouseDownImage = null;
+            this.btnSaveQRCode.ButtonMouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(126)))), ((int)(((byte)(162)))), ((int)(((byte)(252)))));
+            this.btnSaveQRCode.ButtonMouseOverBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(73)))), ((int)(((byte)(119)))), ((int)(((byte)(240)))));
+            this.btnSaveQRCode.ButtonMouseOverImage = null;
+            this.btnSaveQRCode.ColorThick = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.btnSaveQRCode.EnableBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnSaveQRCode.EnableBackColorLeft = System.Drawing.Color.FromArgb(((int)(((byte)(53)))), ((int)(((byte)(53)))), ((int)(((byte)(53)))));
+            this.btnSaveQRCode.EnableBorderColor = System.Drawing.Color.Silver;
+            this.btnSaveQRCode.EnableBorderColorLeft = System.Drawing.Color.Silver;
+            this.btnSaveQRCode.EnableForColor = System.Drawing.Color.DimGray;
+            this.btnSaveQRCode.EnableImage = null;
+            this.btnSaveQRCode.Font = new System.Drawing.Font("Microsoft YaHei", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btnSaveQRCode.ForBackColor = System.Drawing.Color.White;
+            this.btnSaveQRCode.ForMouseDownBackColor = System.Drawing.Color.White;
+            this.btnSaveQRCode.ForMouseOverBackColor = System.Drawing.Color.White;
+            this.btnSaveQRCode.ForText = "保存二维码";
+            this.btnSaveQRCode.ForTextPosition = new System.Drawing.Point(36, 12);
+            this.btnSaveQRCode.HasBorder = false;
+            this.btnSaveQRCode.HasThick = false;
+            this.btnSaveQRCode.Highlight = false;
+            this.btnSaveQRCode.IsChangingColor = false;
+            this.btnSaveQRCode.IsRoundRect = false;
+            this.btnSaveQRCode.Location = new System.Drawing.Point(152, 423);
+            this.btnSaveQRCode.Margin = new System.Windows.Forms.Padding(5);
+            this.btnSaveQRCode.Name = "btnSaveQRCode";
+            this.btnSaveQRCode.Radius = 3;
+            this.btnSaveQRCode.Size = new System.Drawing.Size(163, 46);
+            this.btnSaveQRCode.TabIndex = 1;
+            this.btnSaveQRCode.Click += new System.EventHandler(this.OnBtnSaveQRCodeClicked);
             // 
             // QRCodeShowForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(452, 496);
-            this.Controls.Add(this.btnLogin);
+            this.Controls.Add(this.btnSaveQRCode);
             this.Controls.Add(this.qRcodeControl);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Location = new System.Drawing.Point(0, 0);
