@@ -153,7 +153,7 @@ namespace DalleVex
                     string strExit =
                     DataInfo.IniReadValue("LoginDetial", "exitautologin");
 
-                    string strINIClearSDCard =
+                    string strINIAutoLogin =
                         DataInfo.IniReadValue("LoginDetial", "autologin");
 
                     if (strINIPersevePassword == "")
@@ -190,13 +190,13 @@ namespace DalleVex
                     {
                         DeviceControl.exitAutologin = bool.Parse(strExit);
                     }
-                    if (strINIClearSDCard == "")
+                    if (strINIAutoLogin == "")
                     {
                     }
                     else
                     {
-                        ActiveLogin = bool.Parse(strINIClearSDCard);
-                        checkBoxAutologin.Checked = bool.Parse(strINIClearSDCard);
+                        ActiveLogin = bool.Parse(strINIAutoLogin);
+                        checkBoxAutologin.Checked = bool.Parse(strINIAutoLogin);
                     }
                 }
                    
@@ -506,14 +506,14 @@ namespace DalleVex
                     IBarcodeReader reader = new BarcodeReader();
                     using Bitmap bitmapToRead = new Bitmap(filename);
 
-                    fRatio = (float)((float)bitmapToRead.Height / (float)bitmapToRead.Width);
+                    fRatio = (float)bitmapToRead.Height / (float)bitmapToRead.Width;
 
                     if (fRatio > 1.77 && fRatio < 1.78) // 如果是16:9的图片，剪切掉二维码正上面的提示文字，方便识别
                     {
-                        Int32 width = (Int32)(0.28 * bitmapToRead.Width);
-                        Int32 height = (Int32)(0.2 * bitmapToRead.Height);
-                        Int32 weight = (Int32)(0.44 * bitmapToRead.Width);
-                        using Bitmap bmp = WinApi.img_tailor(bitmapToRead, new Rectangle(width, height, weight, weight));
+                        Int32 left = (Int32)(0.28 * bitmapToRead.Width);
+                        Int32 top = (Int32)(0.2 * bitmapToRead.Height);
+                        Int32 side = (Int32)(0.44 * bitmapToRead.Width);
+                        using Bitmap bmp = WinApi.img_tailor(bitmapToRead, new Rectangle(left, top, side, side));
                         result = reader.Decode(bmp);
                     }
                 }
@@ -1014,7 +1014,6 @@ namespace DalleVex
 
         private void OnTextBoxDeviceNoKeyPress(object sender, KeyPressEventArgs e)
         {
-            string strSerialsNo = textBoxDeviceNo.GetText();
             if (WinApi.CheckTextIllegal(e.KeyChar.ToString())&&
                 (e.KeyChar!=8))
             {
@@ -1186,10 +1185,10 @@ namespace DalleVex
         {
             lanscanForm = new LANScanMainForm();
             lanscanForm.SetActiveFlag(false);
-            string strtmp = GetDeviceSerialsNo();
-            if (CheckIPAddress(strtmp))
+            string strIP = GetDeviceSerialsNo();
+            if (CheckIPAddress(strIP))
             {
-                lanscanForm.activeIP = strtmp;
+                lanscanForm.activeIP = strIP;
                 lanscanForm.ExperientClick += OnBtnExperientClick;
                 lanscanForm.TransInfoClick += OnBtnTransInfoClick;
                 lanscanForm.ShowDialog();
