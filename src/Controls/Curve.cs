@@ -229,7 +229,7 @@ namespace DalleVex.Controls
                 // The data and the vertical grid lines scroll together, so the grid stays fixed to
                 // the data.
                 RemoveFirst();
-                MoveGRAIDLine();
+                MoveGridLine();
             }
 
             Refresh();
@@ -255,7 +255,7 @@ namespace DalleVex.Controls
 
                 if (m_listPoints[nIndex].Count > m_nTotalCount)
                 {
-                    // This does not move the grid; MoveGRAIDLineMutiple does that.
+                    // This does not move the grid; MoveGridLineMultiple does that.
                     RemoveFirst(nIndex);
                 }
 
@@ -263,7 +263,7 @@ namespace DalleVex.Controls
             }
         }
 
-        public void MoveGRAIDLine()//网格线移动和添加单根数据曲线上添加不一样，注意
+        public void MoveGridLine()//网格线移动和添加单根数据曲线上添加不一样，注意
         {
             // Each line moves left one step. A line that passes the origin is removed, and a new
             // one is appended 15 px past the last line and then shifted with the rest. This keeps
@@ -286,7 +286,7 @@ namespace DalleVex.Controls
             }
         }
 
-        public void MoveGRAIDLineMutiple()
+        public void MoveGridLineMultiple()
         {
             if (null != m_listPoints && m_listPoints.Count > 0)
             {

@@ -33,7 +33,7 @@ namespace DalleVex.Controls
 
         public void MoveNetworkGridLine()
         {
-            curveNetworkBandwidth.MoveGRAIDLineMutiple();
+            curveNetworkBandwidth.MoveGridLineMultiple();
         }
 
         public void AddNetworkDownloadBandWidth(int nBandWith)
