@@ -193,14 +193,6 @@ namespace DalleVex.Controls
             return retBtn;
         }
 
-        public void SetColoumStyle(CellStyle style, TextAlignment alignment)
-        {
-            this.m_style = style;
-            this.m_alignment = alignment;
-            InitCellRect(this.m_style);
-
-
-        }
         /// <summary>
         /// IMAGETOP_TXTBOTTOM uses the large layout only when the cell is wider and taller than 80.
         /// Example: a cell at (100,0) sized 128x130 gives image (124,5,80,80), text (100,90,126,38)
