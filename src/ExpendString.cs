@@ -100,8 +100,7 @@ namespace DalleVex
         /// </summary>
         public Size MeasureStrText()
         {
-            Size size = TextRenderer.MeasureText(m_strText, m_font);
-            return size;
+            return TextRenderer.MeasureText(m_strText, m_font);
         }
 
         public void DrawExpendString(Graphics g, Point location)

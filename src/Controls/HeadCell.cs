@@ -50,8 +50,7 @@ namespace DalleVex.Controls
         public HeadCell Clone()
         {
             //需要重载数据成员及   数据成员把自己作为链表的成员变量的拷贝函数  进行赋值
-            var tmpHeadCell = (HeadCell)this.MemberwiseClone();
-            return tmpHeadCell;
+            return (HeadCell)this.MemberwiseClone();
         }
     }
 }
