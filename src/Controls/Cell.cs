@@ -289,14 +289,14 @@ namespace DalleVex.Controls
 
             if (img.Width > iWidth && img.Width >= img.Height)
             {
-                iHeight = (int)(img.Height / ((float)img.Width / (float)iWidth));
+                iHeight = (int)(img.Height / ((float)img.Width / iWidth));
                 if (iHeight == 0)
                     iHeight = 1;
 
             }
             else if (img.Height > iHeight && img.Height > img.Width)
             {
-                iWidth = (int)(img.Width / ((float)img.Height / (float)iHeight));
+                iWidth = (int)(img.Width / ((float)img.Height / iHeight));
                 if (iWidth == 0)
                     iWidth = 1;
 
