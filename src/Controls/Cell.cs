@@ -193,14 +193,6 @@ namespace DalleVex.Controls
             return retBtn;
         }
 
-        public void SetColoumStyle(CellStyle style, TextAlignment alignment)
-        {
-            this.m_style = style;
-            this.m_alignment = alignment;
-            InitCellRect(this.m_style);
-
-
-        }
         /// <summary>
         /// IMAGETOP_TXTBOTTOM uses the large layout only when the cell is wider and taller than 80.
         /// Example: a cell at (100,0) sized 128x130 gives image (124,5,80,80), text (100,90,126,38)
@@ -297,14 +289,14 @@ namespace DalleVex.Controls
 
             if (img.Width > iWidth && img.Width >= img.Height)
             {
-                iHeight = (int)(img.Height / ((float)img.Width / (float)iWidth));
+                iHeight = (int)(img.Height / ((float)img.Width / iWidth));
                 if (iHeight == 0)
                     iHeight = 1;
 
             }
             else if (img.Height > iHeight && img.Height > img.Width)
             {
-                iWidth = (int)(img.Width / ((float)img.Height / (float)iHeight));
+                iWidth = (int)(img.Width / ((float)img.Height / iHeight));
                 if (iWidth == 0)
                     iWidth = 1;
 
