@@ -6,12 +6,9 @@ namespace DalleVex
     /// </summary>
     public class Dev_Info
     {
-        /// <summary>
-        /// Despite the m_n prefix, these three fields hold strings.
-        /// </summary>
-        private string m_nBios = string.Empty;
-        private string m_nVersion = string.Empty;
-        private string m_nSerialNumber = string.Empty;
+        private string m_strBios = string.Empty;
+        private string m_strVersion = string.Empty;
+        private string m_strSerialNumber = string.Empty;
         private string m_strModel = string.Empty;
         private int m_nActive = -1;
         private string m_strUUid = string.Empty;
@@ -37,15 +34,15 @@ namespace DalleVex
 
         public void SetBios(string strBios)
         {
-            m_nBios = strBios;
+            m_strBios = strBios;
         }
         public void SetSerialNumber(string strSerialNum)
         {
-            m_nSerialNumber = strSerialNum;
+            m_strSerialNumber = strSerialNum;
         }
         public void SetVersion(string strVersion)
         {
-            m_nVersion = strVersion;
+            m_strVersion = strVersion;
         }
         public void SetActive(int nActive)
         {
@@ -61,16 +58,16 @@ namespace DalleVex
         }
         public string GetBios()
         {
-            return m_nBios;
+            return m_strBios;
         }
 
         public string GetSerialNum()
         {
-            return m_nSerialNumber;
+            return m_strSerialNumber;
         }
         public string GetVersion()
         {
-            return m_nVersion;
+            return m_strVersion;
         }
         public int GetActive()
         {
