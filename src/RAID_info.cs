@@ -93,11 +93,7 @@ namespace DalleVex
             return m_nStatus;
         }
 
-        /// <summary>
-        /// Despite its name, this overload sets the group, not the status; the argument type picks
-        /// between the two SetStatus methods.
-        /// </summary>
-        public void SetStatus(DISK_GROUP group)
+        public void SetGroup(DISK_GROUP group)
         {
             m_nGroup = group;
         }
