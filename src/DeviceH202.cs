@@ -14,15 +14,15 @@ namespace DalleVex
         /// Same five-slot order as DeviceUI.singleimage: normal, normal hovered, failed, failed
         /// hovered, then a fifth entry.
         /// </summary>
-        public Image[] m_arrayImage2 = {   DalleVex.Properties.Resources.hdd1_other,DalleVex.Properties.Resources.hdd1_nor_hov,//正常
+        public Image[] m_arrayImage1 = {   DalleVex.Properties.Resources.hdd1_other,DalleVex.Properties.Resources.hdd1_nor_hov,//正常
                                                                                   DalleVex.Properties.Resources.hdd1_bad,  DalleVex.Properties.Resources.hdd1_bad_hover, DalleVex.Properties.Resources.hdd1_other //坏盘
                                           };
 
         /// <summary>
-        /// Drive 2's pictures. It is added to m_arrayImage before m_arrayImage2, so list index 0
+        /// Drive 2's pictures. It is added to m_arrayImage before m_arrayImage1, so list index 0
         /// holds the hdd2 set and index 1 the hdd1 set.
         /// </summary>
-        public Image[] m_arrayImage1 = {   DalleVex.Properties.Resources.hdd2_other,DalleVex.Properties.Resources.hdd2_nor_hov,//正常
+        public Image[] m_arrayImage2 = {   DalleVex.Properties.Resources.hdd2_other,DalleVex.Properties.Resources.hdd2_nor_hov,//正常
                                                                                   DalleVex.Properties.Resources.hdd2_bad,  DalleVex.Properties.Resources.hdd2_bad_hov, DalleVex.Properties.Resources.hdd2_other //坏盘
                                           };
 
@@ -56,8 +56,8 @@ namespace DalleVex
             // The base constructor already filled this list with InfoBoxNums (4) copies of
             // singleimage; without Clear it would end up holding six entries.
             m_arrayImage.Clear();
-            m_arrayImage.Add(m_arrayImage1);
             m_arrayImage.Add(m_arrayImage2);
+            m_arrayImage.Add(m_arrayImage1);
 
             // Box 0 shows the disk at location 2 (the bays are drawn in swapped order, see
             // DiskManageForm), so like m_arrayImage it takes drive 2's name pictures first.
