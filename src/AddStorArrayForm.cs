@@ -102,7 +102,7 @@ namespace DalleVex
             this.diskInfoBox.SetInfoBoxHeight(DeviceControl.Instance().m_Devicetype.InfoBoxHeight);
             this.diskInfoBox.SetInfoBoxbordWidth(DeviceControl.Instance().m_Devicetype.Infoboxbordwidth);
             this.diskInfoBox.SetInfoBoxbordHeight(DeviceControl.Instance().m_Devicetype.Infoboxbordheight);
-            this.diskInfoBox.SetInfoBoxbord(DeviceControl.Instance().m_Devicetype.Infoboxbond);
+            this.diskInfoBox.SetInfoBoxbord(DeviceControl.Instance().m_Devicetype.Infoboxbord);
             this.diskInfoBox.SetDisplayFormat(DISPLAY_FORMAT.FORMAT_Horizontal);
             this.diskInfoBox.InitBaseInfo(this.m_arrayTextPositions, this.m_arrayTextFonts, this.m_arrayTextColors, null, this.m_arrayButtonPositions, DeviceControl.Instance().m_Devicetype.m_arrayImage, DeviceControl.Instance().m_Devicetype.m_arrayImagePositions, DeviceControl.Instance().m_Devicetype.m_arrayImageSel, DeviceControl.Instance().m_Devicetype.m_nameImage, DeviceControl.Instance().m_Devicetype.m_nameimageposition);
             this.diskInfoBox.SetBackImage(DeviceControl.Instance().m_Devicetype.BackImage);

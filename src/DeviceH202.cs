@@ -91,7 +91,7 @@ namespace DalleVex
             InfoBoxNums = 2;
             Infoboxbordwidth = 2;
             Infoboxbordheight = 35;
-            Infoboxbond = 15;
+            Infoboxbord = 15;
             Spacehead = 6;
             poweroffimage = DalleVex.Properties.Resources.device;
 

@@ -103,7 +103,7 @@ namespace DalleVex
         public int Infoboxbordwidth = 5  ;
         public int Infoboxbordheight =  7;
 
-        public int Infoboxbond = 20;
+        public int Infoboxbord = 20;
 
         public int Spacehead = 6;
 

@@ -49,7 +49,7 @@ namespace DalleVex
             diskInfoBox.SetInfoBoxHeight(DeviceControl.Instance().m_Devicetype.InfoBoxHeight);
             diskInfoBox.SetInfoBoxbordWidth(DeviceControl.Instance().m_Devicetype.Infoboxbordwidth);
             diskInfoBox.SetInfoBoxbordHeight(DeviceControl.Instance().m_Devicetype.Infoboxbordheight);
-            diskInfoBox.SetInfoBoxbord(DeviceControl.Instance().m_Devicetype.Infoboxbond);
+            diskInfoBox.SetInfoBoxbord(DeviceControl.Instance().m_Devicetype.Infoboxbord);
             diskInfoBox.SetDisplayFormat(DISPLAY_FORMAT.FORMAT_Horizontal);
             // Handlers are attached before the boxes are built, so the first click after load is
             // already handled.
@@ -441,7 +441,7 @@ namespace DalleVex
                                 diskInfoBox.SetInfoBoxHeight(DeviceControl.Instance().m_Devicetype.InfoBoxHeight);
                                 diskInfoBox.SetInfoBoxbordWidth(DeviceControl.Instance().m_Devicetype.Infoboxbordwidth);
                                 diskInfoBox.SetInfoBoxbordHeight(DeviceControl.Instance().m_Devicetype.Infoboxbordheight);
-                                diskInfoBox.SetInfoBoxbord(DeviceControl.Instance().m_Devicetype.Infoboxbond);
+                                diskInfoBox.SetInfoBoxbord(DeviceControl.Instance().m_Devicetype.Infoboxbord);
                                 diskInfoBox.SetBackImage(DeviceControl.Instance().m_Devicetype.BackImage);
                             }
                             else

@@ -143,7 +143,7 @@ namespace DalleVex.LANScanForm
             diskInfoBox.SetInfoBoxHeight(DeviceControl.Instance().m_Devicetype.InfoBoxHeight);
             diskInfoBox.SetInfoBoxbordWidth(DeviceControl.Instance().m_Devicetype.Infoboxbordwidth);
             diskInfoBox.SetInfoBoxbordHeight(DeviceControl.Instance().m_Devicetype.Infoboxbordheight);
-            diskInfoBox.SetInfoBoxbord(DeviceControl.Instance().m_Devicetype.Infoboxbond);
+            diskInfoBox.SetInfoBoxbord(DeviceControl.Instance().m_Devicetype.Infoboxbord);
             diskInfoBox.SetDisplayFormat(DISPLAY_FORMAT.FORMAT_Horizontal);
 
             //磁盘状态显示文字位置
