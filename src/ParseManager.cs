@@ -1159,7 +1159,7 @@ namespace DalleVex
                 info.m_strLable = strLabel;
                 info.m_strMnt = strMnt;
                 info.m_strfstype = strFstype;
-                info.m_bBlockSize = Int32.Parse(strBlocksize);
+                info.m_nBlockSize = Int32.Parse(strBlocksize);
                 info.m_nSize = Int64.Parse(size);
                 info.m_strVendor = vendor;
                 info.m_strLocation = location;

@@ -11,7 +11,7 @@ namespace DalleVex
         public string m_strMnt = string.Empty;        //挂载路径
         public string m_strfstype = string.Empty;     //文件类型
 
-        public int m_bBlockSize = 0;    //块大小   byte
+        public int m_nBlockSize = 0;    //块大小   byte
         public long m_nSize = 0;        //大小     byte
 
         public string m_strVendor = string.Empty; //生产商

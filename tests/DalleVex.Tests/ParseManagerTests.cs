@@ -57,7 +57,7 @@ namespace DalleVex.Tests
             var usb = (List<dev_disk_ex>)typeof(DataInfo).GetField("m_listDiskEx", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var config = (List<Space_Smart_Config>)typeof(DataInfo).GetField("m_listSpaceConfig", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Assert.Equal(15000, usb.Single().m_nSize);
-            Assert.Equal(4096, usb.Single().m_bBlockSize);
+            Assert.Equal(4096, usb.Single().m_nBlockSize);
             Assert.Equal(1000000, config.Single().GetSpaceSize());
             Assert.Equal(4096, config.Single().GetSpaceBlkSize());
         }
