@@ -192,12 +192,12 @@ namespace OrbwebStandIn
 				{
 					return;
 				}
-				NetworkStream a = inbound.GetStream();
-				NetworkStream b = outbound.GetStream();
-				Thread up = new Thread(() => Pump(a, b, outbound));
+				NetworkStream inboundStream = inbound.GetStream();
+				NetworkStream outboundStream = outbound.GetStream();
+				Thread up = new Thread(() => Pump(inboundStream, outboundStream, outbound));
 				up.IsBackground = true;
 				up.Start();
-				Pump(b, a, inbound);
+				Pump(outboundStream, inboundStream, inbound);
 				up.Join();
 			}
 		}
