@@ -493,7 +493,7 @@ namespace DalleVex
         {
             int selIndex = (int)sender;
             List<dev_disk> diskList = DataInfo.GetDiskList();
-            string text = string.Empty;
+            string strGroup = string.Empty;
             // Same H202 swap as above. The sender carries the clicked box index as a boxed int.
             if (DeviceControl.Instance().m_Devicetype.devtype == "H202")
             {
@@ -510,67 +510,67 @@ namespace DalleVex
             {
                 if (this.m_disk.DiskGroup() == DISK_GROUP.FREE)
                 {
-                    text = "空闲";
+                    strGroup = "空闲";
                 }
                 else
                 {
                     if (this.m_disk.DiskGroup() == DISK_GROUP.RAID)
                     {
-                        text = "使用中";
-                        text = text + "(" + this.m_disk.GetSpGroup() + ")";
+                        strGroup = "使用中";
+                        strGroup = strGroup + "(" + this.m_disk.GetSpGroup() + ")";
                     }
                     else
                     {
                         if (this.m_disk.DiskGroup() == DISK_GROUP.SPARE)
                         {
-                            text = "热备盘";
-                            text = text + "(" + this.m_disk.GetSpGroup() + ")";
+                            strGroup = "热备盘";
+                            strGroup = strGroup + "(" + this.m_disk.GetSpGroup() + ")";
                         }
                         else
                         {
                             if (this.m_disk.DiskGroup() == DISK_GROUP.PV)
                             {
-                                text = "使用中";
-                                text = text + "(" + this.m_disk.GetSpGroup() + ")";
+                                strGroup = "使用中";
+                                strGroup = strGroup + "(" + this.m_disk.GetSpGroup() + ")";
                             }
                             else
                             {
                                 if (this.m_disk.DiskGroup() == DISK_GROUP.REBUILD)
                                 {
-                                    text = "重构";
-                                    text = text + "(" + this.m_disk.GetSpGroup() + ")";
+                                    strGroup = "重构";
+                                    strGroup = strGroup + "(" + this.m_disk.GetSpGroup() + ")";
                                 }
                                 else
                                 {
                                     if (this.m_disk.DiskGroup() == DISK_GROUP.RESHAPE)
                                     {
-                                        text = "reshape";
-                                        text = text + "(" + this.m_disk.GetSpGroup() + ")";
+                                        strGroup = "reshape";
+                                        strGroup = strGroup + "(" + this.m_disk.GetSpGroup() + ")";
                                     }
                                     else
                                     {
                                         if (this.m_disk.DiskGroup() == DISK_GROUP.FAULTY)
                                         {
-                                            text = "无效盘";
-                                            text = text + "(" + this.m_disk.GetSpGroup() + ")";
+                                            strGroup = "无效盘";
+                                            strGroup = strGroup + "(" + this.m_disk.GetSpGroup() + ")";
                                         }
                                         else
                                         {
                                             if (this.m_disk.DiskGroup() == DISK_GROUP.KICKED)
                                             {
-                                                text = "阵列踢出";
+                                                strGroup = "阵列踢出";
                                             }
                                             else
                                             {
                                                 if (this.m_disk.DiskGroup() == DISK_GROUP.UNINIT)
                                                 {
-                                                    text = "未初始化";
+                                                    strGroup = "未初始化";
                                                 }
                                                 else
                                                 {
                                                     if (this.m_disk.DiskGroup() == DISK_GROUP.NOREAD)
                                                     {
-                                                        text = "不可读";
+                                                        strGroup = "不可读";
                                                     }
                                                 }
                                             }

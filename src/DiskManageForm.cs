@@ -214,7 +214,7 @@ namespace DalleVex
             int selIndex = (int)sender;
             List<dev_disk> listDisk = DataInfo.GetDiskList();
 
-            var tempDisk = string.Empty;
+            var strGroup = string.Empty;
             string strTemperature = string.Empty;
             // This is the reverse of the H202 swap in AddAllDiskInfoBox. Box 0 maps to location 2
             // and box 1 to location 1, so a click on a bay always reads the disk drawn in it.
@@ -240,49 +240,49 @@ namespace DalleVex
                 // here leaves the text empty.
                 if (m_disk.DiskGroup() == DISK_GROUP.FREE)
                 {
-                    tempDisk = "空闲";
+                    strGroup = "空闲";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.RAID)
                 {
-                    tempDisk = "使用中";
-                    tempDisk = tempDisk + "(" + m_disk.GetSpGroup() + ")";
+                    strGroup = "使用中";
+                    strGroup = strGroup + "(" + m_disk.GetSpGroup() + ")";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.SPARE)
                 {
-                    tempDisk = "热备盘";
-                    tempDisk = tempDisk + "(" + m_disk.GetSpGroup() + ")";
+                    strGroup = "热备盘";
+                    strGroup = strGroup + "(" + m_disk.GetSpGroup() + ")";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.PV)
                 {
-                    tempDisk = "使用中";
-                    tempDisk = tempDisk + "(" + m_disk.GetSpGroup() + ")";
+                    strGroup = "使用中";
+                    strGroup = strGroup + "(" + m_disk.GetSpGroup() + ")";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.REBUILD)
                 {
-                    tempDisk = "重构";
-                    tempDisk = tempDisk + "(" + m_disk.GetSpGroup() + ")";
+                    strGroup = "重构";
+                    strGroup = strGroup + "(" + m_disk.GetSpGroup() + ")";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.RESHAPE)
                 {
-                    tempDisk = "reshape";
-                    tempDisk = tempDisk + "(" + m_disk.GetSpGroup() + ")";
+                    strGroup = "reshape";
+                    strGroup = strGroup + "(" + m_disk.GetSpGroup() + ")";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.FAULTY)
                 {
-                    tempDisk = "无效盘";
-                    tempDisk = tempDisk + "(" + m_disk.GetSpGroup() + ")";
+                    strGroup = "无效盘";
+                    strGroup = strGroup + "(" + m_disk.GetSpGroup() + ")";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.KICKED)
                 {
-                    tempDisk = "阵列踢出";
+                    strGroup = "阵列踢出";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.UNINIT)
                 {
-                    tempDisk = "未初始化";
+                    strGroup = "未初始化";
                 }
                 else if (m_disk.DiskGroup() == DISK_GROUP.NOREAD)
                 {
-                    tempDisk = "不可读";
+                    strGroup = "不可读";
                 }
 
                 strTemperature = m_disk.GetTemperature().ToString();
@@ -295,7 +295,7 @@ namespace DalleVex
 
                 // The size is scaled by 1024 * 1024 with long literals, so the product is 64-bit.
                 // For example, 4000 becomes 4,194,304,000, which is past int.MaxValue.
-                dorderixDiskDetailsInfo.SetDiskInformation("硬盘 " + (selIndex + 1), m_disk.GetRotationRate().ToString(), strTemperature, m_disk.GetDiskSN(), WinApi.CapacityToString(m_disk.GetDiskSize() * 1024L * 1024L, false), InfoTable.Instance().DiskStatus(m_disk.GetStatus()), tempDisk, m_disk.GetDiskVendor());
+                dorderixDiskDetailsInfo.SetDiskInformation("硬盘 " + (selIndex + 1), m_disk.GetRotationRate().ToString(), strTemperature, m_disk.GetDiskSN(), WinApi.CapacityToString(m_disk.GetDiskSize() * 1024L * 1024L, false), InfoTable.Instance().DiskStatus(m_disk.GetStatus()), strGroup, m_disk.GetDiskVendor());
 
                 // A disk can be offered as a hot spare only while it is FREE. This matches the
                 // check in OnBtnAddHotSpareDiskClick.

@@ -343,7 +343,7 @@ namespace DalleVex
         /// <summary>
         /// Animation step, kept within 0..12.
         /// </summary>
-        int i = 0;
+        int m_nStep = 0;
         int m_nProgressValue = 0;
 
         public ProgressForm()
@@ -374,7 +374,7 @@ namespace DalleVex
         {
             // Lights cells 1–4. The designer starts with cells 2–5 lit, so on the first tick five
             // cells stay lit until step 1 clears cell 1.
-            if (i==0)
+            if (m_nStep==0)
             {
                     userRectangle1.IsFilled = true;
                     userRectangle1.FilledColor = Color.FromArgb(61, 132, 205);
@@ -387,84 +387,84 @@ namespace DalleVex
             }
             // Each step clears the trailing cell and lights the cell four ahead, wrapping after
             // cell 12. For example, step 9 clears 9 and lights 1, leaving 10, 11, 12, 1.
-            if (i==1)
+            if (m_nStep==1)
             {
                 userRectangle1.IsFilled = false;
                 userRectangle5.IsFilled = true;
                 userRectangle5.FilledColor= Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 2)
+            if (m_nStep == 2)
             {
                 userRectangle2.IsFilled = false;
                 userRectangle6.IsFilled = true;
                 userRectangle6.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 3)
+            if (m_nStep == 3)
             {
                 userRectangle3.IsFilled = false;
                 userRectangle7.IsFilled = true;
                 userRectangle7.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 4)
+            if (m_nStep == 4)
             {
                 userRectangle4.IsFilled = false;
                 userRectangle8.IsFilled = true;
                 userRectangle8.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 5)
+            if (m_nStep == 5)
             {
                 userRectangle5.IsFilled = false;
                 userRectangle9.IsFilled = true;
                 userRectangle9.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 6)
+            if (m_nStep == 6)
             {
                 userRectangle6.IsFilled = false;
                 userRectangle10.IsFilled = true;
                 userRectangle10.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 7)
+            if (m_nStep == 7)
             {
                 userRectangle7.IsFilled = false;
                 userRectangle11.IsFilled = true;
                 userRectangle11.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 8)
+            if (m_nStep == 8)
             {
                 userRectangle8.IsFilled = false;
                 userRectangle12.IsFilled = true;
                 userRectangle12.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 9)
+            if (m_nStep == 9)
             {
                 userRectangle9.IsFilled = false;
                 userRectangle1.IsFilled = true;
                 userRectangle1.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 10)
+            if (m_nStep == 10)
             {
                 userRectangle10.IsFilled = false;
                 userRectangle2.IsFilled = true;
                 userRectangle2.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 11)
+            if (m_nStep == 11)
             {
                 userRectangle11.IsFilled = false;
                 userRectangle3.IsFilled = true;
                 userRectangle3.FilledColor = Color.FromArgb(61, 132, 205);
 
             }
-            if (i == 12)
+            if (m_nStep == 12)
             {
                 userRectangle12.IsFilled = false;
                 userRectangle4.IsFilled = true;
@@ -474,10 +474,10 @@ namespace DalleVex
             // A cycle has thirteen steps. Step 12 already leaves cells 1–4 lit, so step 0 repeats
             // that frame. No Interval is set, so at the Timer's 100 ms default a cycle takes about
             // 1.3 s.
-            i++;
+            m_nStep++;
             // Until the first tick the label shows the designer text "95%".
             this.progress.Text = m_nProgressValue.ToString() + "%";
-            if (i == 13) this.i = 0;
+            if (m_nStep == 13) this.m_nStep = 0;
             // Disposing the timer stops further ticks, so the "100%" written above is the text
             // that remains.
             if(m_nProgressValue == 100) this.timer.Dispose();
