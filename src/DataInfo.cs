@@ -186,7 +186,7 @@ namespace DalleVex
         /// <summary>
         /// 设备程序版本是否高于V1.0.1（支持新功能）
         /// </summary>
-        public static bool Getversion(string strVersion)
+        public static bool IsNewVersion(string strVersion)
         {
             if (string.IsNullOrEmpty(strVersion))
                 return false;

@@ -13,7 +13,7 @@ namespace DalleVex
         private string m_strNic = string.Empty;
         /// <summary>
         /// True when set_eth_info carries the DNS fields: the test RequestManager.SetEthInfo makes
-        /// (Getversion true and model H304). Otherwise the DNS fields are hidden.
+        /// (IsNewVersion true and model H304). Otherwise the DNS fields are hidden.
         /// </summary>
         private bool m_bSendDns = false;
 
@@ -23,7 +23,7 @@ namespace DalleVex
             m_strNic = nic;
             labelNic.Text = "网口：" + nic;
             string version = DataInfo.GetLoginDevice().m_strDeviceSoftVersion;
-            m_bSendDns = DataInfo.Getversion(version) && DeviceControl.Instance().m_Devicetype.devtype == "H304";
+            m_bSendDns = DataInfo.IsNewVersion(version) && DeviceControl.Instance().m_Devicetype.devtype == "H304";
             panelDns.Visible = m_bSendDns;
             radioBtnStatic.Checked = true;
             radioBtnDnsAuto.Checked = true;

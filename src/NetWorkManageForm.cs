@@ -48,7 +48,7 @@ namespace DalleVex
             }
             else
             {
-                versionstatus = DataInfo.Getversion(version);
+                versionstatus = DataInfo.IsNewVersion(version);
                 btnCreateBinding.Visible = true;
                 if (versionstatus)
                 {

@@ -1686,7 +1686,7 @@ namespace DalleVex
             // The soft version of the logged-in device is read before the login check below. It
             // decides whether the DNS fields are sent.
             string tsVersion = DataInfo.GetLoginDevice().m_strDeviceSoftVersion;
-            bool bNewVersion = DataInfo.Getversion(tsVersion);
+            bool bNewVersion = DataInfo.IsNewVersion(tsVersion);
             if (DataInfo.GetAccountStatus() == ACCOUNT_STATUS.LOGIN)
             {
                 url.strFile = "config";

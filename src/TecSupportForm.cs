@@ -28,7 +28,7 @@ namespace DalleVex
         public TecSupportForm()
         {
             InitializeComponent();
-            versionstatus = DataInfo.Getversion(version);
+            versionstatus = DataInfo.IsNewVersion(version);
             init();
             myMainUI = new InitMainUI(updateUI);
             downloadUI = new InitMainUI(updatedownloadUI);
@@ -338,11 +338,11 @@ namespace DalleVex
             {
                 if (string.IsNullOrEmpty(version))
                 {
-                    // An empty version is read once more after one second. Getversion is then
+                    // An empty version is read once more after one second. IsNewVersion is then
                     // applied to whatever that read returns.
                     Thread.Sleep(1000);
                     version = DataInfo.GetLoginDevice().m_strDeviceSoftVersion;
-                    versionstatus = DataInfo.Getversion(version);
+                    versionstatus = DataInfo.IsNewVersion(version);
                 }
                 if (!versionstatus)
                 {

@@ -75,7 +75,7 @@ namespace DalleVex.Tests
         [InlineData("", false)]
         public void VersionGateOpensAboveV101(string strVersion, bool bNew)
         {
-            Assert.Equal(bNew, DataInfo.Getversion(strVersion));
+            Assert.Equal(bNew, DataInfo.IsNewVersion(strVersion));
         }
     }
 }
